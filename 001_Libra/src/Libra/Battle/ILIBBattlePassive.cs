@@ -1,0 +1,12 @@
+namespace Libra.Battle
+{
+    /// <summary>
+    /// Pairs a numeric type id with a LIBBattleBuff.
+    /// </summary>
+    public interface ILIBBattlePassive
+    {
+        int GetTypeId();
+
+        LIBBattleBuff GetBuff();
+    }
+}

@@ -1,0 +1,10 @@
+namespace TelriLin.UnityComponents
+{
+    /// <summary>
+    /// A single callback that receives the TapObjectScript that was tapped.
+    /// </summary>
+    public interface ITapObjectListener
+    {
+        void OnTapObject(TapObjectScript script);
+    }
+}

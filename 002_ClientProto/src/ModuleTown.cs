@@ -1,0 +1,39 @@
+using UnityEngine;
+using Libra.Runtime;
+using Libra.Runtime.MVC;
+using Libra.Runtime.MVC.General;
+
+public class ModuleTown : ModuleBaseScene
+{
+    TownPanel _townPanel;
+    public ModuleTown(LIBRoot root) : base(root)
+    {
+
+    }
+
+    protected override void OnCreate(object[] args)
+    {
+        base.OnCreate(args);
+        // No level is loaded here, unlike ModuleHome. Creation only activates the album panel.
+        PixelRoot.GetInstance().ActivePanel(ModuleType.ALBUM_PANEL, null);
+    }
+
+    protected override void OnLevelLoadFinish()
+    {
+        base.OnFadeInFinish();
+        // Requires a GameObject named Town in the loaded scene.
+        _townPanel = GameObject.Find("Town").AddComponent<TownPanel>();
+        ModuleManager.Show(ModuleType.MAIN_PANEL, null);
+    }
+
+    protected override void OnUpdate()
+    {
+        base.OnUpdate();
+    }
+
+    protected override void OnDestroy()
+    {
+        base.OnDestroy();
+        PixelRoot.GetInstance().CancelAllUI();
+    }
+}
