@@ -1,6 +1,5 @@
 using Libra.Util;
 using TelriLin.UnityComponents;
-using PureMVC.Patterns;
 using System;
 using System.Collections.Generic;
 using System.Linq;

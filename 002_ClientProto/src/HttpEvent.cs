@@ -1,5 +1,4 @@
 using System.IO;
-using PureMVC.Interfaces;
 
 public class HttpEvent : BaseEvent
 {

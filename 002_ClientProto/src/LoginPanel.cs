@@ -1,5 +1,4 @@
 using TelriLin.UnityComponents;
-using PureMVC.Patterns;
 using UnityEngine;
 using UnityEngine.UI;
 

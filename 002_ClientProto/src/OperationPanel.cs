@@ -1,5 +1,4 @@
 using System;
-using Libra.Func;
 using Libra.Util;
 using TelriLin.UnityComponents;
 using UnityEngine;

@@ -1,5 +1,4 @@
 using Libra.Runtime.Tutorial;
-using Libra.Util.Framework;
 using UnityEngine.SceneManagement;
 
 /// <summary>

@@ -1,5 +1,3 @@
-using Libra.Func;
-using Libra.Net;
 using Libra.Util;
 using UnityEngine;
 using UnityEngine.UI;

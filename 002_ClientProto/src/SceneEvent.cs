@@ -1,4 +1,3 @@
-using LibraCommon;
 
 /// <summary>
 /// 场景相关

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using TelriLin.UnityComponents;
-using Libra.Game;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;

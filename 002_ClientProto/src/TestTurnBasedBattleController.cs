@@ -112,11 +112,9 @@ public class TestTurnBasedBattleController : MonoBehaviour {
             }
         }
 
-        // The integer Random.Range excludes its upper bound, so the value is from 0 to 99.
-        var randomValue = Random.Range(0, 100);
         // The indices follow the weight table: attack, magic attack, charge, defence, magic
         // defence.
-        switch(wr.GetIndex(randomValue))
+        switch(wr.GetIndex())
         {
             case 0: _PushOrder(TestOrder.OrderType.Attack, m_UnitCom, m_UnitPlayer); break;
             case 1: _PushOrder(TestOrder.OrderType.MagicAttack, m_UnitCom, m_UnitPlayer); break;

@@ -39,13 +39,13 @@ public class TestTurnBasedBattleLogic : LIBBattleLogic
     }
 
     /// <summary>
-    /// Expects exactly two orders, with the player's first and the computer's second, because the
-    /// controller pushes them in that order.
+    /// Expects exactly two orders. The controller pushes the player's first, and the processor pops
+    /// a stack, so the player's order arrives last.
     /// </summary>
     public override void OnProcessOrderFinish()
     {
-        var order1 = m_OrderList[0];
-        var order2 = m_OrderList[1];
+        var order1 = m_OrderList[1];
+        var order2 = m_OrderList[0];
         // 气力消耗过度
         var isTargetOverCostSpAndDead = _IsAttackOverSpAndDead(order1);
         // Both penalties are applied before any other rule, even when the first one is already

@@ -31,7 +31,7 @@ namespace Libra.Runtime.MVC.General
             }
         }
 
-        public void PlayClosed(Animator close, bool autoDisable, CloseUI onCloseUI)
+        public void PlayClosed(Animator close, bool autoDisable, CloseUI onCloseUI = null)
         {
             if (close != null && close.gameObject.activeSelf)
             {

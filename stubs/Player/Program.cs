@@ -1,0 +1,101 @@
+// Stand-in for the Unity player (the host's part, no game logic): builds the scene view Scenes/<scene>, runs frames,
+// reads one command a line on stdin and prints what the screen shows.
+//   frames N | click <path> | down x y | move x y | up | key <axis> <v> | type <path> <text> | show | quit
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Text;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+static class Program
+{
+    static int Main(string[] args)
+    {
+        if (args.Length < 1) { Console.Error.WriteLine("usage: Player <scene> [--data <folder>]"); return 2; }
+        for (int i = 1; i + 1 < args.Length; i++) if (args[i] == "--data") Application.DataRoot = args[i + 1];
+        Console.OutputEncoding = Encoding.UTF8;
+        Assembly.Load("Game");
+        Debug.OnLog += (s, t) => Console.WriteLine((t == LogType.Log ? "log: " : t.ToString().ToLowerInvariant() + ": ") + s);
+        EngineLoop.Reset();
+        SceneManager.LoadScene(args[0]);
+        EngineLoop.RunFrames(2);
+        string line;
+        while ((line = Console.ReadLine()) != null)
+        {
+            line = line.Trim();
+            if (line.Length == 0 || line.StartsWith("#")) continue;
+            Console.WriteLine("> " + line);
+            try { if (!Run(line)) break; }
+            catch (Exception e) { Console.WriteLine("error: " + e.Message); }
+        }
+        EngineLoop.Quit();
+        return 0;
+    }
+
+    static bool Run(string line)
+    {
+        string[] w = line.Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+        switch (w[0])
+        {
+            case "frames": EngineLoop.RunFrames(int.Parse(w[1])); break;
+            case "click":
+                {
+                    GameObject go = FindPath(line.Substring(6).Trim());
+                    if (go == null) Console.WriteLine("no active object " + line.Substring(6).Trim());
+                    else if (!UIActions.Click(go)) Console.WriteLine("nothing to click on " + go.name);
+                    EngineLoop.Step();
+                    break;
+                }
+            case "down": Input.SetMousePosition(new Vector3(float.Parse(w[1]), float.Parse(w[2]))); Input.SetMouseButton(0, true); EngineLoop.Step(); break;
+            case "move": Input.SetMousePosition(new Vector3(float.Parse(w[1]), float.Parse(w[2]))); EngineLoop.Step(); break;
+            case "up": Input.SetMouseButton(0, false); EngineLoop.Step(); break;
+            case "key": Input.SetAxis(w[1], float.Parse(w[2])); EngineLoop.Step(); break;
+            case "type":
+                {
+                    GameObject go = FindPath(w[1]);
+                    if (go == null) Console.WriteLine("no active object " + w[1]);
+                    else UIActions.Type(go, w.Length > 2 ? w[2] : "");
+                    EngineLoop.Step();
+                    break;
+                }
+            case "show": Console.Write(Show()); break;
+            case "quit": return false;
+            default: Console.WriteLine("unknown command " + w[0]); break;
+        }
+        return true;
+    }
+
+    /// <summary>An active object by path from a root ("Canvas/Login/Guest"), or by name.</summary>
+    public static GameObject FindPath(string path) { return GameObject.Find(path.StartsWith("/") ? path : "/" + path) ?? GameObject.Find(path); }
+
+    /// <summary>The active tree, with each Text's text, Image/RawImage and Button.</summary>
+    public static string Show()
+    {
+        StringBuilder sb = new StringBuilder();
+        foreach (GameObject root in EngineLoop.RootObjects()) if (root.activeInHierarchy) Dump(root.transform, 0, sb);
+        foreach (string s in GUI.Drawn) sb.Append("gui ").Append(s).Append('\n');
+        return sb.ToString();
+    }
+
+    static void Dump(Transform t, int depth, StringBuilder sb)
+    {
+        sb.Append(' ', depth * 2).Append(t.name);
+        Text text = t.GetComponent<Text>();
+        if (text != null && text.enabled) sb.Append(" \"").Append(text.text.Replace("\n", "\\n")).Append('"');
+        InputField input = t.GetComponent<InputField>();
+        if (input != null) sb.Append(" <").Append(input.text).Append('>');
+        Image img = t.GetComponent<Image>();
+        if (img != null && img.enabled) sb.Append(" (image").Append(img.sprite != null ? " " + img.sprite.name : "").Append(')');
+        RawImage raw = t.GetComponent<RawImage>();
+        if (raw != null && raw.enabled) sb.Append(" (raw image").Append(raw.texture != null ? " " + raw.texture.width + "x" + raw.texture.height : "").Append(')');
+        Button button = t.GetComponent<Button>();
+        if (button != null) sb.Append(button.interactable ? " [button]" : " [button off]");
+        Toggle toggle = t.GetComponent<Toggle>();
+        if (toggle != null) sb.Append(toggle.isOn ? " [x]" : " [ ]");
+        sb.Append('\n');
+        foreach (Transform c in t) if (c.gameObject.activeSelf) Dump(c, depth + 1, sb);
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for ShareSDK's WeChat settings (cn.sharesdk.unity3d). It derives from the game's DevInfo
+// (001_Libra/src/cn/sharesdk/unity3d/ShareSDKConfig.cs), so Game.csproj compiles it, not Plugins.csproj.
+using System;
+
+namespace cn.sharesdk.unity3d
+{
+    [Serializable]
+    public class WeChat : DevInfo
+    {
+        public const int type = 22;
+        public string SortId = "1";
+        public string AppId = "YOUR_WECHAT_APP_ID";
+        public string AppSecret = "YOUR_WECHAT_APP_SECRET";
+        public bool BypassApproval = false;
+    }
+}

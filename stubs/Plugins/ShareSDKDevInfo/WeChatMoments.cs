@@ -1,0 +1,16 @@
+// Stand-in for ShareSDK's WeChatMoments settings (cn.sharesdk.unity3d). It derives from the game's DevInfo
+// (001_Libra/src/cn/sharesdk/unity3d/ShareSDKConfig.cs), so Game.csproj compiles it, not Plugins.csproj.
+using System;
+
+namespace cn.sharesdk.unity3d
+{
+    [Serializable]
+    public class WeChatMoments : DevInfo
+    {
+        public const int type = 23;
+        public string SortId = "1";
+        public string AppId = "YOUR_WECHATMOMENTS_APP_ID";
+        public string AppSecret = "YOUR_WECHATMOMENTS_APP_SECRET";
+        public bool BypassApproval = false;
+    }
+}

@@ -1,0 +1,59 @@
+// Stand-in for the Unity engine: audio. Nothing is heard: sources keep what they are given and record what they played.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public enum AudioRolloffMode { Logarithmic, Linear, Custom }
+    public class AudioSource : Behaviour
+    {
+        /// <summary>Every clip started, by any source, for the host and tests to read.</summary>
+        public static readonly List<string> Played = new List<string>();
+        static AudioSource() { EngineLoop.OnWorldReset += Played.Clear; }
+        [SerializeField] AudioClip m_Clip;
+        [SerializeField] bool m_Loop;
+        [SerializeField] bool m_PlayOnAwake = true;
+        [SerializeField] float m_Volume = 1;
+        [SerializeField] bool m_Mute;
+        float m_StartTime = -1;
+        public AudioClip clip { get { return m_Clip; } set { m_Clip = value; } }
+        public bool loop { get { return m_Loop; } set { m_Loop = value; } }
+        public bool playOnAwake { get { return m_PlayOnAwake; } set { m_PlayOnAwake = value; } }
+        public float volume { get { return m_Volume; } set { m_Volume = Mathf.Clamp01(value); } }
+        public bool mute { get { return m_Mute; } set { m_Mute = value; } }
+        public float pitch { get; set; } = 1;
+        public float spatialBlend { get; set; }
+        public int priority { get; set; } = 128;
+        public float minDistance { get; set; } = 1;
+        public float maxDistance { get; set; } = 500;
+        public AudioRolloffMode rolloffMode { get; set; }
+        public bool ignoreListenerPause { get; set; }
+        public bool ignoreListenerVolume { get; set; }
+        public bool bypassEffects { get; set; }
+        public float time { get { return isPlaying ? Time.unscaledTime - m_StartTime : 0; } set { } }
+        public bool isPlaying
+        {
+            get
+            {
+                if (m_StartTime < 0 || m_Paused) return false;
+                if (m_Loop || m_Clip == null) return m_Clip != null;
+                return Time.unscaledTime - m_StartTime < m_Clip.length;
+            }
+        }
+        bool m_Paused;
+        public void Play() { if (m_Clip == null) return; m_StartTime = Time.unscaledTime; m_Paused = false; Played.Add(m_Clip.name); }
+        public void Play(ulong delay) { Play(); }
+        public void PlayDelayed(float d) { Play(); }
+        public void PlayOneShot(AudioClip c) { if (c != null) Played.Add(c.name); }
+        public void PlayOneShot(AudioClip c, float volumeScale) { PlayOneShot(c); }
+        public void Stop() { m_StartTime = -1; }
+        public void Pause() { m_Paused = true; }
+        public void UnPause() { m_Paused = false; }
+        public static void PlayClipAtPoint(AudioClip c, Vector3 p) { if (c != null) Played.Add(c.name); }
+        void Awake() { }
+    }
+    public sealed class AudioListener : Behaviour
+    {
+        public static float volume { get; set; } = 1;
+        public static bool pause { get; set; }
+    }
+}
