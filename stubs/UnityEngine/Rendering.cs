@@ -198,24 +198,34 @@ namespace UnityEngine
     public enum RenderMode { ScreenSpaceOverlay, ScreenSpaceCamera, WorldSpace }
     public sealed class Canvas : Behaviour
     {
-        public RenderMode renderMode { get; set; }
-        public Camera worldCamera { get; set; }
-        public float planeDistance { get; set; } = 100;
-        public int sortingOrder { get; set; }
+        [SerializeField] RenderMode m_RenderMode;
+        [SerializeField] Camera m_Camera;
+        [SerializeField] float m_PlaneDistance = 100;
+        [SerializeField] int m_SortingOrder;
+        [SerializeField] bool m_OverrideSorting;
+        [SerializeField] float m_ScaleFactor = 1;
+        public RenderMode renderMode { get { return m_RenderMode; } set { m_RenderMode = value; } }
+        public Camera worldCamera { get { return m_Camera; } set { m_Camera = value; } }
+        public float planeDistance { get { return m_PlaneDistance; } set { m_PlaneDistance = value; } }
+        public int sortingOrder { get { return m_SortingOrder; } set { m_SortingOrder = value; } }
         public string sortingLayerName { get; set; }
-        public bool overrideSorting { get; set; }
+        public bool overrideSorting { get { return m_OverrideSorting; } set { m_OverrideSorting = value; } }
         public bool pixelPerfect { get; set; }
-        public float scaleFactor { get; set; } = 1;
+        public float scaleFactor { get { return m_ScaleFactor; } set { m_ScaleFactor = value; } }
         public bool isRootCanvas { get { return transform.parent == null || transform.parent.GetComponentInParent<Canvas>() == null; } }
         public Canvas rootCanvas { get { Canvas c = this; for (Transform t = transform.parent; t != null; t = t.parent) { Canvas p = t.GetComponent<Canvas>(); if (p != null) c = p; } return c; } }
         public static void ForceUpdateCanvases() { }
     }
     public sealed class CanvasGroup : Behaviour
     {
-        public float alpha { get; set; } = 1;
-        public bool interactable { get; set; } = true;
-        public bool blocksRaycasts { get; set; } = true;
-        public bool ignoreParentGroups { get; set; }
+        [SerializeField] float m_Alpha = 1;
+        [SerializeField] bool m_Interactable = true;
+        [SerializeField] bool m_BlocksRaycasts = true;
+        [SerializeField] bool m_IgnoreParentGroups;
+        public float alpha { get { return m_Alpha; } set { m_Alpha = Mathf.Clamp01(value); } }
+        public bool interactable { get { return m_Interactable; } set { m_Interactable = value; } }
+        public bool blocksRaycasts { get { return m_BlocksRaycasts; } set { m_BlocksRaycasts = value; } }
+        public bool ignoreParentGroups { get { return m_IgnoreParentGroups; } set { m_IgnoreParentGroups = value; } }
     }
     public sealed class CanvasRenderer : Component
     {
