@@ -22,6 +22,7 @@ public class LogicTestHUD1 : LIBUnityUIModule<TestHUD1>
 
     protected override void OnGetFocus()
     {
+        base.OnGetFocus();
 		// Three sample messages are pushed each time focus returns. OnLoseFocus clears them, so
 		// they do not pile up.
 		TestRoot.GetInstance().rollingMsg.Push("测试1", "测试2", "测试3");
@@ -29,6 +30,7 @@ public class LogicTestHUD1 : LIBUnityUIModule<TestHUD1>
 
 	protected override void OnLoseFocus()
 	{
+		base.OnLoseFocus();
 		TestRoot.GetInstance().rollingMsg.Clear();
 	}
 }

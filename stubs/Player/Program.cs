@@ -71,7 +71,7 @@ static class Program
     /// <summary>An active object by path from a root ("Canvas/Login/Guest"), or by name.</summary>
     public static GameObject FindPath(string path) { return GameObject.Find(path.StartsWith("/") ? path : "/" + path) ?? GameObject.Find(path); }
 
-    /// <summary>The active tree, with each Text's text, Image/RawImage and Button.</summary>
+    /// <summary>The active tree, with each Text's text, Image/RawImage, Button and Animator state.</summary>
     public static string Show()
     {
         StringBuilder sb = new StringBuilder();
@@ -93,6 +93,8 @@ static class Program
         if (raw != null && raw.enabled) sb.Append(" (raw image").Append(raw.texture != null ? " " + raw.texture.width + "x" + raw.texture.height : "").Append(')');
         Button button = t.GetComponent<Button>();
         if (button != null) sb.Append(button.interactable ? " [button]" : " [button off]");
+        Animator anim = t.GetComponent<Animator>();
+        if (anim != null && anim.isActiveAndEnabled) sb.Append(" {").Append(anim.GetCurrentAnimatorStateInfo(0).m_Name).Append('}');
         Toggle toggle = t.GetComponent<Toggle>();
         if (toggle != null) sb.Append(toggle.isOn ? " [x]" : " [ ]");
         sb.Append('\n');
