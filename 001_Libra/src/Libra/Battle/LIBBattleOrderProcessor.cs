@@ -34,8 +34,9 @@ namespace Libra.Battle
             {
                 while (m_OrderStack.Count > 0)
                 {
+                    var order = m_OrderStack.Pop();
                     if (m_Listener != null)
-                        m_Listener.OnProcessOrder(m_OrderStack.Pop());
+                        m_Listener.OnProcessOrder(order);
                 }
                 if (m_Listener != null)
                     m_Listener.OnProcessOrderFinish();

@@ -69,9 +69,9 @@ namespace Libra.Runtime.ECS
         }
 
         /// <summary>
-        /// The first construction in the process creates an instance of the type named by
-        /// ComponentDefine, and that instance is expected to call RegisterComponent. Only the first
-        /// assembly that defines the type is used.
+        /// The first construction in the process runs the static initialisers of the type named by
+        /// ComponentDefine, whose fields call RegisterComponent. Only the first assembly that
+        /// defines the type is used.
         /// </summary>
         public LIBECSAdmin()
         {
@@ -86,7 +86,8 @@ namespace Libra.Runtime.ECS
                     if (ass.GetType(ComponentDefine) != null)
                     {
                         var type = ass.GetType(ComponentDefine);
-                        type.Assembly.CreateInstance(ComponentDefine);
+                        // Making an instance would not run them: the fields have no static constructor.
+                        System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(type.TypeHandle);
                         break;
                     }
                 }
