@@ -95,12 +95,12 @@ namespace Libra.Runtime.MVC.General
             {
                 // A colour tag is skipped whole so markup never appears half typed; the tag must
                 // start with this prefix and end at the next '>'.
-                if (currentLen + colorStart.Length < len && dialogStr.Substring(currentLen, colorStart.Length).Equals(colorStart)) {
+                if (currentLen + colorStart.Length <= len && dialogStr.Substring(currentLen, colorStart.Length).Equals(colorStart)) {
                     colorOn = true;
                     // Jumps to just past the '>' of the opening tag, for example "<color=#ff0000>"
                     // advances by 15.
                     currentLen += dialogStr.Substring(currentLen).IndexOf('>') + 1;
-                } else if (currentLen + colorEnd.Length < len && dialogStr.Substring(currentLen, colorEnd.Length).Equals(colorEnd)) {
+                } else if (currentLen + colorEnd.Length <= len && dialogStr.Substring(currentLen, colorEnd.Length).Equals(colorEnd)) {
                     colorOn = false;
                     currentLen += colorEnd.Length;
                 }
