@@ -17,7 +17,7 @@ public class TestLayoutSelect : ComIconLayoutGroup.ISelectHandler
 	public UnityAction<IconView> onTapIcon = (a) => {};
 
 	/// <summary>
-	/// Called with the current icons. Each call adds one more click listener per icon.
+	/// Called with the current icons. Each call replaces the click listener of each icon.
 	/// </summary>
 	public void UpdateIconView(Dictionary<IconView, ComIcon> dic)
 	{
@@ -37,6 +37,7 @@ public class TestLayoutSelect : ComIconLayoutGroup.ISelectHandler
 		{
 			btn = comIcon.gameObject.AddComponent<Button>();
 		}
+		btn.onClick.RemoveAllListeners();
 		btn.onClick.AddListener(() => {
 			onTapIcon(iconView);
 		});

@@ -19,7 +19,7 @@ namespace UnityEngine
         public HideFlags hideFlags { get; set; }
         public int GetInstanceID() { return m_InstanceId; }
         public override int GetHashCode() { return m_InstanceId; }
-        public override bool Equals(object other) { Object o = other as Object; return o == null ? IsNull(this) && other == null : ReferenceEquals(this, o); }
+        public override bool Equals(object other) { Object o = other as Object; return ReferenceEquals(o, null) ? IsNull(this) && other == null : ReferenceEquals(this, o); }
         public override string ToString() { return name + " (" + GetType().FullName + ")"; }
 
         static bool IsNull(Object o) { return ReferenceEquals(o, null) || o.m_Destroyed; }

@@ -361,8 +361,9 @@ namespace TelriLin.UnityComponents
 
         protected virtual void OnRefreshIconFinish() { }
 
-        void Awake()
+        protected override void Awake()
         {
+            base.Awake();
             if(m_IconScrollRect != null)
             {
                 m_IconScrollRect.SetRectListener(this);

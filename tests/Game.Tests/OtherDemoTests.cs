@@ -1,0 +1,57 @@
+using System;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using Xunit;
+
+/// <summary>D4, D5, D8-D10 and D12 through their scene views, driven as the Player drives them.</summary>
+public class OtherDemoTests : EngineTest
+{
+    static void Click(string path)
+    {
+        Assert.True(UIActions.Click(GameObject.Find(path)));
+        EngineLoop.Step();
+    }
+
+    static int LogCount(string part)
+    {
+        lock (Debug.Lines) return Debug.Lines.FindAll(l => l.Contains(part)).Count;
+    }
+
+    static string GridLabels()
+    {
+        Text[] texts = GameObject.Find("/Canvas/Grid/Scroll/Viewport/Content").GetComponentsInChildren<Text>();
+        return string.Join(" ", Array.ConvertAll(texts, t => t.text));
+    }
+
+    [Fact]
+    public void IconGridFiltersSortsTapsAndScrolls()
+    {
+        StartScene("IconScrollView");
+        Assert.Null(GameObject.Find("/Canvas/Grid/Template"));
+        Assert.StartsWith("0 1 2 3 4 5", GridLabels());
+
+        // Odd keeps 15 of the 30 icons; 5 blank padding icons fill the grid up to its minimum of 20.
+        Click("/Canvas/Odd");
+        Assert.Equal("1 3 5 7 9 11 13 15 17 19 21 23 25 27 29", GridLabels());
+        Assert.Equal(20, GameObject.Find("/Canvas/Grid/Scroll/Viewport/Content").GetComponentsInChildren<TelriLin.UnityComponents.ComIcon>().Length);
+
+        Click("/Canvas/HexDesc");
+        Assert.StartsWith("000000000000001d 000000000000001b", GridLabels());
+
+        // A tap logs its icon once, however often the grid was rebuilt.
+        Click("/Canvas/Grid/Scroll/Viewport/Content/T_2");
+        Assert.Equal(1, LogCount("click "));
+        Assert.True(Logged("click 27"));
+
+        // Dragging up scrolls by whole rows of 5.
+        Click("/Canvas/All");
+        Click("/Canvas/DecAsc");
+        Input.SetMousePosition(new Vector3(640, 350));
+        Input.SetMouseButton(0, true);
+        for (int y = 380; y <= 500; y += 40) { EngineLoop.Step(); Input.SetMousePosition(new Vector3(640, y)); }
+        Input.SetMouseButton(0, false);
+        EngineLoop.RunFrames(30);
+        Assert.StartsWith("10 11 12", GridLabels());
+    }
+}
