@@ -71,12 +71,13 @@ static class Program
     /// <summary>An active object by path from a root ("Canvas/Login/Guest"), or by name.</summary>
     public static GameObject FindPath(string path) { return GameObject.Find(path.StartsWith("/") ? path : "/" + path) ?? GameObject.Find(path); }
 
-    /// <summary>The active tree, with each Text's text, Image/RawImage and Button.</summary>
+    /// <summary>The active tree, with each Text's text, Image/RawImage and Button, where each physics body is, and the GL lines drawn.</summary>
     public static string Show()
     {
         StringBuilder sb = new StringBuilder();
         foreach (GameObject root in EngineLoop.RootObjects()) if (root.activeInHierarchy) Dump(root.transform, 0, sb);
         foreach (string s in GUI.Drawn) sb.Append("gui ").Append(s).Append('\n');
+        if (GL.Vertices.Count > 0) sb.Append("gl ").Append(GL.Vertices.Count).Append(" vertices from ").Append(GL.Vertices[0]).Append(" to ").Append(GL.Vertices[GL.Vertices.Count - 1]).Append('\n');
         return sb.ToString();
     }
 
@@ -95,6 +96,7 @@ static class Program
         if (button != null) sb.Append(button.interactable ? " [button]" : " [button off]");
         Toggle toggle = t.GetComponent<Toggle>();
         if (toggle != null) sb.Append(toggle.isOn ? " [x]" : " [ ]");
+        if (t.GetComponent<Rigidbody>() != null || t.GetComponent<Rigidbody2D>() != null) sb.Append(" at ").Append(t.position).Append(" rotation ").Append(t.eulerAngles).Append(" scale ").Append(t.localScale);
         sb.Append('\n');
         foreach (Transform c in t) if (c.gameObject.activeSelf) Dump(c, depth + 1, sb);
     }

@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine: the player loop. One static world; Reset() starts a fresh one.
 // Each Step() is one frame of fixed length: Start, FixedUpdate (+ physics), input events, Update,
-// coroutines, Invoke, LateUpdate, end-of-frame coroutines, then pending destroys and scene loads.
+// coroutines, Invoke, LateUpdate, OnGUI, OnRenderObject (GL drawing), end-of-frame coroutines, then pending destroys and scene loads.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -148,6 +148,8 @@ namespace UnityEngine
             ForEachEnabled("LateUpdate");
             GUI.Drawn.Clear();
             ForEachEnabled("OnGUI");
+            GL.Vertices.Clear();
+            ForEachEnabled("OnRenderObject");
             if (OnAfterLateUpdate != null) OnAfterLateUpdate();
             ResumeCoroutines(Wait.EndOfFrame);
             foreach (Action a in s_EndOfFrame.ToArray()) a();

@@ -54,4 +54,56 @@ public class OtherDemoTests : EngineTest
         EngineLoop.RunFrames(30);
         Assert.StartsWith("10 11 12", GridLabels());
     }
+
+    [Fact]
+    public void ParabolaPathStopsOnTheFloor()
+    {
+        StartScene("Parabola");
+        // Thrown up at 45 degrees from (0, 1, 0), the path rises, falls and ends where it meets the floor's top.
+        Assert.Equal(new Vector3(0, 1, 0), GL.Vertices[0]);
+        Assert.True(GL.Vertices.Exists(p => p.y > 1.3f));
+        Vector3 last = GL.Vertices[GL.Vertices.Count - 1];
+        Assert.Equal(0f, last.y, 3);
+        Assert.InRange(last.z, 2.5f, 3.5f);
+        Assert.True(GL.Vertices.Count < 51);
+    }
+
+    [Fact]
+    public void PlatformerWalksFlipsAndFalls()
+    {
+        StartScene("Platformer2D", 1);
+        Transform hero = GameObject.Find("/Hero").transform;
+        // maxSpeed 5 at 0.02 s a frame: 0.1 a step, applied at the next frame's physics step.
+        Input.SetAxis("Horizontal", 1);
+        EngineLoop.RunFrames(10);
+        Assert.Equal(0.9f, hero.position.x, 3);
+        Assert.Equal(1f, hero.localScale.x);
+        Input.SetAxis("Horizontal", -1);
+        EngineLoop.RunFrames(5);
+        Assert.Equal(-1f, hero.localScale.x);
+        Assert.Equal(0.6f, hero.position.x, 3);
+        Assert.True(hero.position.y < 0);
+    }
+
+    [Fact]
+    public void CarDrivesTurnsBrakesAndBacksUp()
+    {
+        StartScene("SimpleCar", 1);
+        Transform car = GameObject.Find("/Car").transform;
+        Rigidbody body = car.GetComponent<Rigidbody>();
+        Input.SetAxis("Vertical", 1);
+        EngineLoop.RunFrames(50);
+        Assert.Equal(5f, body.velocity.z, 2);
+        Assert.Equal(0f, car.eulerAngles.y);
+        Input.SetAxis("Horizontal", 1);
+        EngineLoop.RunFrames(20);
+        Assert.True(car.eulerAngles.y > 10 && car.position.x > 0);
+        // Pulling back brakes to a stop, then backs up.
+        Input.SetAxis("Horizontal", 0);
+        Input.SetAxis("Vertical", -1);
+        EngineLoop.RunFrames(20);
+        Assert.True(Vector3.Dot(body.velocity, car.forward) > 0);
+        EngineLoop.RunFrames(40);
+        Assert.True(Vector3.Dot(body.velocity, car.forward) < 0);
+    }
 }
