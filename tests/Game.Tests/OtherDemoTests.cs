@@ -106,4 +106,26 @@ public class OtherDemoTests : EngineTest
         EngineLoop.RunFrames(40);
         Assert.True(Vector3.Dot(body.velocity, car.forward) < 0);
     }
+
+    [Fact]
+    public void LuaRunsLocalScriptsAndRefusesUnsignedFiles()
+    {
+        StartScene("Lua");
+        Assert.True(Logged("LUA: Formula ready"));
+        Assert.True(Logged("lua init finish"));
+        Assert.NotNull(Lua.Formula);
+
+        // From disk, a script must carry a signature that checks with the key in Lua.cs.
+        EngineLoop.Reset();
+        lock (Debug.Lines) Debug.Lines.Clear();
+        System.IO.Directory.CreateDirectory(LuaGlobal.LuaPath);
+        System.IO.File.WriteAllText(LuaGlobal.LuaPath + "Formula.lua", new string('-', 128) + "\nFormula = {}\nprint('unsigned ran')\n");
+        LuaGlobal.UseLocalLua = false;
+        try { StartScene("Lua"); }
+        finally { LuaGlobal.UseLocalLua = true; }
+        Assert.True(Logged("lua require Formula"));
+        Assert.True(Logged("Formula.lua has invalid signature"));
+        Assert.False(Logged("unsigned ran"));
+        Assert.False(Logged("lua init finish"));
+    }
 }
