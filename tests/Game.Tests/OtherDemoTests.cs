@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.IO.Compression;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
@@ -127,5 +129,25 @@ public class OtherDemoTests : EngineTest
         Assert.True(Logged("Formula.lua has invalid signature"));
         Assert.False(Logged("unsigned ran"));
         Assert.False(Logged("lua init finish"));
+    }
+
+    [Fact]
+    public void BundleComesFromTheHigherVersion()
+    {
+        string shipped = Path.Combine(AppContext.BaseDirectory, "StreamingAssets", "AssetBundles");
+        string streaming = Application.streamingAssetsPath + "/AssetBundles/";
+        string persistent = Application.persistentDataPath + "/AssetBundles/";
+        Directory.CreateDirectory(streaming);
+        Directory.CreateDirectory(persistent);
+        foreach (string f in Directory.GetFiles(shipped)) File.Copy(f, streaming + Path.GetFileName(f));
+        // An update in persistent data: version 2, whose cube has a child.
+        File.Copy(streaming + "AssetBundles", persistent + "AssetBundles");
+        File.WriteAllText(persistent + "ABVer", "2");
+        using (ZipArchive zip = ZipFile.Open(persistent + "cube", ZipArchiveMode.Create))
+        using (StreamWriter w = new StreamWriter(zip.CreateEntry("Cube.view").Open())) w.Write("Updated  BoxCollider\n");
+
+        StartScene("AssetBundle", 5);
+        Assert.True(Logged("sVer 1 pVer 2"));
+        Assert.NotNull(GameObject.Find("/Cube(Clone)/Updated"));
     }
 }
