@@ -11,7 +11,8 @@ public class TestFilesUpdater : MonoBehaviour
 	//本地目录
 	private string dir;
 	//远程目录
-	private string url = "http://10.1.1.62/lua/"; 
+	[SerializeField]
+	private string url = "http://10.1.1.62/lua/";
 
 	//开始更新
 	IEnumerator Start ()
@@ -46,6 +47,13 @@ public class TestFilesUpdater : MonoBehaviour
 
 				//下载资源
 				yield return downloader.LoadCurrent();
+
+				//下载失败时不关闭检查器，旧的版本表留下，下次检查会再下载
+				if (!string.IsNullOrEmpty(downloader.error))
+				{
+					Debug.Log("download error " + downloader.error);
+					yield break;
+				}
 			}
 		}
 		//没有获得更新但有报错

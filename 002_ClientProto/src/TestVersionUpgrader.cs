@@ -11,6 +11,7 @@ public class TestVersionUpgrader : MonoBehaviour
 	//本地目录
 	private string dir;
 	//远程目录
+	[SerializeField]
 	private string url = "http://10.1.1.62/test/";
 	/// <summary>
 	/// D1 means at least one digit with no padding, so version 7 becomes "7.zip" and 12 becomes

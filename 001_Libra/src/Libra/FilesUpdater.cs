@@ -43,7 +43,8 @@ namespace Libra
 
         /// <summary>
         /// Runs only after both lists are fetched; deletes local files the new list drops, then
-        /// saves the new lists as the local baseline.
+        /// saves the new lists as the local baseline, so call it only once every download
+        /// succeeded.
         /// </summary>
         public void Close()
         {
@@ -140,8 +141,8 @@ namespace Libra
 
                             string downloadDir = Path.GetDirectoryName(path);
                             string downloadName = Path.GetFileName(path);
-                            // Removes the file name from the base URL wherever it appears.
-                            string downloadUrl = url.Replace(downloadName, string.Empty);
+                            // The file's sub-folder joins the base URL, e.g. "docs/" for "docs/notes.txt".
+                            string downloadUrl = url + relPath.Substring(0, relPath.Length - downloadName.Length);
                             downloader.AddFile(downloadDir, downloadUrl, downloadName, fileSize, md5);
                         }
                         // isVersionCheckOk is set on every path, including errors, so callers must

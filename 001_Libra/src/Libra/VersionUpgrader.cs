@@ -38,7 +38,7 @@ namespace Libra
         }
         protected override void OnStartToCheckVersion()
         {
-            UnityWebRequest request = new UnityWebRequest(url + VersionFileName);
+            UnityWebRequest request = UnityWebRequest.Get(url + VersionFileName);
 
             request.AddListener(delegate()
             {
