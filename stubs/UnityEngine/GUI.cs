@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine: immediate-mode GUI (OnGUI is called each frame; GUI.Button answers a click that
-// ended inside its rect this frame, GUI coordinates measured from the screen's top), Assertions, Social.
+// ended inside its rect this frame, GUI coordinates measured from the screen's top), Assertions.
 using System;
 using System.Collections.Generic;
 

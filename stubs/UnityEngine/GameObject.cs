@@ -268,7 +268,8 @@ namespace UnityEngine
             if (m_Destroyed) return;
             if (activeInHierarchy) DeactivateTree();
             DestroyTree();
-            if (m_Transform.m_Parent != null) m_Transform.m_Parent.m_Children.Remove(m_Transform);
+            // By reference: a destroyed transform equals nothing any more.
+            if (m_Transform.m_Parent != null) m_Transform.m_Parent.m_Children.RemoveAll(t => ReferenceEquals(t, m_Transform));
             m_Transform.m_Parent = null;
         }
         void DestroyTree()

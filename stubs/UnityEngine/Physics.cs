@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine: plain physics. Rigidbody(2D) velocity and gravity, ray casts against
-// BoxCollider/Collider2D bounds, CharacterController moves; nothing more (no contacts, no solver).
+// BoxCollider/Collider2D bounds (hit point and the normal of the face hit), CharacterController moves; nothing
+// more (no contacts, no solver).
 using System;
 using System.Collections.Generic;
 
@@ -74,10 +75,23 @@ namespace UnityEngine
                 if (!c.enabled || (layerMask & (1 << c.gameObject.layer)) == 0) continue;
                 float d;
                 if (c.bounds.IntersectRay(ray, out d) && d <= maxDistance)
-                    hits.Add(new RaycastHit { collider = c, distance = d, point = ray.GetPoint(d) });
+                    hits.Add(new RaycastHit { collider = c, distance = d, point = ray.GetPoint(d), normal = FaceNormal(c.bounds, ray.GetPoint(d)) });
             }
             hits.Sort((a, b) => a.distance.CompareTo(b.distance));
             return hits.ToArray();
+        }
+
+        /// <summary>The outward normal of the bounds' face nearest to p, a point where a ray hit them.</summary>
+        static Vector3 FaceNormal(Bounds b, Vector3 p)
+        {
+            Vector3 n = Vector3.zero;
+            float best = float.MaxValue;
+            for (int i = 0; i < 3; i++)
+            {
+                if (Math.Abs(p[i] - b.min[i]) < best) { best = Math.Abs(p[i] - b.min[i]); n = Vector3.zero; n[i] = -1; }
+                if (Math.Abs(p[i] - b.max[i]) < best) { best = Math.Abs(p[i] - b.max[i]); n = Vector3.zero; n[i] = 1; }
+            }
+            return n;
         }
     }
 

@@ -33,9 +33,61 @@ namespace TelriLin.UnityComponents
 		}
 
 
+		/// <summary>
+		/// Adds the command component of the given type, the same mapping that IsMatchCmd checks.
+		/// </summary>
 		private void AddCmd(CmdType cmdType)
 		{
-
+			switch (cmdType) {
+				case CmdType.SetOtherTriggers:
+					gameObject.AddComponent<SetOtherTriggersCmd>();
+					break;
+				case CmdType.Interrupt:
+					gameObject.AddComponent<InterruptCmd>();
+					break;
+				case CmdType.Exit:
+					gameObject.AddComponent<ExitCmd>();
+					break;
+				case CmdType.Sleep:
+					gameObject.AddComponent<SleepCmd>();
+					break;
+				case CmdType.TriggerGroupIndex:
+					gameObject.AddComponent<TriggerGroupIndexCmd>();
+					break;
+				case CmdType.PlayerInput:
+					gameObject.AddComponent<PlayerInputCmd>();
+					break;
+				case CmdType.PopDialog:
+					gameObject.AddComponent<PopDialogCmd>();
+					break;
+				case CmdType.PopQuery:
+					gameObject.AddComponent<PopQueryCmd>();
+					break;
+				case CmdType.PlayAnimation:
+					gameObject.AddComponent<PlayAnimationCmd>();
+					break;
+				case CmdType.CreatePlayer:
+					gameObject.AddComponent<CreatePlayerCmd>();
+					break;
+				case CmdType.CreateEnemy:
+					gameObject.AddComponent<CreateEnemyCmd>();
+					break;
+				case CmdType.CreateMassiveEnemys:
+					gameObject.AddComponent<CreateMassiveEnemysCmd>();
+					break;
+				case CmdType.UntilEnemyClear:
+					gameObject.AddComponent<UntilEnemyClearCmd>();
+					break;
+				case CmdType.GameObjectActive:
+					gameObject.AddComponent<GameObjectActiveCmd>();
+					break;
+				case CmdType.Custom:
+					gameObject.AddComponent<CustomCmd>();
+					break;
+				case CmdType.UntilCustomFinish:
+					gameObject.AddComponent<UntilCustomFinishCmd>();
+					break;
+			}
 		}
 
 		/// <summary>
