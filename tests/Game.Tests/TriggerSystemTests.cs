@@ -30,11 +30,7 @@ public class TriggerSystemTests : EngineTest, IDialogController, ICustomControll
     [Fact]
     public void CommandsRunInOrderAndQueryAnswersBranch()
     {
-        string res = Path.Combine(DataDir, "res");
-        Directory.CreateDirectory(res);
-        File.WriteAllText(Path.Combine(res, "door.controller"), "state Shut\nstate Open\n");
-        Resources.Roots.Add(res);
-        try
+        TelriLinTests.WithController(DataDir, "door", "state Shut\nstate Open\n", () =>
         {
             Build(@"Lamp
 Door  Animator m_Controller=res:door
@@ -82,8 +78,7 @@ T/Until  CmdHandler  UntilCustomFinishCmd customId=9");
             m_Answer(1);
             EngineLoop.RunFrames(3);
             Assert.Equal("custom 8 x", m_Calls[3]);
-        }
-        finally { Resources.Roots.Remove(res); }
+        });
     }
 
     [Fact]
