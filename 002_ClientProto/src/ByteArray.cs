@@ -105,6 +105,11 @@ public class ByteArray
         return value;
     }
 
+    public float ReadFloat()
+    {
+        return BitConverter.Int32BitsToSingle(ReadSignedInt());
+    }
+
     /// <summary>
     /// Reads a fixed-length UTF-8 field as ByteUtil.ReadUTFByte does: trailing zero bytes are
     /// padding and are dropped, and the position always moves by the full length.

@@ -284,6 +284,7 @@ namespace UnityEngine
         public bool IsPlaying(string name) { return m_Playing == name && isPlaying; }
         public void AddClip(AnimationClip c, string name) { c.name = name; m_Clips.Add(c); }
         public int GetClipCount() { return m_Clips.Count; }
+        public AnimationClip GetClip(string name) { return Find(name); }
         public void Sample() { }
         public System.Collections.IEnumerator GetEnumerator() { foreach (AnimationClip c in m_Clips) yield return new AnimationState { name = c.name, clip = c }; }
     }

@@ -92,6 +92,7 @@ namespace UnityEngine
         public void Apply() { }
         public void Apply(bool updateMipmaps) { }
         public void Apply(bool updateMipmaps, bool makeNoLongerReadable) { }
+        public void Compress(bool highQuality) { }
         public bool Resize(int w, int h) { m_W = w; m_H = h; m_Pixels = new Color32[w * h]; return true; }
         /// <summary>Reads from the screen, which the stand-in does not draw: a blank (clear) area.</summary>
         public void ReadPixels(Rect source, int destX, int destY)

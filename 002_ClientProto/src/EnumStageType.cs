@@ -1,0 +1,8 @@
+/// <summary>
+/// 舞台类型
+/// </summary>
+public enum EnumStageType
+{
+    UI,
+    GAME,
+}

@@ -1,0 +1,90 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using Libra.Runtime.MVC;
+
+/// <summary>
+/// 游戏根模块：主体场景（登录、小镇、家）作为主循环，界面面板和玩法模块由这里激活和取消。
+/// </summary>
+public class PixelRoot : LIBRoot
+{
+    private static PixelRoot _instance;
+
+    /// <summary>
+    /// One panel module per panel name, kept for the root's life and created again on each
+    /// activation.
+    /// </summary>
+    private Dictionary<string, ModulePanel> _panelDic = new Dictionary<string, ModulePanel>();
+
+    public static PixelRoot GetInstance()
+    {
+        return _instance;
+    }
+
+    protected override void Awake()
+    {
+        base.Awake();
+        _instance = this;
+    }
+
+    /// <summary>
+    /// Shows the panel through ModuleManager while its module has focus. Activating a panel that
+    /// is already active only brings it to the top.
+    /// </summary>
+    public void ActivePanel(string name, object data = null)
+    {
+        ModulePanel panel;
+        if (!_panelDic.TryGetValue(name, out panel))
+        {
+            panel = new ModulePanel();
+            _panelDic.Add(name, panel);
+        }
+        ActiveModule(panel, name, data);
+    }
+
+    public void CancelPanel(string name)
+    {
+        ModulePanel panel;
+        if (_panelDic.TryGetValue(name, out panel))
+        {
+            CancelModule(panel);
+        }
+    }
+
+    /// <summary>
+    /// Cancels the panels, not the scene module (ClearAllUIs would take it too, as it is stacked).
+    /// </summary>
+    public void CancelAllUI()
+    {
+        foreach (ModulePanel panel in _panelDic.Values)
+        {
+            CancelModule(panel);
+        }
+    }
+
+    /// <summary>
+    /// args: picture id, the finished picture and the panel the player came from.
+    /// </summary>
+    public void ActiveGameOver(int id, Texture2D pic, string from, Action onDestroy = null)
+    {
+        ActiveModule(new ModuleGameOver(), null, onDestroy, id, pic, from);
+    }
+
+    /// <summary>
+    /// 玩法说明
+    /// </summary>
+    public void ActiveGuide()
+    {
+        ActiveModule(new ModuleGuide());
+    }
+
+    public void GotoScene(SceneType type)
+    {
+        switch (type)
+        {
+            case SceneType.Login:
+                SetMainLoop(new ModuleLogin());
+                break;
+        }
+    }
+}

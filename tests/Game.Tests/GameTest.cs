@@ -1,0 +1,21 @@
+using System;
+using System.Collections;
+using System.Reflection;
+using UnityEngine;
+
+/// <summary>
+/// Starts the colouring game's Main scene as a fresh program does. Its tables parse once a process
+/// into static dictionaries (a second parse throws), so those are emptied first. The device's
+/// language is Chinese unless a test names another.
+/// </summary>
+public abstract class GameTest : EngineTest
+{
+    protected void StartGame(int frames = 40, SystemLanguage language = SystemLanguage.ChineseSimplified)
+    {
+        Application.systemLanguage = language;
+        foreach (Type t in new[] { typeof(InitialText), typeof(LanguageConfig), typeof(SoundConfig), typeof(UnitConfig), typeof(PostcardConfig) })
+            foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.NonPublic))
+                (f.GetValue(null) as IDictionary)?.Clear();
+        StartScene("Main", frames);
+    }
+}
