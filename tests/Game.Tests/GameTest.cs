@@ -5,8 +5,8 @@ using UnityEngine;
 
 /// <summary>
 /// Starts the colouring game's Main scene as a fresh program does. Its tables parse once a process
-/// into static dictionaries (a second parse throws), so those are emptied first. The device's
-/// language is Chinese unless a test names another.
+/// into static dictionaries (a second parse throws), so those are emptied first, and the loading
+/// panel is made anew. The device's language is Chinese unless a test names another.
 /// </summary>
 public abstract class GameTest : EngineTest
 {
@@ -16,6 +16,8 @@ public abstract class GameTest : EngineTest
         foreach (Type t in new[] { typeof(InitialText), typeof(LanguageConfig), typeof(SoundConfig), typeof(UnitConfig), typeof(PostcardConfig) })
             foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.NonPublic))
                 (f.GetValue(null) as IDictionary)?.Clear();
+        // A run stopped mid-boot leaves the stage switch listening to the loading panel.
+        typeof(SceneLoadingPanel).GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
         StartScene("Main", frames);
     }
 }
