@@ -28,12 +28,6 @@ namespace UnityEngine
         /// <summary>Starts a fresh world: no objects, time zero, input cleared.</summary>
         public static void Reset()
         {
-            // What the old world held counts as destroyed, so references kept in statics read as null, as after a restart.
-            foreach (GameObject go in s_Objects)
-            {
-                go.m_Destroyed = true;
-                foreach (Component c in go.m_Components) c.m_Destroyed = true;
-            }
             s_Objects.Clear(); s_PendingStart.Clear(); s_Awoken.Clear(); s_Started.Clear(); s_Enabled.Clear();
             s_Updatable.Clear(); s_Coroutines.Clear(); s_Invokes.Clear(); s_DestroyQueue.Clear(); s_EndOfFrame.Clear(); s_Waiting.Clear();
             Quitting = false;
