@@ -1,10 +1,14 @@
 // Stand-in for the game's HTTP server (stubs/GameServer): serves the files of a folder to GET requests on
-// 127.0.0.1, as the update server of the updater demos does; anything else is 404.
+// 127.0.0.1, as the update server of the updater demos does, and hands POSTed forms to Post (the account sign-in);
+// anything else is 404.
 using System;
+using System.Collections.Specialized;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
+using System.Web;
 
 namespace GameServer
 {
@@ -18,6 +22,8 @@ namespace GameServer
         public string Url { get { return "http://127.0.0.1:" + Port + "/"; } }
         /// <summary>Told each request and its answer ("GET /lua/a.txt 200"), on the server's threads.</summary>
         public Action<string> Log;
+        /// <summary>Answers a POST: (path without the leading '/', the urlencoded form) to the text sent back, or null for 404.</summary>
+        public Func<string, NameValueCollection, string> Post;
 
         /// <summary>Starts serving root; port 0 takes a free one.</summary>
         public HttpFileServer(string root, int port)
@@ -56,9 +62,17 @@ namespace GameServer
             string path = Path.GetFullPath(Path.Combine(Root, rel));
             try
             {
+                byte[] body = null;
                 if (context.Request.HttpMethod == "GET" && path.StartsWith(Root + Path.DirectorySeparatorChar) && File.Exists(path))
+                    body = File.ReadAllBytes(path);
+                else if (context.Request.HttpMethod == "POST" && Post != null)
                 {
-                    byte[] body = File.ReadAllBytes(path);
+                    string form = new StreamReader(context.Request.InputStream, Encoding.UTF8).ReadToEnd();
+                    string text = Post(rel, HttpUtility.ParseQueryString(form));
+                    if (text != null) body = Encoding.UTF8.GetBytes(text);
+                }
+                if (body != null)
+                {
                     response.ContentLength64 = body.Length;
                     response.OutputStream.Write(body, 0, body.Length);
                 }
