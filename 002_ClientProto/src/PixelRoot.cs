@@ -16,6 +16,11 @@ public class PixelRoot : LIBRoot
     /// </summary>
     private Dictionary<string, ModulePanel> _panelDic = new Dictionary<string, ModulePanel>();
 
+    /// <summary>
+    /// One dialog module per dialog name; a dialog stays shown over whatever has focus.
+    /// </summary>
+    private Dictionary<string, ModuleDialog> _dialogDic = new Dictionary<string, ModuleDialog>();
+
     public static PixelRoot GetInstance()
     {
         return _instance;
@@ -52,13 +57,41 @@ public class PixelRoot : LIBRoot
     }
 
     /// <summary>
-    /// Cancels the panels, not the scene module (ClearAllUIs would take it too, as it is stacked).
+    /// Shows the dialog through ModuleManager until it is cancelled; drag on the scene is off
+    /// meanwhile.
+    /// </summary>
+    public void ActiveDialog(string name, object data = null)
+    {
+        ModuleDialog dialog;
+        if (!_dialogDic.TryGetValue(name, out dialog))
+        {
+            dialog = new ModuleDialog();
+            _dialogDic.Add(name, dialog);
+        }
+        ActiveModule(dialog, name, data);
+    }
+
+    public void CancelDialog(string name)
+    {
+        ModuleDialog dialog;
+        if (_dialogDic.TryGetValue(name, out dialog))
+        {
+            CancelModule(dialog);
+        }
+    }
+
+    /// <summary>
+    /// Cancels the panels and dialogs, not the scene module (ClearAllUIs would take it too, as it is stacked).
     /// </summary>
     public void CancelAllUI()
     {
         foreach (ModulePanel panel in _panelDic.Values)
         {
             CancelModule(panel);
+        }
+        foreach (ModuleDialog dialog in _dialogDic.Values)
+        {
+            CancelModule(dialog);
         }
     }
 
