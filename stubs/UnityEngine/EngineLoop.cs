@@ -37,6 +37,25 @@ namespace UnityEngine
         }
 
         public static void Register(GameObject go) { s_Objects.Add(go); }
+
+        /// <summary>
+        /// For the host and tests: carries into the fresh world an object that a static constructor
+        /// made in an earlier one (that constructor won't run again), as it was: no Awake or Start again.
+        /// </summary>
+        public static void Adopt(GameObject go)
+        {
+            if (go == null || s_Objects.Contains(go)) return;
+            foreach (Transform t in go.GetComponentsInChildren<Transform>(true))
+            {
+                s_Objects.Add(t.gameObject);
+                foreach (Component c in t.gameObject.m_Components)
+                {
+                    s_Awoken.Add(c); s_Started.Add(c);
+                    Behaviour b = c as Behaviour;
+                    if (b != null && b.m_Enabled && t.gameObject.activeInHierarchy && s_Enabled.Add(c)) s_Updatable.Add(b);
+                }
+            }
+        }
         public static void Unregister(GameObject go) { s_Objects.Remove(go); }
         public static IEnumerable<GameObject> AllGameObjects() { return s_Objects.ToArray(); }
         public static List<GameObject> RootObjects()

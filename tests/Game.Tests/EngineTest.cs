@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -18,6 +19,15 @@ public abstract class EngineTest : IDisposable
         Application.DataRoot = DataDir;
         lock (Debug.Lines) Debug.Lines.Clear();
         EngineLoop.Reset();
+        // The hosts that these classes' static constructors made live on, as those won't run again.
+        foreach (string host in new[] { "Libra.Delay.k_CoroutineManager", "Libra.Looper.k_LooperManager", "Libra.Runtime.Tutorial.TutorialManager.k_Instance",
+            "Libra.Extentsions.UnityWebRequestExtensionsExtensions.k_Process", "Libra.Extentsions.WWWExtensions.k_WWWScript" })
+        {
+            int dot = host.LastIndexOf('.');
+            FieldInfo f = typeof(MainEntry).Assembly.GetType(host.Substring(0, dot)).GetField(host.Substring(dot + 1), BindingFlags.Static | BindingFlags.NonPublic);
+            Component c = f.GetValue(null) as Component;
+            if (c != null) EngineLoop.Adopt(c.gameObject);
+        }
     }
 
     /// <summary>Starts a scene view as the Player does.</summary>

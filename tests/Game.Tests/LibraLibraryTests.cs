@@ -277,6 +277,9 @@ public class LibraLibraryTests : EngineTest
         MakeResources("InitialLanguage.bytes", "");
         File.WriteAllBytes(Path.Combine(m_Res, "InitialLanguage.bytes"), packed.ToArray());
 
+        System.Collections.IDictionary defs = (System.Collections.IDictionary)typeof(InitialText).GetField("_defDic", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+        // Init may run once a process: an earlier test's game start may have loaded it.
+        defs.Clear();
         InitialText.SetLanguage(SystemLanguage.ChineseSimplified);
         try
         {
@@ -287,8 +290,8 @@ public class LibraLibraryTests : EngineTest
         }
         finally
         {
-            // Init may run once a process: leave it unloaded for the game's own start.
-            ((System.Collections.IDictionary)typeof(InitialText).GetField("_defDic", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)).Clear();
+            // Leave it unloaded for the game's own start.
+            defs.Clear();
             InitialText.SetLanguage(SystemLanguage.English);
         }
     }
