@@ -36,10 +36,11 @@ public enum EnumResouceType
 }
 
 /// <summary>
-/// Values are 0 and 1 in declaration order.
+/// Values are 0, 1 and 2 in declaration order. OK_CANCEL pops up with both buttons.
 /// </summary>
 public enum POP_TYPE
 {
     normal,
-    warning
+    warning,
+    OK_CANCEL
 }

@@ -194,6 +194,31 @@ public class GameModel : SingletonBase<GameModel>
         SocketProtobufManager.Send(ProtoCMD.CLIENT_GET_ALL_PICTURE, _getAllPictureMsg);
     }
 
+    /// <summary>
+    /// One per picture the player owns, after RequestAllPicture or when a new one is given, recorded
+    /// in the album's profiles. A picture new to this device starts unpainted and gets its local
+    /// pixels; one the server counts finished (state 1) is finished here too; otherwise the
+    /// painting done on this device is kept.
+    /// </summary>
+    private void ResponseAddPicture(System.Object obj)
+    {
+        SCAddPictuer_0x3136 tmpMsg = obj as SCAddPictuer_0x3136;
+        int id = (int)tmpMsg.uniqueid;
+        if (tmpMsg.state == 1)
+        {
+            PixelUtil.ModifyProfile(id, (int)tmpMsg.type, PixelProfile.State.Finish);
+        }
+        else if (!PixelUtil.ExistProfile(id))
+        {
+            PixelUtil.ModifyProfile(id, (int)tmpMsg.type, PixelProfile.State.Initial);
+        }
+        if (PixelUtil.GetLocalData(id) == null)
+        {
+            PixelUtil.LoadLocalPixel(id);
+        }
+        PixelUtil.SaveProfile();
+    }
+
     public void RequestColletMoleDou()
     {
         SocketProtobufManager.Send(ProtoCMD.CLIENT_COLLECT_MOLE_DOU_CMD, _colletMoleDouMsg);
@@ -202,6 +227,7 @@ public class GameModel : SingletonBase<GameModel>
     private void ResponseColletMoleDou(System.Object obj)
     {
         DispatchEvent("notifyColletMoleDou", null);
+        LoadingManager.Hide();
     }
     #endregion
 
@@ -225,6 +251,7 @@ public class GameModel : SingletonBase<GameModel>
         SocketProtobufManager.AddCmdListener<SCErrorNotify_0x0001>(ProtoCMD.CLIENT_ERROR_NOTIFY_CMD, ResponseErrorNotify);
         SocketProtobufManager.AddCmdListener<SCGetAllItems_0x3132>(ProtoCMD.CLIENT_GET_ALL_ITEMS, ResponseAllItemsNotify);
         SocketProtobufManager.AddCmdListener<SCSyncItemCount_0x3133>(ProtoCMD.CLIENT_UPDATE_ITEM, ResponseSyncItemCount);
+        SocketProtobufManager.AddCmdListener<SCAddPictuer_0x3136>(ProtoCMD.CLIENT_ADD_PICTURE, ResponseAddPicture);
         SocketProtobufManager.AddCmdListener<CSColletMoleDou_0x3145>(ProtoCMD.CLIENT_COLLECT_MOLE_DOU_CMD, ResponseColletMoleDou);
         //reward info
         SocketProtobufManager.AddCmdListener<SCNotifyRewardItem_0x3310>(ProtoCMD.CLIENT_NOTIFY_REWARD_INFO, ResponseNotifyRewardInfo);
@@ -235,6 +262,7 @@ public class GameModel : SingletonBase<GameModel>
         SocketProtobufManager.RemoveCmdListener(ProtoCMD.CLIENT_ERROR_NOTIFY_CMD, ResponseErrorNotify);
         SocketProtobufManager.RemoveCmdListener(ProtoCMD.CLIENT_GET_ALL_ITEMS, ResponseAllItemsNotify);
         SocketProtobufManager.RemoveCmdListener(ProtoCMD.CLIENT_UPDATE_ITEM, ResponseSyncItemCount);
+        SocketProtobufManager.RemoveCmdListener(ProtoCMD.CLIENT_ADD_PICTURE, ResponseAddPicture);
         SocketProtobufManager.RemoveCmdListener(ProtoCMD.CLIENT_COLLECT_MOLE_DOU_CMD, ResponseColletMoleDou);
         //reward info
         SocketProtobufManager.RemoveCmdListener(ProtoCMD.CLIENT_NOTIFY_REWARD_INFO, ResponseNotifyRewardInfo);

@@ -41,6 +41,11 @@ public class Initiator : MonoBehaviour
     /// </summary>
     public string gameServerIp = string.Empty;
 
+    /// <summary>
+    /// 账号登录（LoginModel.RequestLoginGarvoBex）的网址
+    /// </summary>
+    public string signInUrl = "https://test.account.example/UserIdentity/authenticate";
+
     void Awake()
     {
         instance = this;

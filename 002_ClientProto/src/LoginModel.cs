@@ -119,7 +119,7 @@ public class LoginModel : SingletonBase<LoginModel>
             RequestConnectLoginServer(LoginType.GarvoBex);
         };
 
-        HttpManager.Request("https://test.account.example/UserIdentity/authenticate", form, ResponseHttpRequest);
+        HttpManager.Request(Initiator.instance.signInUrl, form, ResponseHttpRequest);
 
         LoadingManager.ShowLoadingItem();
     }

@@ -62,6 +62,9 @@ public class MainEntry : MonoBehaviour
         // 模型：设置先于声音，声音播放时读设置
         SettingModel.Ins.Init();
         GameSoundManager.Ins.Init();
+        // 登录在先：用户模型听它的登录成功
+        LoginModel.Ins.Init();
+        UserModel.Ins.Init();
 
         // SDK
         SDKManager.SetupBugly();
@@ -86,6 +89,10 @@ public class MainEntry : MonoBehaviour
             _nextFrameActions.RemoveAt(0);
             action();
         }
+
+        // What the servers sent is handed to its listeners here, on the main thread.
+        LoginSocketManager.Update();
+        SocketProtobufManager.Update();
 
         StageManager.Update();
     }

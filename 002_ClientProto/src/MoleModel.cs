@@ -14,7 +14,7 @@ public class MoleModel : SingletonBase<MoleModel>
 
     private uint _state;               //（0在家 1外出度假 2 外出旅游 3离家出走）
 
-    private string[] _descArr = { "旅游已经回来了", "已经出去游玩了", "离家出走了" };
+    private string[] _descArr = { "旅游已经回来了", "已经出去游玩了", "已经出去游玩了", "离家出走了" };
 
     #endregion
 

@@ -6,7 +6,9 @@ using UnityEngine;
 /// <summary>
 /// Starts the colouring game's Main scene as a fresh program does. Its tables parse once a process
 /// into static dictionaries (a second parse throws), so those are emptied first, and the loading
-/// panel is made anew. The device's language is Chinese unless a test names another.
+/// panel is made anew. The sockets are statics too: they close and drop their listeners, and the
+/// login model its own, so each model listens once. The device's language is Chinese unless a test
+/// names another.
 /// </summary>
 public abstract class GameTest : EngineTest
 {
@@ -18,6 +20,9 @@ public abstract class GameTest : EngineTest
                 (f.GetValue(null) as IDictionary)?.Clear();
         // A run stopped mid-boot leaves the stage switch listening to the loading panel.
         typeof(SceneLoadingPanel).GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+        LoginSocketManager.Close(true);
+        SocketProtobufManager.Close(true);
+        LoginModel.Ins.RemoveAllEventListender();
         StartScene("Main", frames);
     }
 }

@@ -278,6 +278,9 @@ public class LibraLibraryTests : EngineTest
         File.WriteAllBytes(Path.Combine(m_Res, "InitialLanguage.bytes"), packed.ToArray());
 
         InitialText.SetLanguage(SystemLanguage.ChineseSimplified);
+        System.Collections.IDictionary loaded = (System.Collections.IDictionary)typeof(InitialText).GetField("_defDic", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+        // A game test before this one leaves the game's own texts loaded.
+        loaded.Clear();
         try
         {
             InitialText.Init();
@@ -288,7 +291,7 @@ public class LibraLibraryTests : EngineTest
         finally
         {
             // Init may run once a process: leave it unloaded for the game's own start.
-            ((System.Collections.IDictionary)typeof(InitialText).GetField("_defDic", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)).Clear();
+            loaded.Clear();
             InitialText.SetLanguage(SystemLanguage.English);
         }
     }

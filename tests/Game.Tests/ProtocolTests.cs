@@ -37,7 +37,7 @@ public class ProtocolTests
         Assert.Equal(9001u, town.server_port);
     }
 
-    static byte[] Frame(int cmd, byte flag, byte[] body)
+    internal static byte[] Frame(int cmd, byte flag, byte[] body)
     {
         int len = body.Length + 2;
         List<byte> b = new List<byte> { (byte)len, (byte)(len >> 8), (byte)(len >> 16), flag, (byte)cmd, (byte)(cmd >> 8) };
@@ -45,7 +45,7 @@ public class ProtocolTests
         return b.ToArray();
     }
 
-    static byte[] Body<T>(T msg)
+    internal static byte[] Body<T>(T msg)
     {
         MemoryStream ms = new MemoryStream();
         ProtoBuf.Serializer.Serialize(ms, msg);

@@ -1,0 +1,154 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Threading.Tasks;
+using BattleClientProto;
+using GameServer;
+using UnityEngine;
+using Xunit;
+
+/// <summary>G2, G3, G9: logins through the stand-in servers (in-process, on free ports) as the login screen asks for
+/// them, the account sign-in, a push, and the socket's framing.</summary>
+public class LoginTests : GameTest
+{
+    GameServerHost m_Host;
+    /// <summary>The flags of the login replies, in order.</summary>
+    readonly List<uint> m_Flags = new List<uint>();
+
+    /// <summary>Starts Main against the stand-in; a login without a character (flag 1) registers one with a random
+    /// name, as the login screen does.</summary>
+    void StartWithServer()
+    {
+        m_Host = GameServerHost.Start(DataDir);
+        StartGame();
+        Initiator.instance.serverPort = m_Host.Login.Port;
+        Initiator.instance.gameServerIp = "127.0.0.1:" + m_Host.Game.Port;
+        Initiator.instance.signInUrl = m_Host.Http.Url + GameServerHost.SignInPath;
+        LoginModel.Ins.AddEventListener("loginSuccess_TownServer", e =>
+        {
+            uint flag = ((SCLogin_0x3000)e.EventObj).flag;
+            m_Flags.Add(flag);
+            if (flag != 0) LoginModel.Ins.RequestRegisterGameServer(GeneralUtils.RandomPlayerName(), 9001);
+        });
+    }
+
+    /// <summary>Runs frames, giving the servers real time to answer, until the condition holds.</summary>
+    static void Until(Func<bool> condition)
+    {
+        Assert.True(EngineLoop.RunUntil(() => { Thread.Sleep(1); return condition(); }, 3000));
+    }
+
+    Account ServerAccount(uint userId)
+    {
+        lock (m_Host.Accounts) return m_Host.Accounts.Find(userId);
+    }
+
+    public override void Dispose()
+    {
+        base.Dispose();
+        if (m_Host != null) m_Host.Dispose();
+    }
+
+    [Fact]
+    public void GuestLoginOfANewDeviceRegistersACharacter()
+    {
+        StartWithServer();
+        LoginModel.Ins.RequestConnectLoginServer(LoginType.Guest);
+        Until(() => m_Flags.Count == 2);
+
+        // No character yet (flag 1): registered, then logged in again (flag 0) with the server's user.
+        Assert.Equal(new uint[] { 1, 0 }, m_Flags);
+        Account account = ServerAccount(LoginModel.Ins.userId);
+        Assert.Equal("device-0001", account.Device);
+        Assert.Equal(9001u, account.CharId);
+        Assert.Equal((account.UserId, account.Name, 100, 5u), (UserModel.Ins.userId, UserModel.Ins.name, UserModel.Ins.gold, UserModel.Ins.score));
+        Assert.Contains(NameConfig.GetDef().keyArr1, key => account.Name.StartsWith(LanguageConfig.GetText(key)));
+        Assert.False(LoginModel.Ins.isSending);
+    }
+
+    [Fact]
+    public void AKnownDeviceLogsInWithoutRegisteringAndGetsItsBeanCount()
+    {
+        StartWithServer();
+        lock (m_Host.Accounts)
+        {
+            Account known = m_Host.Accounts.AddDevice("device-0001");
+            known.Name = "Mia";
+            known.Gold = 40;
+        }
+        LoginModel.Ins.RequestConnectLoginServer(LoginType.Guest);
+        Until(() => m_Flags.Count == 1);
+        EngineLoop.RunFrames(10);
+        Assert.Equal(new uint[] { 0 }, m_Flags);
+        Assert.Equal(("Mia", 40), (UserModel.Ins.name, UserModel.Ins.gold));
+
+        bool told = false;
+        UserModel.Ins.AddEventListener(UserEvent.USER_MOLEORECHANGED, e => told = true);
+        Assert.True(m_Host.Game.PushBeans(UserModel.Ins.userId, 9));
+        Until(() => told);
+        Assert.Equal(9u, UserModel.Ins.score);
+    }
+
+    [Fact]
+    public void AccountSignInLogsInWithItsSession()
+    {
+        StartWithServer();
+        uint userId = m_Host.AddSignInAccount("alice", "secret");
+
+        // A wrong password: the sign-in page's error is logged and nothing connects.
+        LoginModel.Ins.RequestLoginGarvoBex("alice", "wrong", "");
+        Until(() => Logged("err_desc: wrong account or password"));
+        Assert.Empty(m_Flags);
+
+        LoginModel.Ins.RequestLoginGarvoBex("alice", "secret", "");
+        Until(() => m_Flags.Count == 2);
+        Assert.Equal(userId, UserModel.Ins.userId);
+        Assert.Equal(ServerAccount(userId).Name, UserModel.Ins.name);
+    }
+
+    [Fact]
+    public void TheGameSocketCutsFramesHoweverTheyArrive()
+    {
+        StartGame();
+        bool failed = false;
+        SocketProtobufManager.AddEventListener("ConnectFaild", e => failed = true);
+        TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        int closedPort = ((IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        SocketProtobufManager.Connect("127.0.0.1", closedPort);
+        Until(() => failed);
+
+        List<object> got = new List<object>();
+        SocketProtobufManager.AddCmdListener<SCSyncMoleDou_0x3146>(ProtoCMD.CLIENT_SYNC_MOLE_DOU_CMD, got.Add);
+        SocketProtobufManager.AddCmdListener<CSColletMoleDou_0x3145>(ProtoCMD.CLIENT_COLLECT_MOLE_DOU_CMD, got.Add);
+        listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        SocketProtobufManager.Connect("127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port);
+        Task<TcpClient> accept = listener.AcceptTcpClientAsync();
+        Assert.True(accept.Wait(5000));
+        using (TcpClient server = accept.Result)
+        {
+            byte[] first = ProtocolTests.Frame(ProtoCMD.CLIENT_SYNC_MOLE_DOU_CMD, 0, ProtocolTests.Body(new SCSyncMoleDou_0x3146 { count = 7 }));
+            server.GetStream().Write(first, 0, 3);
+            Thread.Sleep(20);
+            EngineLoop.RunFrames(3);
+            Assert.Empty(got);
+
+            // The rest of it, a frame with only a command id (an empty message) and one more, in one write.
+            byte[] rest = first.Skip(3)
+                .Concat(ProtocolTests.Frame(ProtoCMD.CLIENT_COLLECT_MOLE_DOU_CMD, 0, new byte[0]))
+                .Concat(ProtocolTests.Frame(ProtoCMD.CLIENT_SYNC_MOLE_DOU_CMD, 0, ProtocolTests.Body(new SCSyncMoleDou_0x3146 { count = 8 })))
+                .ToArray();
+            server.GetStream().Write(rest, 0, rest.Length);
+            Until(() => got.Count == 3);
+        }
+        listener.Stop();
+        Assert.Equal(7u, ((SCSyncMoleDou_0x3146)got[0]).count);
+        Assert.IsType<CSColletMoleDou_0x3145>(got[1]);
+        Assert.Equal(8u, ((SCSyncMoleDou_0x3146)got[2]).count);
+    }
+}
