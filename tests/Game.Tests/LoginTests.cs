@@ -12,50 +12,22 @@ using Xunit;
 
 /// <summary>G2, G3, G9: logins through the stand-in servers (in-process, on free ports) as the login screen asks for
 /// them, the account sign-in, a push, and the socket's framing.</summary>
-public class LoginTests : GameTest
+public class LoginTests : ServerTest
 {
-    GameServerHost m_Host;
-    /// <summary>The flags of the login replies, in order.</summary>
-    readonly List<uint> m_Flags = new List<uint>();
-
-    /// <summary>Starts Main against the stand-in; a login without a character (flag 1) registers one with a random
-    /// name, as the login screen does.</summary>
-    void StartWithServer()
+    /// <summary>A login without a character (flag 1) registers one with a random name, as the login screen does.</summary>
+    void RegisterWhenAsked()
     {
-        m_Host = GameServerHost.Start(DataDir);
-        StartGame();
-        Initiator.instance.serverPort = m_Host.Login.Port;
-        Initiator.instance.gameServerIp = "127.0.0.1:" + m_Host.Game.Port;
-        Initiator.instance.signInUrl = m_Host.Http.Url + GameServerHost.SignInPath;
         LoginModel.Ins.AddEventListener("loginSuccess_TownServer", e =>
         {
-            uint flag = ((SCLogin_0x3000)e.EventObj).flag;
-            m_Flags.Add(flag);
-            if (flag != 0) LoginModel.Ins.RequestRegisterGameServer(GeneralUtils.RandomPlayerName(), 9001);
+            if (((SCLogin_0x3000)e.EventObj).flag != 0) LoginModel.Ins.RequestRegisterGameServer(GeneralUtils.RandomPlayerName(), 9001);
         });
-    }
-
-    /// <summary>Runs frames, giving the servers real time to answer, until the condition holds.</summary>
-    static void Until(Func<bool> condition)
-    {
-        Assert.True(EngineLoop.RunUntil(() => { Thread.Sleep(1); return condition(); }, 3000));
-    }
-
-    Account ServerAccount(uint userId)
-    {
-        lock (m_Host.Accounts) return m_Host.Accounts.Find(userId);
-    }
-
-    public override void Dispose()
-    {
-        base.Dispose();
-        if (m_Host != null) m_Host.Dispose();
     }
 
     [Fact]
     public void GuestLoginOfANewDeviceRegistersACharacter()
     {
         StartWithServer();
+        RegisterWhenAsked();
         LoginModel.Ins.RequestConnectLoginServer(LoginType.Guest);
         Until(() => m_Flags.Count == 2);
 
@@ -73,14 +45,7 @@ public class LoginTests : GameTest
     public void AKnownDeviceLogsInWithoutRegisteringAndGetsItsBeanCount()
     {
         StartWithServer();
-        lock (m_Host.Accounts)
-        {
-            Account known = m_Host.Accounts.AddDevice("device-0001");
-            known.Name = "Mia";
-            known.Gold = 40;
-        }
-        LoginModel.Ins.RequestConnectLoginServer(LoginType.Guest);
-        Until(() => m_Flags.Count == 1);
+        LoginKnownDevice();
         EngineLoop.RunFrames(10);
         Assert.Equal(new uint[] { 0 }, m_Flags);
         Assert.Equal(("Mia", 40), (UserModel.Ins.name, UserModel.Ins.gold));
@@ -96,6 +61,7 @@ public class LoginTests : GameTest
     public void AccountSignInLogsInWithItsSession()
     {
         StartWithServer();
+        RegisterWhenAsked();
         uint userId = m_Host.AddSignInAccount("alice", "secret");
 
         // A wrong password: the sign-in page's error is logged and nothing connects.

@@ -1,0 +1,59 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using BattleClientProto;
+using GameServer;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// Starts Main against the stand-in servers, started in-process on free ports, with Initiator pointed at them; the
+/// flags of the login replies are kept in order.
+/// </summary>
+public abstract class ServerTest : GameTest
+{
+    protected GameServerHost m_Host;
+    protected readonly List<uint> m_Flags = new List<uint>();
+
+    protected void StartWithServer()
+    {
+        m_Host = GameServerHost.Start(DataDir);
+        StartGame();
+        Initiator.instance.serverPort = m_Host.Login.Port;
+        Initiator.instance.gameServerIp = "127.0.0.1:" + m_Host.Game.Port;
+        Initiator.instance.signInUrl = m_Host.Http.Url + GameServerHost.SignInPath;
+        LoginModel.Ins.AddEventListener("loginSuccess_TownServer", e => m_Flags.Add(((SCLogin_0x3000)e.EventObj).flag));
+    }
+
+    /// <summary>Runs frames, giving the servers real time to answer, until the condition holds.</summary>
+    protected static void Until(Func<bool> condition)
+    {
+        Assert.True(EngineLoop.RunUntil(() => { Thread.Sleep(1); return condition(); }, 3000));
+    }
+
+    /// <summary>Logs in the device as a guest, with a character already registered on the server.</summary>
+    protected Account LoginKnownDevice()
+    {
+        Account known;
+        lock (m_Host.Accounts)
+        {
+            known = m_Host.Accounts.AddDevice(SystemInfo.deviceUniqueIdentifier);
+            known.Name = "Mia";
+            known.Gold = 40;
+        }
+        LoginModel.Ins.RequestConnectLoginServer(LoginType.Guest);
+        Until(() => m_Flags.Count == 1);
+        return known;
+    }
+
+    protected Account ServerAccount(uint userId)
+    {
+        lock (m_Host.Accounts) return m_Host.Accounts.Find(userId);
+    }
+
+    public override void Dispose()
+    {
+        base.Dispose();
+        if (m_Host != null) m_Host.Dispose();
+    }
+}
