@@ -8,7 +8,8 @@ using Xunit;
 
 /// <summary>
 /// Starts Main against the stand-in servers, started in-process on free ports, with Initiator pointed at them; the
-/// flags of the login replies are kept in order.
+/// flags of the login replies are kept in order. The tests log in through the models, standing in for the login
+/// screen, so it is hidden (which drops its listener).
 /// </summary>
 public abstract class ServerTest : GameTest
 {
@@ -19,6 +20,7 @@ public abstract class ServerTest : GameTest
     {
         m_Host = GameServerHost.Start(DataDir);
         StartGame();
+        ModuleManager.Hide(ModuleType.LOGIN_PANEL);
         Initiator.instance.serverPort = m_Host.Login.Port;
         Initiator.instance.gameServerIp = "127.0.0.1:" + m_Host.Game.Port;
         Initiator.instance.signInUrl = m_Host.Http.Url + GameServerHost.SignInPath;
