@@ -322,6 +322,8 @@ public class LoginModel : SingletonBase<LoginModel>
         if (msg.flag == 0)
         {
             Debug.Log("login success, enter game...");
+            // The server sends the learn step right after a successful login.
+            SocketProtobufManager.AddCmdListener<BattleClientProto.SCSetLearnStep_0x3147>(ProtoCMD.CLIENT_SET_LEARN_STEP, ResponseLearnStep);
         }
 
         if (!PlayerPrefs.HasKey("lastLoginTime"))
@@ -345,6 +347,15 @@ public class LoginModel : SingletonBase<LoginModel>
         SetSending(false);
 
         LoadingManager.Hide();
+    }
+
+    //接。。 登录后的新手引导步骤：引导和背包从这里开始
+    private void ResponseLearnStep(object obj)
+    {
+        SocketProtobufManager.RemoveCmdListener(ProtoCMD.CLIENT_SET_LEARN_STEP, ResponseLearnStep);
+        BattleClientProto.SCSetLearnStep_0x3147 msg = obj as BattleClientProto.SCSetLearnStep_0x3147;
+        TutorialModel.Ins.Init((int)msg.step);
+        GameModel.Ins.RequestAllItemsInfo();
     }
 
 	//Register New Character
@@ -401,6 +412,7 @@ public class LoginModel : SingletonBase<LoginModel>
 
         SocketProtobufManager.RemoveCmdListener(ProtoCMD.Cmd_LoginGameServer, ResponseLoginGameServer);
         SocketProtobufManager.RemoveCmdListener(ProtoCMD.Cmd_RegisterGameServer, ResponseRegisterGameServer);
+        SocketProtobufManager.RemoveCmdListener(ProtoCMD.CLIENT_SET_LEARN_STEP, ResponseLearnStep);
     }
 
     #endregion

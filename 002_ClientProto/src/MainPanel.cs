@@ -187,16 +187,17 @@ public class MainPanel : AppModule
 
     private void OnShop()
     {
-        
+        PixelRoot.GetInstance().ActivePanel(ModuleType.SHOP_PANEL);
     }
 
     private void OnBag()
     {
-        
+        PixelRoot.GetInstance().ActivePanel(ModuleType.BAG_PANEL);
     }
    
     private void OnBox()
     {        
+        PixelRoot.GetInstance().ActivePanel(ModuleType.SUITCASE_PANEL);
     }
 
     private void OnGoldChanged(BaseEvent evt)

@@ -30,4 +30,10 @@ public class ModuleType
     public static readonly string OPERATION_PANEL = "OperationPanel";
 
     public static readonly string GAMEOVER_PANEL = "GameOverPanel";
+
+    public static readonly string SHOP_PANEL = "ShopPanel";
+
+    public static readonly string SUITCASE_PANEL = "SuitcasePanel";
+
+    public static readonly string BAG_PANEL = "BagPanel";
 }

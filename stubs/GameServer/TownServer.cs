@@ -7,7 +7,8 @@
 //          and the unchanged count;
 //   0x3135 all pictures: a 0x3136 for each picture owned (unique id = picture id; state 0 owned, 1 finished);
 //   0x3138 finish a picture: marks it finished (owned from then on), no reply;
-//   0x3145 collect beans: the beans go into gold, an empty 0x3145 reply, then the bean count 0 (0x3146);
+//   0x3145 collect beans: the beans go into gold, an empty 0x3145 reply, the bean count 0 (0x3146), then, if there
+//          were any, the harvest shown as a reward of that many beans (item 6001; 0x3310, the bag is not changed);
 //   0x3147 learn step: stored and sent back;
 //   0x3320 help go home: the pet comes home (mole state 0); 0x3321 help go to the dungeon: the pet goes out
 //          (state 1); 0x3322 help reward: a bomb and a fill, pushed as a reward.
@@ -28,6 +29,8 @@ namespace GameServer
         /// <summary>Error codes of 0x0001 (the client shows "UI_Error" + code).</summary>
         public const uint ErrorNotEnoughItems = 171;
         public const uint ErrorUnknownUser = 172;
+        /// <summary>The beans as an item (Item.xml), as a harvest shows them.</summary>
+        public const uint BeanItem = 6001;
 
         readonly Dictionary<uint, Connection> m_Online = new Dictionary<uint, Connection>();
 
@@ -105,12 +108,17 @@ namespace GameServer
                     break;
                 }
                 case ProtoCMD.CLIENT_COLLECT_MOLE_DOU_CMD:
+                {
                     Tell("0x3145 user " + a.UserId + ": " + a.Beans + " beans into gold " + a.Gold);
+                    SCNotifyRewardItem_0x3310 harvest = new SCNotifyRewardItem_0x3310();
+                    if (a.Beans > 0) harvest.items.Add(new MoleRewardItem { itemid = BeanItem, count = a.Beans });
                     a.Gold += a.Beans;
                     a.Beans = 0;
                     c.Send(cmd, new CSColletMoleDou_0x3145());
                     c.Send(ProtoCMD.CLIENT_SYNC_MOLE_DOU_CMD, new SCSyncMoleDou_0x3146 { count = a.Beans });
+                    if (harvest.items.Count > 0) c.Send(ProtoCMD.CLIENT_NOTIFY_REWARD_INFO, harvest);
                     break;
+                }
                 case ProtoCMD.CLIENT_SET_LEARN_STEP:
                     a.LearnStep = Serializer.Deserialize<CSSetLearnStep_0x3147>(body).step;
                     Tell("0x3147 user " + a.UserId + ": step " + a.LearnStep);
