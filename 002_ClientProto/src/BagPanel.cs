@@ -31,8 +31,12 @@ public class BagPanel : AppModule
         }
     }
 
+    /// <summary>
+    /// Opened from the main panel the bag is a stacked panel; from the suitcase it is only shown.
+    /// </summary>
     private void OnPick()
     {
         PixelRoot.GetInstance().CancelPanel(ModuleType.BAG_PANEL);
+        ModuleManager.Hide(ModuleType.BAG_PANEL);
     }
 }

@@ -36,10 +36,10 @@ public class SuitcasePanel : AppModule
     }
 
     /// <summary>
-    /// The bag takes the focus, so the suitcase is hidden until the bag closes.
+    /// The bag shows at once over the suitcase, which stays shown beneath it.
     /// </summary>
     private void OnAdd()
     {
-        PixelRoot.GetInstance().ActivePanel(ModuleType.BAG_PANEL);
+        ModuleManager.Show(ModuleType.BAG_PANEL);
     }
 }
