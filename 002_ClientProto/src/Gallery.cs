@@ -38,9 +38,9 @@ public class Gallery : MonoBehaviour
             if (iconView is PictureItem && iconView.obj != null)
             {
                 PixelProfile pp = (PixelProfile)iconView.obj;
-                // Undo pictures open straight into play; started or finished ones open the
+                // Unstarted pictures open straight into play; started or finished ones open the
                 // operation view instead.
-                if (pp.state == PixelProfile.State.Undo)
+                if (pp.state == PixelProfile.State.Initial)
                 {
                     GotoGamePlay(pp.id);
                 }
@@ -69,6 +69,6 @@ public class Gallery : MonoBehaviour
 
     private void GotoGamePlay(int id)
     {
-        PixelRoot.GetInstance().ActiveGamePlay(id);
+        PixelRoot.GetInstance().ActiveGamePlay(id, null, false);
     }
 }

@@ -18,6 +18,11 @@ public class MainEntry : MonoBehaviour
     public Camera uiCamera;
 
     /// <summary>
+    /// 分享截图存放的文件夹
+    /// </summary>
+    public string screenshotFolder = "/mnt/sdcard/DCIM/Camera";
+
+    /// <summary>
     /// Each action with the frame it was queued in.
     /// </summary>
     private List<KeyValuePair<int, Action>> _nextFrameActions = new List<KeyValuePair<int, Action>>();
@@ -58,6 +63,15 @@ public class MainEntry : MonoBehaviour
         NameConfig.Parse(LoadXml("Name"));
 
         // 图片：PixelUtil 的图片存档在表之后载入（需要 PixelPicConfig 的图片列表）
+        PixelUtil.LoadProfile();
+        foreach (int id in PixelPicConfig.GetIDList())
+        {
+            PixelUtil.LoadBasePixel(id);
+        }
+        foreach (PixelProfile profile in PixelUtil.PixelProfileList)
+        {
+            PixelUtil.LoadLocalPixel(profile.id);
+        }
 
         // 模型：设置先于声音，声音播放时读设置
         SettingModel.Ins.Init();
@@ -67,7 +81,7 @@ public class MainEntry : MonoBehaviour
         SDKManager.SetupBugly();
         SDKManager.SetupUmeng(null);
         SDKAndroidCallBack.Setup();
-        ShareSDKTool.Ins.Init(GetComponent<ShareSDK>());
+        ShareSDKTool.Ins.Init(GetComponent<ShareSDK>(), screenshotFolder);
 
         new GameObject("PixelRoot").AddComponent<PixelRoot>();
 

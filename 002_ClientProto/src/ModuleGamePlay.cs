@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using Libra.Runtime.ECS;
 using Libra.Runtime.MVC;
@@ -236,8 +237,9 @@ public partial class ModuleGamePlay : LIBStackModule
             m_Painter.PaintFG(gridInfoPosList[i].x, gridInfoPosList[i].y, brushColorList[i], i == n - 1);
         }
         m_GamePlayPanel.SetTotalGridCount(LIBComponentSingleton<ComponentPainter>.Ins.gridRemain);
-        // The first painted grid moves an unstarted profile to Doing and saves it at once.
-        if (m_PixelProfile.state == PixelProfile.State.Unstarted)
+        // The first painted grid moves an unstarted profile to Doing and saves it at once; the
+        // tutorial has no profile.
+        if (!b_Tutorial && m_PixelProfile.state == PixelProfile.State.Initial)
         {
             PixelUtil.ModifyProfile(m_PixelProfile.id, m_PixelProfile.typeID, PixelProfile.State.Doing);
             PixelUtil.SaveProfile();
@@ -350,9 +352,9 @@ public partial class ModuleGamePlay : LIBStackModule
             };
             m_GamePlayPanel.onTapCheat = () =>
             {
-                // Marks the picture as complete by pointing local data at the base data array, so
-                // both now share one array.
-                m_PixelLocalData.datas = m_PixelBaseData.datas;
+                // Marks the picture as complete with a copy of the base data array, as saving
+                // writes into the local one.
+                m_PixelLocalData.datas = (byte[,])m_PixelBaseData.datas.Clone();
                 m_PixelLocalData.pic = PixelUtil.BuildCompletedPic(m_PixelProfile.typeID);
                 _OnGetEventGameOver(null);
             };

@@ -28,13 +28,6 @@ public class MyWorks : MonoBehaviour
             }
         }
 
-        // With no works the grid is left as it was and no handler is set, so earlier contents stay
-        // shown.
-        if (_list.Count == 0)
-        {
-            return;
-        }
-
         var select = new MyWorksLayoutSelect();
         _layoutGroup.SetSelectHandler(select);
         select.onTapIcon = delegate (IconView iconView)
@@ -42,9 +35,9 @@ public class MyWorks : MonoBehaviour
             if (iconView is PictureItem && iconView.obj != null)
             {
                 PixelProfile pp = (PixelProfile)iconView.obj;
-                // The filter above admits only Doing and Finish, so this Undo branch is not
+                // The filter above admits only Doing and Finish, so this Initial branch is not
                 // reached from this list.
-                if (pp.state == PixelProfile.State.Undo)
+                if (pp.state == PixelProfile.State.Initial)
                 {
                     GotoGamePlay(pp.id);
                 }

@@ -11,9 +11,15 @@ public class ShareSDKTool : SingletonBase<ShareSDKTool>
 
     private String _sharingPicPath;
 
-    public void Init(ShareSDK ssdk)
+    private String _screenshotFolder;
+
+    /// <summary>
+    /// screenshotFolder: where ShareScreeShot writes the picture it shares.
+    /// </summary>
+    public void Init(ShareSDK ssdk, string screenshotFolder)
     {
         _ssdk = ssdk;
+        _screenshotFolder = screenshotFolder;
         // Every share result goes through this handler, which deletes the saved picture. Init must
         // run before any share call, or _ssdk is null.
         _ssdk.shareHandler += OnShareResultHandler;
@@ -46,7 +52,7 @@ public class ShareSDKTool : SingletonBase<ShareSDKTool>
         // Only day, hour, minute and second, unpadded, are used. For example, day 5 at 14:03:09
         // gives "mole51439.png", so two shots in the same second overwrite each other.
         string filename = string.Format("mole{0}{1}{2}{3}.png", now.Day, now.Hour, now.Minute, now.Second);
-        string destination = "/mnt/sdcard/DCIM/Camera";
+        string destination = _screenshotFolder;
 
         if (!Directory.Exists(destination))
         {

@@ -79,6 +79,6 @@ public class GameStartTests : GameTest
         Assert.Equal(5001, Assert.Single(ItemConfig.rareList).ID);
         Assert.Equal(new[] { "UI_NameB1", "UI_NameB2", "UI_NameB3" }, NameConfig.GetDef().keyArr2);
         Assert.Equal(2, PostcardConfig.GetDef(2).ID);
-        Assert.Equal(new[] { 1 }, PixelPicConfig.GetIDList());
+        Assert.Equal(new[] { 1, 2, 3 }, PixelPicConfig.GetIDList());
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.IO;
 using System.Reflection;
 using UnityEngine;
 
@@ -10,12 +11,16 @@ using UnityEngine;
 /// </summary>
 public abstract class GameTest : EngineTest
 {
-    protected void StartGame(int frames = 40, SystemLanguage language = SystemLanguage.ChineseSimplified)
+    protected void StartGame(int frames = 40, SystemLanguage language = SystemLanguage.ChineseSimplified, bool restart = false)
     {
         Application.systemLanguage = language;
         foreach (Type t in new[] { typeof(InitialText), typeof(LanguageConfig), typeof(SoundConfig), typeof(UnitConfig), typeof(PostcardConfig) })
             foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.NonPublic))
                 (f.GetValue(null) as IDictionary)?.Clear();
+        // The picture store too; its folder is fixed at first use, so a fresh install empties it (a restart keeps it).
+        foreach (FieldInfo f in typeof(PixelUtil).GetFields(BindingFlags.Static | BindingFlags.NonPublic))
+            f.FieldType.GetMethod("Clear")?.Invoke(f.GetValue(null), null);
+        if (!restart && Directory.Exists(PixelUtil.PixelPath)) Directory.Delete(PixelUtil.PixelPath, true);
         // A run stopped mid-boot leaves the stage switch listening to the loading panel.
         typeof(SceneLoadingPanel).GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
         StartScene("Main", frames);
