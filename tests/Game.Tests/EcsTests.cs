@@ -3,10 +3,10 @@ using Libra.Runtime.ECS;
 using Xunit;
 
 /// <summary>
-/// A test-made component set. LIBECSAdmin registers components through the static fields of the
-/// class it finds by this name; nothing here touches those fields before an admin is built.
+/// A test-made component set, registered as the game's ECSComponentDefine registers its own: by its
+/// static fields, which the test reads before an admin is built.
 /// </summary>
-public sealed class ECSComponentDefine
+public sealed class EcsTestComponents
 {
     public static int Position = LIBECSAdmin.RegisterComponent<EcsPosition>();
     public static int Speed = LIBECSAdmin.RegisterComponent<EcsSpeed>();
@@ -22,7 +22,7 @@ public class EcsTests
     /// <summary>Moves every entity with a speed; one past x 10 is announced and loses its speed.</summary>
     class MoveSystem : LIBSystem
     {
-        protected override void OnUpdate(float deltaTime) { TraverseEntity(ECSComponentDefine.Speed); }
+        protected override void OnUpdate(float deltaTime) { TraverseEntity(EcsTestComponents.Speed); }
         protected override void OnTraverseEntity(LIBEntity entity, float deltaTime)
         {
             EcsPosition p = admin.GetComponent<EcsPosition>(entity);
@@ -31,7 +31,7 @@ public class EcsTests
         }
         protected override void OnHandleCacheEntity(LIBEntity entity)
         {
-            admin.RemoveComponent(entity, ECSComponentDefine.Speed);
+            admin.RemoveComponent(entity, EcsTestComponents.Speed);
             BroadcastEvent(Arrived, entity.uid);
         }
     }
@@ -39,6 +39,7 @@ public class EcsTests
     [Fact]
     public void AdminRegistersTheDefinedComponentsAndRunsSystems()
     {
+        Assert.True(EcsTestComponents.Speed >= 0);
         LIBECSAdmin admin = new LIBECSAdmin();
         admin.Init(4, 4, new MoveSystem());
         List<object> arrived = new List<object>();
@@ -59,6 +60,9 @@ public class EcsTests
         // A removed entity's components go back to their pools and its slots are emptied.
         admin.RemoveEntity(slow);
         Assert.Empty(admin.GetEntityList<EcsSpeed>());
-        Assert.Null(slow[ECSComponentDefine.Position]);
+        Assert.Null(slow[EcsTestComponents.Position]);
+
+        // The admin ran the game's component define: its components have slots too.
+        Assert.NotNull(admin.AddComponent<ComponentBrush>(fast));
     }
 }
