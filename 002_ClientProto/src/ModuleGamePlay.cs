@@ -328,11 +328,13 @@ public partial class ModuleGamePlay : LIBStackModule
     
 
     /// <summary>
-    /// Whenever the bag reports new item info, the current progress is saved too.
+    /// Whenever the bag reports new item info, the current progress is saved too (the tutorial has
+    /// none to save).
     /// </summary>
     private void _OnUpdateAllItemsInfo(BaseEvent baseEvent)
     {
-        SaveLocalPixel();
+        if (!b_Tutorial)
+            SaveLocalPixel();
     }
 
     private void _OnShowGamePlayPanel(BaseEvent baseEvent)
