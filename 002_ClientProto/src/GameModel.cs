@@ -99,10 +99,11 @@ public class GameModel : SingletonBase<GameModel>
     private void OnLoginSuccessTownServer(BaseEvent evt)
     {
         SCLogin_0x3000 tmpMsg = (SCLogin_0x3000)evt.EventObj;
-        // Only a flag of 0 requests the album; any other flag leaves it unrequested.
+        // Only a flag of 0 requests the album and the bag; any other flag leaves them unrequested.
         if (tmpMsg.flag == 0)
         {
             RequestAllPicture();
+            RequestAllItemsInfo();
         }
     }
 

@@ -14,13 +14,12 @@ public class ModuleTown : ModuleBaseScene
     protected override void OnCreate(object[] args)
     {
         base.OnCreate(args);
-        // No level is loaded here, unlike ModuleHome. Creation only activates the album panel.
-        PixelRoot.GetInstance().ActivePanel(ModuleType.ALBUM_PANEL, null);
+        LoadLevel("Town");
     }
 
     protected override void OnLevelLoadFinish()
     {
-        base.OnFadeInFinish();
+        base.OnLevelLoadFinish();
         // Requires a GameObject named Town in the loaded scene.
         _townPanel = GameObject.Find("Town").AddComponent<TownPanel>();
         ModuleManager.Show(ModuleType.MAIN_PANEL, null);

@@ -118,6 +118,12 @@ public class PixelRoot : LIBRoot
             case SceneType.Login:
                 SetMainLoop(new ModuleLogin());
                 break;
+            case SceneType.Town:
+                SetMainLoop(new ModuleTown(this));
+                break;
+            case SceneType.Home:
+                SetMainLoop(new ModuleHome(this));
+                break;
         }
     }
 }

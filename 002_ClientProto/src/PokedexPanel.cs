@@ -79,8 +79,7 @@ public class PokedexPanel : AppModule
     }
 
     /// <summary>
-    /// Every icon is currently marked as not owned, so all entries show the placeholder after a
-    /// refresh.
+    /// Marks the icons whose items are in the bag as owned; the others show the placeholder.
     /// </summary>
     private void RefreshRare()
     {
@@ -89,7 +88,7 @@ public class PokedexPanel : AppModule
             // The cast relies on the list holding only PokedexIcon instances, as InitRareLayout
             // builds it.
             PokedexIcon icon = _rareIconList[i] as PokedexIcon;
-            icon.SetHave(false);
+            icon.SetHave(GameModel.Ins.bagData.RareDic.ContainsKey(icon.def.ID));
 		}
         _rareLayout.SetIconData(_rareIconList);
         _rareLayout.Build(true, false);
@@ -120,7 +119,7 @@ public class PokedexPanel : AppModule
         for (int i = 0; i < _specialtyIconList.Count; i++)
 		{
             PokedexIcon icon = _specialtyIconList[i] as PokedexIcon;
-            icon.SetHave(false);
+            icon.SetHave(GameModel.Ins.bagData.SpecialtyDic.ContainsKey(icon.def.ID));
 		}
         _specialtyLayout.SetIconData(_specialtyIconList);
         _specialtyLayout.Build(true, false);

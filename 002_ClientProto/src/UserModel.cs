@@ -93,11 +93,19 @@ public class UserModel : SingletonBase<UserModel>
         DispatchEvent(UserEvent.USER_MOLEORECHANGED);
     }
 
+    //接收集摩豆消息：摩豆收进了金币
+    private void ResponseColletMoleDou(object obj)
+    {
+        _gold += (int)_score;
+        DispatchEvent(UserEvent.USER_GOLDCHANGED);
+    }
+
     private void AddEventListener()
     {
         LoginModel.Ins.AddEventListener("loginSuccess_TownServer", OnLoginSuccessTownServer);
 
         SocketProtobufManager.AddCmdListener<BattleClientProto.SCSyncMoleDou_0x3146>(ProtoCMD.CLIENT_SYNC_MOLE_DOU_CMD, ResponseSyncMoleDou);
+        SocketProtobufManager.AddCmdListener<BattleClientProto.CSColletMoleDou_0x3145>(ProtoCMD.CLIENT_COLLECT_MOLE_DOU_CMD, ResponseColletMoleDou);
     }
 
     private void RemoveEventListener()
@@ -105,6 +113,7 @@ public class UserModel : SingletonBase<UserModel>
         LoginModel.Ins.RemoveEventListener("loginSuccess_TownServer", OnLoginSuccessTownServer);
 
         SocketProtobufManager.RemoveCmdListener(ProtoCMD.CLIENT_SYNC_MOLE_DOU_CMD, ResponseSyncMoleDou);
+        SocketProtobufManager.RemoveCmdListener(ProtoCMD.CLIENT_COLLECT_MOLE_DOU_CMD, ResponseColletMoleDou);
     }
 
     #endregion

@@ -71,7 +71,7 @@ static class Program
     /// <summary>An active object by path from a root ("Canvas/Login/Guest"), or by name.</summary>
     public static GameObject FindPath(string path) { return GameObject.Find(path.StartsWith("/") ? path : "/" + path) ?? GameObject.Find(path); }
 
-    /// <summary>The active tree, with each Text's text, Image/RawImage, Button and Animator state, where each physics body is, and the GL lines drawn.</summary>
+    /// <summary>The active tree (objects of zero scale marked, without their content), with each Text's text, Image/RawImage, Button and Animator state, where each physics body is, and the GL lines drawn.</summary>
     public static string Show()
     {
         StringBuilder sb = new StringBuilder();
@@ -84,6 +84,8 @@ static class Program
     static void Dump(Transform t, int depth, StringBuilder sb)
     {
         sb.Append(' ', depth * 2).Append(t.name);
+        // Hidden by a zero scale (as TransUtils.SetActiveByScale hides): named, its content not shown.
+        if (t.localScale.x == 0 || t.localScale.y == 0) { sb.Append(" (scale 0)\n"); return; }
         Text text = t.GetComponent<Text>();
         if (text != null && text.enabled) sb.Append(" \"").Append(text.text.Replace("\n", "\\n")).Append('"');
         InputField input = t.GetComponent<InputField>();

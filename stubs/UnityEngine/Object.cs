@@ -62,7 +62,7 @@ namespace UnityEngine
                 if (!go.activeInHierarchy) continue;
                 if (type.IsInstanceOfType(go)) res.Add(go);
                 foreach (Component c in go.m_Components)
-                    if (type.IsInstanceOfType(c) && (!(c is Behaviour) || ((Behaviour)c).enabled)) res.Add(c);
+                    if (type.IsInstanceOfType(c)) res.Add(c); // as in Unity, disabled components of active objects too
             }
             return res.ToArray();
         }

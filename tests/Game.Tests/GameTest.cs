@@ -1,13 +1,15 @@
 using System;
 using System.Collections;
 using System.Reflection;
+using Libra.Runtime.MVC.General;
 using UnityEngine;
 
 /// <summary>
 /// Starts the colouring game's Main scene as a fresh program does. Its tables parse once a process
 /// into static dictionaries (a second parse throws), so those are emptied first, and the loading
 /// panel is made anew. The sockets are statics too: they close and drop their listeners, and the
-/// login model its own, so each model listens once. The device's language is Chinese unless a test
+/// models their own (a scene's panels destroyed with the old world never removed theirs), so each
+/// listens once. The device's language is Chinese unless a test
 /// names another.
 /// </summary>
 public abstract class GameTest : EngineTest
@@ -18,11 +20,15 @@ public abstract class GameTest : EngineTest
         foreach (Type t in new[] { typeof(InitialText), typeof(LanguageConfig), typeof(SoundConfig), typeof(UnitConfig), typeof(PostcardConfig) })
             foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.NonPublic))
                 (f.GetValue(null) as IDictionary)?.Clear();
+        // A fresh program has no UI root: no fade or loading tips of an earlier world for scene modules to wait on.
+        foreach (FieldInfo f in typeof(UIRootScript).GetFields(BindingFlags.Static | BindingFlags.NonPublic))
+            f.SetValue(null, null);
         // A run stopped mid-boot leaves the stage switch listening to the loading panel.
         typeof(SceneLoadingPanel).GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
         LoginSocketManager.Close(true);
         SocketProtobufManager.Close(true);
-        LoginModel.Ins.RemoveAllEventListender();
+        foreach (EventDispatcher model in new EventDispatcher[] { LoginModel.Ins, UserModel.Ins, GameModel.Ins, MoleModel.Ins })
+            model.RemoveAllEventListender();
         StartScene("Main", frames);
     }
 }

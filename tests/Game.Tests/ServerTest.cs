@@ -33,8 +33,9 @@ public abstract class ServerTest : GameTest
         Assert.True(EngineLoop.RunUntil(() => { Thread.Sleep(1); return condition(); }, 3000));
     }
 
-    /// <summary>Logs in the device as a guest, with a character already registered on the server.</summary>
-    protected Account LoginKnownDevice()
+    /// <summary>Logs in the device as a guest, with a character already registered on the server (set up further
+    /// by setup).</summary>
+    protected Account LoginKnownDevice(Action<Account> setup = null)
     {
         Account known;
         lock (m_Host.Accounts)
@@ -42,6 +43,7 @@ public abstract class ServerTest : GameTest
             known = m_Host.Accounts.AddDevice(SystemInfo.deviceUniqueIdentifier);
             known.Name = "Mia";
             known.Gold = 40;
+            if (setup != null) setup(known);
         }
         LoginModel.Ins.RequestConnectLoginServer(LoginType.Guest);
         Until(() => m_Flags.Count == 1);

@@ -27,10 +27,11 @@ namespace TelriLin.UnityComponents
                 transform.position += new Vector3(dx, 0, 0);
                 return;
             }
-            // Screen pixels to the parent's units; the image may move until its edge meets the parent's.
+            // Screen pixels to canvas units (whatever camera draws the canvas); the image may move until its edge
+            // meets the parent's.
             float range = Mathf.Max(0, (rectTrans.rect.width - parentTrans.rect.width) / 2);
             Vector2 pos = rectTrans.anchoredPosition;
-            pos.x = Mathf.Clamp(pos.x + dx / parentTrans.lossyScale.x, -range, range);
+            pos.x = Mathf.Clamp(pos.x + dx / GetComponentInParent<Canvas>().scaleFactor, -range, range);
             rectTrans.anchoredPosition = pos;
         }
     }
