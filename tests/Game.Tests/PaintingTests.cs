@@ -177,6 +177,10 @@ public class PaintingTests : ServerTest
         for (int i = 2; i <= 5; i++) Click(Album + "More/Setting" + i + "/On");
         Assert.Equal("10000", string.Concat(System.Linq.Enumerable.Select(new[] { 1, 2, 3, 4, 5 }, i => PlayerPrefs.GetString("AlbumSetting" + i))));
         Assert.True(music.mute);
+        // Help opens the guide; its last part's button closes it.
+        Click(Album + "More/Setting6");
+        Click(UI + "GuidePanel(Clone)/GuideBG/TopPanel/Mask/Grid/Part3/NextStep");
+        Assert.Null(GameObject.Find(UI + "GuidePanel(Clone)"));
 
         Click(Album + "Detail/Gallery");
         TapGallery();
