@@ -104,6 +104,23 @@ public class PixelRoot : LIBRoot
     }
 
     /// <summary>
+    /// args: picture id and whether it is the tutorial, which plays a picture type with no profile
+    /// (a new player's first picture); otherwise the id is a profile's, as the album hands it.
+    /// </summary>
+    public void ActiveGamePlay(int id, Action onDestroy = null, bool tutorial = true)
+    {
+        ActiveModule(new ModuleGamePlay(), null, onDestroy, id, tutorial);
+    }
+
+    /// <summary>
+    /// Continue or restart a started or finished picture.
+    /// </summary>
+    public void ActiveOperation(PixelProfile profile)
+    {
+        ActiveModule(new ModuleOperation(), profile);
+    }
+
+    /// <summary>
     /// 玩法说明
     /// </summary>
     public void ActiveGuide()
@@ -117,6 +134,12 @@ public class PixelRoot : LIBRoot
         {
             case SceneType.Login:
                 SetMainLoop(new ModuleLogin());
+                break;
+            case SceneType.Town:
+                SetMainLoop(new ModuleTown(this));
+                break;
+            case SceneType.Home:
+                SetMainLoop(new ModuleHome(this));
                 break;
         }
     }

@@ -132,8 +132,10 @@ namespace UnityEngine
         public static Camera current { get { return main; } }
         public static Camera[] allCameras { get { s_All.RemoveAll(c => c.m_Destroyed); return s_All.FindAll(c => c.isActiveAndEnabled).ToArray(); } }
         public static int allCamerasCount { get { return allCameras.Length; } }
-        public bool orthographic { get; set; }
-        public float orthographicSize { get; set; } = 5;
+        [SerializeField] bool m_Orthographic;
+        [SerializeField] float m_OrthographicSize = 5;
+        public bool orthographic { get { return m_Orthographic; } set { m_Orthographic = value; } }
+        public float orthographicSize { get { return m_OrthographicSize; } set { m_OrthographicSize = value; } }
         public float fieldOfView { get; set; } = 60;
         public float nearClipPlane { get; set; } = 0.3f;
         public float farClipPlane { get; set; } = 1000;
