@@ -349,13 +349,12 @@ public class LoginModel : SingletonBase<LoginModel>
         LoadingManager.Hide();
     }
 
-    //接。。 登录后的新手引导步骤：引导和背包从这里开始
+    //接。。 登录后的新手引导步骤：引导从这里开始
     private void ResponseLearnStep(object obj)
     {
         SocketProtobufManager.RemoveCmdListener(ProtoCMD.CLIENT_SET_LEARN_STEP, ResponseLearnStep);
         BattleClientProto.SCSetLearnStep_0x3147 msg = obj as BattleClientProto.SCSetLearnStep_0x3147;
         TutorialModel.Ins.Init((int)msg.step);
-        GameModel.Ins.RequestAllItemsInfo();
     }
 
 	//Register New Character

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Libra.Runtime.MVC;
+using Libra.Runtime.MVC.General;
+using Libra.Util;
 
 /// <summary>
 /// 游戏根模块：主体场景（登录、小镇、家）作为主循环，界面面板和玩法模块由这里激活和取消。
@@ -30,6 +32,8 @@ public class PixelRoot : LIBRoot
     {
         base.Awake();
         _instance = this;
+        // Scene switches fade through the UI root's fade; the tutorials wait for it to end.
+        UIRootScript.SetFadeEffect(ResourcesLoad.ConstructObj<FadePanel>("FadeEffect"));
     }
 
     /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Reflection;
+using Libra.Runtime.Tutorial;
 using Libra.Runtime.MVC.General;
 using UnityEngine;
 
@@ -34,6 +35,10 @@ public abstract class GameTest : EngineTest
         SocketProtobufManager.Close(true);
         foreach (EventDispatcher model in new EventDispatcher[] { LoginModel.Ins, UserModel.Ins, GameModel.Ins, MoleModel.Ins })
             model.RemoveAllEventListender();
+        // The tutorials a login adds wait in TutorialManager's statics; the other jobs' tests skip them.
+        foreach (FieldInfo f in typeof(TutorialManager).GetFields(BindingFlags.Static | BindingFlags.NonPublic))
+            (f.GetValue(null) as IList)?.Clear();
+        Initiator.SkipTutorial = true;
         StartScene("Main", frames);
     }
 }
