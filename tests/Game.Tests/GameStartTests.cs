@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
@@ -30,6 +31,18 @@ public class GameStartTests : GameTest
         // The spinner goes on the stage's top layer, which exists only once the stage has loaded.
         LoadingManager.ShowLoadingItem();
         Assert.NotNull(GameObject.Find("/UIStage/Canvas(Clone)/TopLayer/Loading(Clone)/Loading"));
+    }
+
+    [Fact]
+    public void TheLoginTipShowsOnTheFirstStartOnly()
+    {
+        StartGame();
+        Assert.Equal(Vector3.one, GameObject.Find(Login + "/RK/Saying/SayingImg").transform.localScale);
+        EngineLoop.Reset();
+        StartGame(restart: true);
+        Assert.Equal(Vector3.zero, GameObject.Find(Login + "/RK/Saying/SayingImg").transform.localScale);
+        UIActions.Click(GameObject.Find(Login + "/RK"));
+        Assert.Equal(Vector3.one, GameObject.Find(Login + "/Desc").transform.localScale);
     }
 
     [Fact]

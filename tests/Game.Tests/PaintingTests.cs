@@ -240,5 +240,7 @@ public class PaintingTests : ServerTest
         Assert.False(PixelUtil.ExistProfile(-1));
         Assert.False(Logged("KeyNotFoundException"));
         Assert.Equal(PixelProfile.State.Initial, PixelUtil.GetProfile(1).state);
+        // The first login goes on to Town once its picture closes.
+        Until(() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "Town");
     }
 }
