@@ -14,6 +14,9 @@ public class GameStartTests : GameTest
     public void MainBootsToTheLoginScreen()
     {
         StartGame(2);
+        // The boot sets up the SDKs through SDKManager.
+        Assert.True(Logged("BuglyAgent.InitWithAppId"));
+        Assert.True(Logged("Umeng.StartWithAppKeyAndChannelId"));
         // The loading panel covers the stage switch, titled from the start-up texts (system language Chinese).
         Assert.Equal("正在载入…", TextOf("/SceneLoadingPanel(Clone)/Title"));
 
