@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
@@ -13,6 +14,9 @@ public class GameStartTests : GameTest
     public void MainBootsToTheLoginScreen()
     {
         StartGame(2);
+        // The boot sets up the SDKs through SDKManager.
+        Assert.True(Logged("BuglyAgent.InitWithAppId"));
+        Assert.True(Logged("Umeng.StartWithAppKeyAndChannelId"));
         // The loading panel covers the stage switch, titled from the start-up texts (system language Chinese).
         Assert.Equal("正在载入…", TextOf("/SceneLoadingPanel(Clone)/Title"));
 
@@ -30,6 +34,18 @@ public class GameStartTests : GameTest
         // The spinner goes on the stage's top layer, which exists only once the stage has loaded.
         LoadingManager.ShowLoadingItem();
         Assert.NotNull(GameObject.Find("/UIStage/Canvas(Clone)/TopLayer/Loading(Clone)/Loading"));
+    }
+
+    [Fact]
+    public void TheLoginTipShowsOnTheFirstStartOnly()
+    {
+        StartGame();
+        Assert.Equal(Vector3.one, GameObject.Find(Login + "/RK/Saying/SayingImg").transform.localScale);
+        EngineLoop.Reset();
+        StartGame(restart: true);
+        Assert.Equal(Vector3.zero, GameObject.Find(Login + "/RK/Saying/SayingImg").transform.localScale);
+        UIActions.Click(GameObject.Find(Login + "/RK"));
+        Assert.Equal(Vector3.one, GameObject.Find(Login + "/Desc").transform.localScale);
     }
 
     [Fact]
