@@ -104,7 +104,7 @@ public class TownTests : ServerTest
     }
 
     [Fact]
-    public void CollectionLeadsToThePokedexOfRareAndSpecialtyItemsWithTheOwnedOnesShown()
+    public void CollectionLeadsToThePokedexOfRareAndSpecialtyItemsWithTheOwnedOnesShownAndToTheAlbum()
     {
         EnterTown();
         Click(MainUI + "CollectBtn");
@@ -122,7 +122,8 @@ public class TownTests : ServerTest
         Click(Pokedex + "BackBtn");
         EngineLoop.Step();
         Assert.Null(GameObject.Find(Pokedex));
-        Assert.NotNull(GameObject.Find(UI + "CollectPanel(Clone)/AlbumBtn"));
+        Click(UI + "CollectPanel(Clone)/AlbumBtn");
+        Assert.NotNull(GameObject.Find(UI + "AlbumPanel(Clone)/GalleryPnl"));
     }
 
     [Fact]
@@ -145,5 +146,31 @@ public class TownTests : ServerTest
             Until(() => GameObject.Find(Msg) == null);
             Assert.True(Object.FindObjectOfType<HorizontalDragScript>().enabled);
         }
+    }
+
+    [Fact]
+    public void ARewardPushPagesThroughItsItemsAndPicturesAndCountsThemOnTheBadges()
+    {
+        EnterTown();
+        const string Reward = UI + "RewardPanel(Clone)/";
+        Assert.True(m_Host.Game.PushReward(m_Account.UserId, new Dictionary<uint, uint> { { 5001, 2 }, { 7001, 1 } }, new uint[] { 1 }));
+        Until(() => GameObject.Find(Reward + "CloseBtn") != null);
+        EngineLoop.Step();
+        // Page 0 holds the items with their counts, page 1 the picture; the arrows lead the way.
+        string items = Reward + "Scroll View/Viewport/Content/Item_0/ItemView/Grid/", picture = Reward + "Scroll View/Viewport/Content/Item_1/PictureView";
+        Assert.Equal(("×2", "×1"), (TextOf(items + "Item_0/Num"), TextOf(items + "Item_1/Num")));
+        Assert.True(Shown(picture) && GameObject.Find(picture + "/Icon").GetComponent<RawImage>().texture != null);
+        Assert.Equal((false, true), (Shown(Reward + "LeftArrowBtn"), Shown(Reward + "RightArrowBtn")));
+        Click(Reward + "RightArrowBtn");
+        EngineLoop.Step();
+        Assert.Equal((true, false), (Shown(Reward + "LeftArrowBtn"), Shown(Reward + "RightArrowBtn")));
+        Assert.Equal(1, GameObject.Find(Reward + "Scroll View").GetComponent<ScrollRect>().horizontalNormalizedPosition);
+        Assert.Contains("sfx_208", AudioSource.Played);
+
+        // Unseen pictures and items on the badges.
+        Assert.True(Shown(MainUI + "CollectBtn/Prompt") && Shown(MainUI + "BagBtn/Prompt"));
+        Assert.Equal(("1", "2"), (TextOf(MainUI + "CollectBtn/Prompt/NumTxt"), TextOf(MainUI + "BagBtn/Prompt/NumTxt")));
+        Click(Reward + "CloseBtn");
+        Until(() => GameObject.Find(Reward) == null);
     }
 }
