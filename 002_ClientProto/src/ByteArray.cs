@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.IO.Compression;
-using System.Text;
 
 /// <summary>
 /// A growable byte buffer with its own read position. Writes always append at the end, reads start
@@ -89,43 +88,29 @@ public class ByteArray
     public uint ReadUnsignedShort()
     {
         CheckAvailable(ByteUtil.USHORT_LEN);
-        uint value = (uint)(_buffer[_position] | _buffer[_position + 1] << 8);
-        _position += ByteUtil.USHORT_LEN;
-        return value;
+        return ByteUtil.ReadUnsignedShort(_buffer, ref _position);
     }
 
     public int ReadSignedInt()
     {
         CheckAvailable(ByteUtil.INT_LEN);
-        int value = _buffer[_position]
-            | _buffer[_position + 1] << 8
-            | _buffer[_position + 2] << 16
-            | _buffer[_position + 3] << 24;
-        _position += ByteUtil.INT_LEN;
-        return value;
+        return ByteUtil.ReadSignedInt(_buffer, ref _position);
     }
 
     public float ReadFloat()
     {
-        return BitConverter.Int32BitsToSingle(ReadSignedInt());
+        CheckAvailable(ByteUtil.FLOAT_LEN);
+        return ByteUtil.ReadFloat(_buffer, ref _position);
     }
 
     /// <summary>
-    /// Reads a fixed-length UTF-8 field as ByteUtil.ReadUTFByte does: trailing zero bytes are
-    /// padding and are dropped, and the position always moves by the full length.
+    /// Reads a fixed-length UTF-8 field with ByteUtil.ReadUTFByte: trailing zero bytes are padding
+    /// and are dropped, and the position always moves by the full length.
     /// </summary>
     public string ReadUTFByte(int length)
     {
         CheckAvailable(length);
-        int end = _position + length;
-        while (end > _position && _buffer[end - 1] == 0)
-        {
-            end--;
-        }
-
-        string value = Encoding.UTF8.GetString(_buffer, _position, end - _position);
-        _position += length;
-        return value;
+        return ByteUtil.ReadUTFByte(_buffer, length, ref _position);
     }
 
     /// <summary>
