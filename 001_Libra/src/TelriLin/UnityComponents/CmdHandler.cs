@@ -38,55 +38,9 @@ namespace TelriLin.UnityComponents
 		/// </summary>
 		private void AddCmd(CmdType cmdType)
 		{
-			switch (cmdType) {
-				case CmdType.SetOtherTriggers:
-					gameObject.AddComponent<SetOtherTriggersCmd>();
-					break;
-				case CmdType.Interrupt:
-					gameObject.AddComponent<InterruptCmd>();
-					break;
-				case CmdType.Exit:
-					gameObject.AddComponent<ExitCmd>();
-					break;
-				case CmdType.Sleep:
-					gameObject.AddComponent<SleepCmd>();
-					break;
-				case CmdType.TriggerGroupIndex:
-					gameObject.AddComponent<TriggerGroupIndexCmd>();
-					break;
-				case CmdType.PlayerInput:
-					gameObject.AddComponent<PlayerInputCmd>();
-					break;
-				case CmdType.PopDialog:
-					gameObject.AddComponent<PopDialogCmd>();
-					break;
-				case CmdType.PopQuery:
-					gameObject.AddComponent<PopQueryCmd>();
-					break;
-				case CmdType.PlayAnimation:
-					gameObject.AddComponent<PlayAnimationCmd>();
-					break;
-				case CmdType.CreatePlayer:
-					gameObject.AddComponent<CreatePlayerCmd>();
-					break;
-				case CmdType.CreateEnemy:
-					gameObject.AddComponent<CreateEnemyCmd>();
-					break;
-				case CmdType.CreateMassiveEnemys:
-					gameObject.AddComponent<CreateMassiveEnemysCmd>();
-					break;
-				case CmdType.UntilEnemyClear:
-					gameObject.AddComponent<UntilEnemyClearCmd>();
-					break;
-				case CmdType.GameObjectActive:
-					gameObject.AddComponent<GameObjectActiveCmd>();
-					break;
-				case CmdType.Custom:
-					gameObject.AddComponent<CustomCmd>();
-					break;
-				case CmdType.UntilCustomFinish:
-					gameObject.AddComponent<UntilCustomFinishCmd>();
-					break;
+			System.Type type = GetCmdComponentType(cmdType);
+			if (type != null) {
+				gameObject.AddComponent(type);
 			}
 		}
 
@@ -98,41 +52,50 @@ namespace TelriLin.UnityComponents
 			if (cmd == null) {
 				return false;
 			}
+			System.Type type = GetCmdComponentType(cmdType);
+			return type == null || type.IsInstanceOfType(cmd);
+		}
+
+		/// <summary>
+		/// The command component of each type; null for a type with none.
+		/// </summary>
+		private static System.Type GetCmdComponentType(CmdType cmdType)
+		{
 			switch (cmdType) {
 				case CmdType.SetOtherTriggers:
-					return cmd is SetOtherTriggersCmd;
+					return typeof(SetOtherTriggersCmd);
 				case CmdType.Interrupt:
-					return cmd is InterruptCmd;
+					return typeof(InterruptCmd);
 				case CmdType.Exit:
-					return cmd is ExitCmd;
+					return typeof(ExitCmd);
 				case CmdType.Sleep:
-					return cmd is SleepCmd;
+					return typeof(SleepCmd);
 				case CmdType.TriggerGroupIndex:
-					return cmd is TriggerGroupIndexCmd;
+					return typeof(TriggerGroupIndexCmd);
 				case CmdType.PlayerInput:
-					return cmd is PlayerInputCmd;
+					return typeof(PlayerInputCmd);
 				case CmdType.PopDialog:
-					return cmd is PopDialogCmd;
+					return typeof(PopDialogCmd);
 				case CmdType.PopQuery:
-					return cmd is PopQueryCmd;
+					return typeof(PopQueryCmd);
 				case CmdType.PlayAnimation:
-					return cmd is PlayAnimationCmd;
+					return typeof(PlayAnimationCmd);
 				case CmdType.CreatePlayer:
-					return cmd is CreatePlayerCmd;
+					return typeof(CreatePlayerCmd);
 				case CmdType.CreateEnemy:
-					return cmd is CreateEnemyCmd;
+					return typeof(CreateEnemyCmd);
 				case CmdType.CreateMassiveEnemys:
-					return cmd is CreateMassiveEnemysCmd;
+					return typeof(CreateMassiveEnemysCmd);
 				case CmdType.UntilEnemyClear:
-					return cmd is UntilEnemyClearCmd;
+					return typeof(UntilEnemyClearCmd);
 				case CmdType.GameObjectActive:
-					return cmd is GameObjectActiveCmd;
+					return typeof(GameObjectActiveCmd);
 				case CmdType.Custom:
-					return cmd is CustomCmd;
+					return typeof(CustomCmd);
 				case CmdType.UntilCustomFinish:
-					return cmd is UntilCustomFinishCmd;
+					return typeof(UntilCustomFinishCmd);
 				default:
-					return true;
+					return null;
 			}
 		}
 
