@@ -42,22 +42,12 @@ public class PixelRoot : LIBRoot
     /// </summary>
     public void ActivePanel(string name, object data = null)
     {
-        ModulePanel panel;
-        if (!_panelDic.TryGetValue(name, out panel))
-        {
-            panel = new ModulePanel();
-            _panelDic.Add(name, panel);
-        }
-        ActiveModule(panel, name, data);
+        ActiveNamed(_panelDic, name, data);
     }
 
     public void CancelPanel(string name)
     {
-        ModulePanel panel;
-        if (_panelDic.TryGetValue(name, out panel))
-        {
-            CancelModule(panel);
-        }
+        CancelNamed(_panelDic, name);
     }
 
     /// <summary>
@@ -66,22 +56,12 @@ public class PixelRoot : LIBRoot
     /// </summary>
     public void ActiveDialog(string name, object data = null)
     {
-        ModuleDialog dialog;
-        if (!_dialogDic.TryGetValue(name, out dialog))
-        {
-            dialog = new ModuleDialog();
-            _dialogDic.Add(name, dialog);
-        }
-        ActiveModule(dialog, name, data);
+        ActiveNamed(_dialogDic, name, data);
     }
 
     public void CancelDialog(string name)
     {
-        ModuleDialog dialog;
-        if (_dialogDic.TryGetValue(name, out dialog))
-        {
-            CancelModule(dialog);
-        }
+        CancelNamed(_dialogDic, name);
     }
 
     /// <summary>
@@ -96,6 +76,29 @@ public class PixelRoot : LIBRoot
         foreach (ModuleDialog dialog in _dialogDic.Values)
         {
             CancelModule(dialog);
+        }
+    }
+
+    /// <summary>
+    /// The module kept under that name, made on first use; args: the name and the data.
+    /// </summary>
+    private void ActiveNamed<T>(Dictionary<string, T> dic, string name, object data) where T : LIBModule, new()
+    {
+        T module;
+        if (!dic.TryGetValue(name, out module))
+        {
+            module = new T();
+            dic.Add(name, module);
+        }
+        ActiveModule(module, name, data);
+    }
+
+    private void CancelNamed<T>(Dictionary<string, T> dic, string name) where T : LIBModule
+    {
+        T module;
+        if (dic.TryGetValue(name, out module))
+        {
+            CancelModule(module);
         }
     }
 
