@@ -257,8 +257,9 @@ namespace UnityEngine.EventSystems
 
     /// <summary>Stand-in: what the pointer hits. Graphics that are active and enabled, raycastTarget, under an enabled canvas (or
     /// none: then world units are taken as pixels), whose rect holds the point and whose CanvasGroups/masks let it through.
-    /// Topmost first: overlay canvases above camera/world ones, then higher sortingOrder (root canvas, or a nested one with
-    /// overrideSorting), then later in the hierarchy.</summary>
+    /// Topmost first: of two canvases drawn by different cameras, the one of the higher camera depth; then overlay canvases
+    /// above camera/world ones, then higher sortingOrder (root canvas, or a nested one with overrideSorting), then later in
+    /// the hierarchy.</summary>
     internal static class UIRaycast
     {
         struct Entry { public Graphic g; public int tier, order, index; public Camera cam; public GraphicRaycaster module; }
@@ -304,6 +305,7 @@ namespace UnityEngine.EventSystems
 
         static int Compare(Entry a, Entry b)
         {
+            if (a.cam != null && b.cam != null && a.cam != b.cam && a.cam.depth != b.cam.depth) return b.cam.depth.CompareTo(a.cam.depth);
             if (a.tier != b.tier) return b.tier.CompareTo(a.tier);
             if (a.order != b.order) return b.order.CompareTo(a.order);
             return b.index.CompareTo(a.index);

@@ -55,14 +55,14 @@ namespace UnityEngine
         }
         internal virtual void OnParentChanged() { }
 
-        public Vector3 localPosition { get { return m_LocalPosition; } set { m_LocalPosition = value; hasChanged = true; } }
+        public virtual Vector3 localPosition { get { return m_LocalPosition; } set { m_LocalPosition = value; hasChanged = true; } }
         public Quaternion localRotation { get { return m_LocalRotation; } set { m_LocalRotation = value; hasChanged = true; } }
         public Vector3 localScale { get { return m_LocalScale; } set { m_LocalScale = value; hasChanged = true; } }
         public Vector3 localEulerAngles { get { return m_LocalRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
 
         public Vector3 position
         {
-            get { return m_Parent == null ? m_LocalPosition : m_Parent.TransformPoint(m_LocalPosition); }
+            get { return m_Parent == null ? localPosition : m_Parent.TransformPoint(localPosition); }
             set { localPosition = m_Parent == null ? value : m_Parent.InverseTransformPoint(value); }
         }
         public Quaternion rotation
@@ -75,7 +75,7 @@ namespace UnityEngine
         public Vector3 right { get { return rotation * Vector3.right; } set { rotation = Quaternion.FromToRotation(Vector3.right, value); } }
         public Vector3 up { get { return rotation * Vector3.up; } set { rotation = Quaternion.FromToRotation(Vector3.up, value); } }
         public Vector3 forward { get { return rotation * Vector3.forward; } set { rotation = Quaternion.LookRotation(value); } }
-        public Matrix4x4 localToWorldMatrix { get { return m_Parent == null ? Matrix4x4.TRS(m_LocalPosition, m_LocalRotation, m_LocalScale) : m_Parent.localToWorldMatrix * Matrix4x4.TRS(m_LocalPosition, m_LocalRotation, m_LocalScale); } }
+        public Matrix4x4 localToWorldMatrix { get { return m_Parent == null ? Matrix4x4.TRS(localPosition, m_LocalRotation, m_LocalScale) : m_Parent.localToWorldMatrix * Matrix4x4.TRS(localPosition, m_LocalRotation, m_LocalScale); } }
 
         public Matrix4x4 worldToLocalMatrix { get { return localToWorldMatrix.inverse; } }
         public Vector3 TransformPoint(Vector3 p) { Vector3 r = position + rotation * Vector3.Scale(lossyScale, p); return r; }
@@ -170,14 +170,21 @@ namespace UnityEngine
                 return pr.position + Vector2.Scale(a, pr.size);
             }
         }
-        public Vector2 anchorMin { get { return m_AnchorMin; } set { Vector2 ap = anchoredPosition; m_AnchorMin = value; anchoredPosition = ap; } }
-        public Vector2 anchorMax { get { return m_AnchorMax; } set { Vector2 ap = anchoredPosition; m_AnchorMax = value; anchoredPosition = ap; } }
+        public Vector2 anchorMin { get { return m_AnchorMin; } set { m_AnchorMin = value; } }
+        public Vector2 anchorMax { get { return m_AnchorMax; } set { m_AnchorMax = value; } }
         public Vector2 pivot { get { return m_Pivot; } set { m_Pivot = value; } }
         public Vector2 sizeDelta { get { return m_SizeDelta; } set { m_SizeDelta = value; } }
+        // As in the engine, what is kept is the anchored position: x and y of m_LocalPosition are offsets from the anchor
+        // reference, so a child stays at its offset when its parent's rect changes.
+        public override Vector3 localPosition
+        {
+            get { Vector2 r = AnchorReference; return new Vector3(m_LocalPosition.x + r.x, m_LocalPosition.y + r.y, m_LocalPosition.z); }
+            set { Vector2 r = AnchorReference; m_LocalPosition = new Vector3(value.x - r.x, value.y - r.y, value.z); hasChanged = true; }
+        }
         public Vector2 anchoredPosition
         {
-            get { return (Vector2)localPosition - AnchorReference; }
-            set { Vector2 r = AnchorReference; localPosition = new Vector3(value.x + r.x, value.y + r.y, localPosition.z); }
+            get { return m_LocalPosition; }
+            set { m_LocalPosition = new Vector3(value.x, value.y, m_LocalPosition.z); hasChanged = true; }
         }
         public Vector3 anchoredPosition3D
         {

@@ -63,6 +63,16 @@ public class TutorialTests : ServerTest
         EngineLoop.Step();
     }
 
+    /// <summary>Taps the screen point as the Player's down and up do, through the event system's hit-testing.</summary>
+    static void Tap(Vector2 point)
+    {
+        Input.SetMousePosition(point);
+        Input.SetMouseButton(0, true);
+        EngineLoop.Step();
+        Input.SetMouseButton(0, false);
+        EngineLoop.Step();
+    }
+
     static float TownX()
     {
         return GameObject.Find("Town/TownImage").transform.position.x;
@@ -130,6 +140,30 @@ public class TutorialTests : ServerTest
         Assert.Null(GameObject.Find(UI + "MessagePanel(Clone)"));
         Slide(200);
         Assert.Equal(200f, TownX());
+    }
+
+    [Fact]
+    public void TheMaskBlocksATapBesideItsTargetAndPassesOneOnIt()
+    {
+        StartWithServer();
+        Initiator.SkipTutorial = false;
+        Account account = LoginNewDevice();
+        CloseMessage();
+        CloseMessage();
+        Slide(-400);
+        Until(() => Object.FindObjectOfType<ForceEnableClickEvent>() != null);
+        EngineLoop.Step();
+
+        // Home's button, of which the slide left a strip at the screen's left edge, lies under the mask (the UI camera
+        // draws over Town's): the tap stops there.
+        Tap(UIActions.ScreenPosition(GameObject.Find("Town/TownImage/HomeBtn")) + new Vector2(90, 0));
+        EngineLoop.RunFrames(60);
+        Assert.Null(GameObject.Find("Home"));
+        Assert.Equal(0u, LearnStep(account));
+
+        // On the beans it goes through, and the chain goes on.
+        Tap(UIActions.ScreenPosition(GameObject.Find("Town/TownImage/Bean")));
+        Until(() => LearnStep(account) == 1);
     }
 
     [Fact]
