@@ -3,8 +3,8 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Guest login screen. When the server reports no existing account, it registers a new account and
-/// then enters the town.
+/// Guest login screen. When the server reports no existing account, it opens the name entry
+/// (RegisterPanel), which registers the account, plays the first picture and enters the town.
 /// </summary>
 public class LoginPanel : AppModule
 {
@@ -19,8 +19,8 @@ public class LoginPanel : AppModule
     // Data
     private bool _isAddEventListener = false;
     /// <summary>
-    /// Set once a registration request is sent, so the next successful login runs the first-time
-    /// gameplay before the town.
+    /// When set, the next successful login runs the first-time gameplay before the town. Nothing
+    /// here sets it now: the name entry registers new accounts and takes their next login itself.
     /// </summary>
     private bool _isRegister = false;
 
@@ -79,7 +79,7 @@ public class LoginPanel : AppModule
     private void OnLoginSuccessTownServer(BaseEvent evt) {
         BattleClientProto.SCLogin_0x3000 scLoginData = (BattleClientProto.SCLogin_0x3000)evt.EventObj;
         // flag 0 means the login went through. Any other value is treated as "no account yet" and
-        // triggers registration.
+        // opens the name entry, which hides this screen (and its listener) while it registers.
         if (scLoginData.flag == 0) {
             PixelRoot.GetInstance().CancelAllUI();
 
@@ -93,10 +93,7 @@ public class LoginPanel : AppModule
                 PixelRoot.GetInstance().GotoScene(SceneType.Town);
             }
         } else {
-            this._isRegister = true;
-            // Registers with a random player name. The result is expected to arrive again as
-            // loginSuccess_TownServer, which then takes the flag-0 branch.
-            LoginModel.Ins.RequestRegisterGameServer(GeneralUtils.RandomPlayerName(), 9001);
+            PixelRoot.GetInstance().ActivePanel(ModuleType.REGISTER_PANEL);
         }        
     }
 

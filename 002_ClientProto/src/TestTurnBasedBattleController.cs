@@ -58,7 +58,8 @@ public class TestTurnBasedBattleController : MonoBehaviour {
 
 
     /// <summary>
-    /// The player's order must be pushed first, because the logic reads it as index 0.
+    /// The player's order must be pushed first: the processor pops a stack, so the logic reads it as
+    /// index 1.
     /// </summary>
     void _DoBattle(TestOrder.OrderType playerOrder)
     {

@@ -1,10 +1,11 @@
 // Stand-in for the game's game server ("town server", stubs/GameServer), as the client's models talk to it:
 //   0x3000 login (userID from the login server): flag 1 while the user has no character, else flag 0 with name,
 //          charid, gold, score (the beans) and the server time, followed by the learn step (0x3147) and the
-//          pet's info (CLIENT_INIT_MOLE_INFO); an unknown user id gets error 172;
-//   0x3001 register (name, charid): an empty 0x3001 reply, then the login reply again (flag 0);
-//   0x3132 all items; 0x3133 change an item count by change_cnt: the new count (0x3133), or, below 0, error 171
-//          and the unchanged count;
+//          pet's info (CLIENT_INIT_MOLE_INFO); an unknown user id gets error PLAYER_NOT_EXIST (23);
+//   0x3001 register (name, charid): an empty 0x3001 reply, the pictures the new character owns (0x3136, picture 1;
+//          told before the login, as the name entry opens picture 1 on it), then the login reply again (flag 0);
+//   0x3132 all items; 0x3133 change an item count by change_cnt: the new count (0x3133), or, below 0, the
+//          unchanged count (ClientErrorProto.Error has no code for too few items, so no error is sent);
 //   0x3135 all pictures: a 0x3136 for each picture owned (unique id = picture id; state 0 owned, 1 finished);
 //   0x3138 finish a picture: marks it finished (owned from then on), no reply;
 //   0x3145 collect beans: the beans go into gold, an empty 0x3145 reply, the bean count 0 (0x3146), then, if there
@@ -26,9 +27,8 @@ namespace GameServer
 {
     public class TownServer : FrameServer
     {
-        /// <summary>Error codes of 0x0001 (the client shows "UI_Error" + code).</summary>
-        public const uint ErrorNotEnoughItems = 171;
-        public const uint ErrorUnknownUser = 172;
+        /// <summary>Error code of 0x0001 (ClientErrorProto.Error) for a login of an unknown user.</summary>
+        public const uint ErrorUnknownUser = (uint)ClientErrorProto.Error.PLAYER_NOT_EXIST;
         /// <summary>The beans as an item (Item.xml), as a harvest shows them.</summary>
         public const uint BeanItem = 6001;
 
@@ -74,6 +74,7 @@ namespace GameServer
                     a.CharId = a.MoleCharId = msg.charid;
                     Tell("0x3001 user " + a.UserId + ": " + a.Name + ", charid " + a.CharId);
                     c.Send(cmd, new SCRegister_0x3001());
+                    foreach (KeyValuePair<uint, uint> p in a.Pictures) SendPicture(c, p.Key, p.Value);
                     Login(c, a);
                     break;
                 }
@@ -91,8 +92,7 @@ namespace GameServer
                     CSChangeItem_0x3133 msg = Serializer.Deserialize<CSChangeItem_0x3133>(body);
                     long count = ItemCount(a, msg.type) + (long)msg.change_cnt;
                     Tell("0x3133 user " + a.UserId + ": item " + msg.type + " " + msg.change_cnt.ToString("+0;-0") + (count < 0 ? ": not enough" : " = " + count));
-                    if (count < 0) c.Send(ProtoCMD.CLIENT_ERROR_NOTIFY_CMD, new SCErrorNotify_0x0001 { cmd = (uint)cmd, dwErrorCode = ErrorNotEnoughItems });
-                    else a.Items[msg.type] = (uint)count;
+                    if (count >= 0) a.Items[msg.type] = (uint)count;
                     c.Send(cmd, new SCSyncItemCount_0x3133 { itemid = msg.type, count = ItemCount(a, msg.type) });
                     break;
                 }

@@ -461,7 +461,8 @@ namespace UnityEngine
 
     public static class Random
     {
-        static System.Random s_Rng = new System.Random(1);
+        // Seeded afresh at each start, as the engine does; InitState makes a run repeatable.
+        static System.Random s_Rng = new System.Random();
         public static void InitState(int seed) { s_Rng = new System.Random(seed); }
         public static float value { get { return (float)s_Rng.NextDouble(); } }
         public static float Range(float min, float max) { return min + (float)s_Rng.NextDouble() * (max - min); }

@@ -8,13 +8,15 @@ using System.Threading.Tasks;
 using BattleClientProto;
 using GameServer;
 using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
 using Xunit;
 
 /// <summary>G2, G3, G9: logins through the stand-in servers (in-process, on free ports) as the login screen asks for
 /// them, the account sign-in, a push, and the socket's framing.</summary>
 public class LoginTests : ServerTest
 {
-    /// <summary>A login without a character (flag 1) registers one with a random name, as the login screen does.</summary>
+    /// <summary>A login without a character (flag 1) registers one with a random name, as the name entry does.</summary>
     void RegisterWhenAsked()
     {
         LoginModel.Ins.AddEventListener("loginSuccess_TownServer", e =>
@@ -24,20 +26,32 @@ public class LoginTests : ServerTest
     }
 
     [Fact]
-    public void GuestLoginOfANewDeviceRegistersACharacter()
+    public void GuestLoginOfANewDeviceRegistersTheNameOfTheNameEntry()
     {
         StartWithServer();
-        RegisterWhenAsked();
-        LoginModel.Ins.RequestConnectLoginServer(LoginType.Guest);
-        Until(() => m_Flags.Count == 2);
+        ModuleManager.Show(ModuleType.LOGIN_PANEL);
+        Assert.True(UIActions.Click(GameObject.Find("/UIStage/Canvas(Clone)/LoginPanel(Clone)/LoginBtn")));
 
-        // No character yet (flag 1): registered, then logged in again (flag 0) with the server's user.
+        // No character yet (flag 1): the name entry opens with a random name; its button draws another.
+        Until(() => GameObject.Find(Register + "YesBtn") != null);
+        Assert.Equal(new uint[] { 1 }, m_Flags);
+        InputField field = GameObject.Find(Register + "InputFieldName").GetComponent<InputField>();
+        Assert.Contains(NameConfig.GetDef().keyArr1, key => field.text.StartsWith(LanguageConfig.GetText(key)));
+        UIActions.Click(GameObject.Find(Register + "RandomNameBtn"));
+        Assert.Contains(NameConfig.GetDef().keyArr1, key => field.text.StartsWith(LanguageConfig.GetText(key)));
+
+        // A blank name is not sent; a long one is cut to 14 characters, registered, and logged in again (flag 0).
+        UIActions.Type(field.gameObject, "   ");
+        UIActions.Click(GameObject.Find(Register + "YesBtn"));
+        Assert.False(LoginModel.Ins.isSending);
+        UIActions.Type(field.gameObject, "Pimpernel Smith-Jones");
+        Assert.Equal("Pimpernel Smit", field.text);
+        UIActions.Click(GameObject.Find(Register + "YesBtn"));
+        Until(() => m_Flags.Count == 2);
         Assert.Equal(new uint[] { 1, 0 }, m_Flags);
         Account account = ServerAccount(LoginModel.Ins.userId);
-        Assert.Equal("device-0001", account.Device);
-        Assert.Equal(9001u, account.CharId);
+        Assert.Equal(("device-0001", "Pimpernel Smit", 9001u), (account.Device, account.Name, account.CharId));
         Assert.Equal((account.UserId, account.Name, 100, 5u), (UserModel.Ins.userId, UserModel.Ins.name, UserModel.Ins.gold, UserModel.Ins.score));
-        Assert.Contains(NameConfig.GetDef().keyArr1, key => account.Name.StartsWith(LanguageConfig.GetText(key)));
         Assert.False(LoginModel.Ins.isSending);
     }
 

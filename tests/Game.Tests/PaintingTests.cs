@@ -226,21 +226,20 @@ public class PaintingTests : ServerTest
     }
 
     [Fact]
-    public void TheFirstLoginsTutorialPictureKeepsNoProfile()
+    public void ANewDevicesFirstLoginPlaysPictureOneOnceThenTown()
     {
         StartWithServer();
-        ModuleManager.Show(ModuleType.LOGIN_PANEL);
-        Click(UI + "LoginPanel(Clone)/LoginBtn");
+        LoginNewDeviceOnTheLoginScreen();
         Until(() => GameObject.Find("/Painter(Clone)") != null);
         EngineLoop.RunFrames(2);
         Brush(3);
         Tap(3, 0);
         Assert.Equal(41, Remain);
         Click(HUD + "Btn_Return");
-        Assert.False(PixelUtil.ExistProfile(-1));
-        Assert.False(Logged("KeyNotFoundException"));
-        Assert.Equal(PixelProfile.State.Initial, PixelUtil.GetProfile(1).state);
-        // The first login goes on to Town once its picture closes.
+        // It is profile 1's picture, as the album's: the started painting is kept.
+        Assert.Equal(PixelProfile.State.Doing, PixelUtil.GetProfile(1).state);
         Until(() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "Town");
+        EngineLoop.RunFrames(30);
+        Assert.Null(GameObject.Find("/Painter(Clone)"));
     }
 }

@@ -6,33 +6,11 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>G3 and G9 through GameModel and RegisterPanel: the name entry, error texts, the server's pictures in the
-/// album's profiles, and collecting beans. Game.Tests.csproj leaves it out until those two build.</summary>
+/// <summary>G9 through GameModel: error texts, the server's pictures in the album's profiles, and collecting
+/// beans.</summary>
 public class ServerPushTests : ServerTest
 {
     const string Pop = "/UIStage/Canvas(Clone)/TopLayer/PopItem(Clone)";
-    const string Register = "/UIStage/Canvas(Clone)/RegisterPanel(Clone)/";
-
-    [Fact]
-    public void RegisterPanelSendsATypedOrRandomName()
-    {
-        StartWithServer();
-        Account known = LoginKnownDevice();
-        ModuleManager.Show(ModuleType.REGISTER_PANEL);
-        InputField field = GameObject.Find(Register + "InputFieldName").GetComponent<InputField>();
-        UIActions.Click(GameObject.Find(Register + "RandomNameBtn"));
-        Assert.Contains(NameConfig.GetDef().keyArr1, key => field.text.StartsWith(LanguageConfig.GetText(key)));
-
-        // A blank name is not sent; a long one is cut to 14 characters.
-        UIActions.Type(field.gameObject, "   ");
-        UIActions.Click(GameObject.Find(Register + "YesBtn"));
-        UIActions.Type(field.gameObject, "Pimpernel Smith-Jones");
-        Assert.Equal("Pimpernel Smit", field.text);
-        UIActions.Click(GameObject.Find(Register + "YesBtn"));
-        Until(() => m_Flags.Count == 2);
-        Assert.Equal(("Pimpernel Smit", 9001u), (ServerAccount(known.UserId).Name, ServerAccount(known.UserId).CharId));
-        Assert.Equal("Pimpernel Smit", UserModel.Ins.name);
-    }
 
     [Fact]
     public void AnErrorCodeFrom171UpPopsUpItsText()
@@ -43,7 +21,7 @@ public class ServerPushTests : ServerTest
         Until(() => Logged("dwErrorCode:5"));
         Assert.Null(GameObject.Find(Pop));
 
-        Assert.True(m_Host.Game.PushError(known.UserId, TownServer.ErrorNotEnoughItems, ProtoCMD.CLIENT_UPDATE_ITEM));
+        Assert.True(m_Host.Game.PushError(known.UserId, 171, ProtoCMD.CLIENT_UPDATE_ITEM));
         Until(() => GameObject.Find(Pop) != null);
         Assert.Equal(LanguageConfig.GetText("UI_Error171"), GameObject.Find(Pop + "/Msg").GetComponent<Text>().text);
         Assert.True(GameObject.Find(Pop + "/Cancel").activeSelf);

@@ -4,6 +4,7 @@ using System.Threading;
 using BattleClientProto;
 using GameServer;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using Xunit;
 
 /// <summary>
@@ -13,6 +14,7 @@ using Xunit;
 /// </summary>
 public abstract class ServerTest : GameTest
 {
+    protected const string Register = "/UIStage/Canvas(Clone)/RegisterPanel(Clone)/";
     protected GameServerHost m_Host;
     protected readonly List<uint> m_Flags = new List<uint>();
 
@@ -48,6 +50,15 @@ public abstract class ServerTest : GameTest
         LoginModel.Ins.RequestConnectLoginServer(LoginType.Guest);
         Until(() => m_Flags.Count == 1);
         return known;
+    }
+
+    /// <summary>A new device's guest login on the login screen: the name entry opens, and its random name is confirmed.</summary>
+    protected static void LoginNewDeviceOnTheLoginScreen()
+    {
+        ModuleManager.Show(ModuleType.LOGIN_PANEL);
+        Assert.True(UIActions.Click(GameObject.Find("/UIStage/Canvas(Clone)/LoginPanel(Clone)/LoginBtn")));
+        Until(() => GameObject.Find(Register + "YesBtn") != null);
+        Assert.True(UIActions.Click(GameObject.Find(Register + "YesBtn")));
     }
 
     protected Account ServerAccount(uint userId)

@@ -15,8 +15,7 @@ public class TutorialTests : ServerTest
     /// <summary>A new device logs in on the login screen: it registers, leaves the first picture, and comes to Town.</summary>
     Account LoginNewDevice()
     {
-        ModuleManager.Show(ModuleType.LOGIN_PANEL);
-        Assert.True(UIActions.Click(GameObject.Find(UI + "LoginPanel(Clone)/LoginBtn")));
+        LoginNewDeviceOnTheLoginScreen();
         Until(() => GameObject.Find(UI + "GamePlayPanel(Clone)/Btn_Return") != null);
         EngineLoop.RunFrames(2);
         Assert.True(UIActions.Click(GameObject.Find(UI + "GamePlayPanel(Clone)/Btn_Return")));

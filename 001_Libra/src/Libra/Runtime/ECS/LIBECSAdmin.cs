@@ -86,7 +86,6 @@ namespace Libra.Runtime.ECS
                     if (ass.GetType(ComponentDefine) != null)
                     {
                         var type = ass.GetType(ComponentDefine);
-                        // Making an instance would not run them: the fields have no static constructor.
                         System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(type.TypeHandle);
                         break;
                     }
