@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine: plain physics. Rigidbody(2D) velocity and gravity, ray casts against
-// BoxCollider/Collider2D bounds (hit point and the normal of the face hit), CharacterController moves; nothing
-// more (no contacts, no solver).
+// BoxCollider/Collider2D bounds (hit point and the normal of the face hit), CharacterController moves. In 2D, solid
+// colliders push a body's solid colliders out of their bounds, and triggers send OnTriggerEnter2D/Exit2D; nothing
+// more (no 3D contacts, no rotation, friction or bounce).
 using System;
 using System.Collections.Generic;
 
@@ -41,13 +42,18 @@ namespace UnityEngine
             foreach (Rigidbody2D rb in Object.FindObjectsOfType<Rigidbody2D>())
             {
                 if (rb.isKinematic || !rb.simulated) continue;
+                Physics2D.Separate(rb, -1);
                 rb.velocity += (Vector2)Physics2D.gravity * rb.gravityScale * dt;
                 Vector2 v = rb.velocity;
                 if ((rb.constraints & RigidbodyConstraints2D.FreezePositionX) != 0) v.x = 0;
                 if ((rb.constraints & RigidbodyConstraints2D.FreezePositionY) != 0) v.y = 0;
                 rb.velocity = v * Math.Max(0, 1 - rb.drag * dt);
-                rb.transform.position += (Vector3)(rb.velocity * dt);
+                rb.transform.position += new Vector3(rb.velocity.x * dt, 0);
+                Physics2D.Separate(rb, 0);
+                rb.transform.position += new Vector3(0, rb.velocity.y * dt);
+                Physics2D.Separate(rb, 1);
             }
+            Physics2D.SendTriggers();
         }
 
         public static bool Raycast(Ray ray, out RaycastHit hit) { return Raycast(ray.origin, ray.direction, out hit, float.PositiveInfinity, AllLayers); }
@@ -249,6 +255,7 @@ namespace UnityEngine
     {
         [SerializeField] bool m_IsTrigger;
         public bool isTrigger { get { return m_IsTrigger; } set { m_IsTrigger = value; } }
+        public LayerMask excludeLayers { get; set; }
         public Vector2 offset { get; set; }
         public PhysicsMaterial2D sharedMaterial { get; set; }
         public Rigidbody2D attachedRigidbody { get { return GetComponentInParent<Rigidbody2D>(); } }
@@ -287,7 +294,64 @@ namespace UnityEngine
         public static Vector2 gravity { get; set; } = new Vector2(0, -9.81f);
         public const int DefaultRaycastLayers = -5, AllLayers = -1;
         public static bool queriesStartInColliders { get; set; } = true;
-        static Physics2D() { EngineLoop.OnWorldReset += () => gravity = new Vector2(0, -9.81f); }
+        static HashSet<KeyValuePair<Collider2D, Collider2D>> s_Triggers = new HashSet<KeyValuePair<Collider2D, Collider2D>>();
+        static Physics2D() { EngineLoop.OnWorldReset += () => { gravity = new Vector2(0, -9.81f); s_Triggers.Clear(); }; }
+
+        /// <summary>Whether two colliders meet (overlap by more than slop on both axes): both enabled, and neither
+        /// excludes the other's layer.</summary>
+        static bool Meet(Collider2D a, Collider2D b, float slop)
+        {
+            if (!a.enabled || !b.enabled || (a.excludeLayers & (1 << b.gameObject.layer)) != 0 || (b.excludeLayers & (1 << a.gameObject.layer)) != 0) return false;
+            Bounds p = a.bounds, q = b.bounds;
+            return p.min.x + slop < q.max.x && q.min.x + slop < p.max.x && p.min.y + slop < q.max.y && q.min.y + slop < p.max.y;
+        }
+
+        /// <summary>Pushes the body's solid colliders out of the solid colliders they overlap: along axis (0 x, 1 y,
+        /// after a move along it), or for -1 (a body put into them) the shorter way; its velocity into them stops.</summary>
+        internal static void Separate(Rigidbody2D rb, int axis)
+        {
+            foreach (Collider2D own in rb.GetComponentsInChildren<Collider2D>())
+            {
+                if (own.isTrigger || own.attachedRigidbody != rb) continue;
+                foreach (Collider2D other in Object.FindObjectsOfType<Collider2D>())
+                {
+                    if (other.isTrigger || other.attachedRigidbody == rb || !Meet(own, other, 0.001f)) continue;
+                    Bounds a = own.bounds, b = other.bounds;
+                    Vector2 push = Vector2.zero;
+                    for (int i = 0; i < 2; i++) push[i] = b.max[i] - a.min[i] < a.max[i] - b.min[i] ? b.max[i] - a.min[i] : b.min[i] - a.max[i];
+                    int k = axis >= 0 ? axis : Math.Abs(push.x) < Math.Abs(push.y) ? 0 : 1;
+                    push[1 - k] = 0;
+                    rb.transform.position += (Vector3)push;
+                    Vector2 v = rb.velocity;
+                    if (push[k] * v[k] < 0) { v[k] = 0; rb.velocity = v; }
+                }
+            }
+        }
+
+        /// <summary>OnTriggerEnter2D/OnTriggerExit2D for each pair of a trigger and a collider of another body that
+        /// began or ceased to meet: to each collider's object if a trigger or bodiless, and to its body's object.</summary>
+        internal static void SendTriggers()
+        {
+            HashSet<KeyValuePair<Collider2D, Collider2D>> now = new HashSet<KeyValuePair<Collider2D, Collider2D>>();
+            Collider2D[] all = Object.FindObjectsOfType<Collider2D>();
+            for (int i = 0; i < all.Length; i++)
+                for (int j = i + 1; j < all.Length; j++)
+                    if ((all[i].isTrigger || all[j].isTrigger) && all[i].attachedRigidbody != all[j].attachedRigidbody && Meet(all[i], all[j], 0))
+                        now.Add(new KeyValuePair<Collider2D, Collider2D>(all[i], all[j]));
+            foreach (KeyValuePair<Collider2D, Collider2D> p in now)
+                if (!s_Triggers.Contains(p)) { Send(p.Key, "OnTriggerEnter2D", p.Value); Send(p.Value, "OnTriggerEnter2D", p.Key); }
+            foreach (KeyValuePair<Collider2D, Collider2D> p in s_Triggers)
+                if (!now.Contains(p) && p.Key && p.Value) { Send(p.Key, "OnTriggerExit2D", p.Value); Send(p.Value, "OnTriggerExit2D", p.Key); }
+            s_Triggers = now;
+        }
+
+        static void Send(Collider2D c, string message, Collider2D other)
+        {
+            Rigidbody2D rb = c.attachedRigidbody;
+            if (c.isTrigger || rb == null) c.gameObject.SendMessage(message, other, SendMessageOptions.DontRequireReceiver);
+            if (rb != null && (!c.isTrigger || rb.gameObject != c.gameObject)) rb.gameObject.SendMessage(message, other, SendMessageOptions.DontRequireReceiver);
+        }
+
         public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction) { return Raycast(origin, direction, float.PositiveInfinity, AllLayers); }
         public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance) { return Raycast(origin, direction, distance, AllLayers); }
         public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance, int layerMask)

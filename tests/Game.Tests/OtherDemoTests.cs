@@ -88,6 +88,29 @@ public class OtherDemoTests : EngineTest
     }
 
     [Fact]
+    public void PlatformerLandsAndClimbsTheLadderOntoTheLedge()
+    {
+        StartScene("Platformer2D", 40);
+        Transform hero = GameObject.Find("/Hero").transform;
+        TelriLin.UnityComponents.PlatformerCharacter2D character = hero.GetComponent<TelriLin.UnityComponents.PlatformerCharacter2D>();
+        // The 2-high body stands on the floor (top -2); walking left, the ledge's side stops it where the ladder is.
+        Assert.Equal(-1f, hero.position.y, 3);
+        Input.SetAxis("Horizontal", -1);
+        EngineLoop.RunFrames(25);
+        Assert.Equal(-1.5f, hero.position.x, 3);
+        Input.SetAxis("Horizontal", 0);
+        Input.SetAxis("Vertical", 1);
+        EngineLoop.RunFrames(5);
+        Assert.True(character.climbingLadder);
+        Assert.Equal(-2f, hero.position.x, 3);
+        // Past the ladder's top it stands on the ledge (top -1.4), though Vertical stays 1.
+        EngineLoop.RunFrames(20);
+        Assert.False(character.climbingLadder);
+        Assert.True(character.onPlatform);
+        Assert.Equal(-0.4f, hero.position.y, 3);
+    }
+
+    [Fact]
     public void CarDrivesTurnsBrakesAndBacksUp()
     {
         StartScene("SimpleCar", 1);
