@@ -1,6 +1,7 @@
 // Stand-in for the Unity player (the host's part, no game logic): builds the scene view Scenes/<scene>, runs frames,
 // reads one command a line on stdin and prints what the screen shows.
-//   frames N | click <path> | down x y | move x y | up | key <axis> <v> | type <path> <text> | show | quit
+//   frames N | click <path> | down x y | move x y | up | pinch x0 y0 x1 y1 | unpinch | key <axis> <v> | type <path> <text>
+//   | show | quit
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -52,6 +53,14 @@ static class Program
             case "down": Input.SetMousePosition(new Vector3(float.Parse(w[1]), float.Parse(w[2]))); Input.SetMouseButton(0, true); EngineLoop.Step(); break;
             case "move": Input.SetMousePosition(new Vector3(float.Parse(w[1]), float.Parse(w[2]))); EngineLoop.Step(); break;
             case "up": Input.SetMouseButton(0, false); EngineLoop.Step(); break;
+            case "pinch":
+                {
+                    // Two fingers (touches 0 and 1) down at the two points, or moved there if they are down.
+                    float[] v = Array.ConvertAll(line.Substring(6).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries), float.Parse);
+                    Input.SetTouch(0, new Vector2(v[0], v[1])); Input.SetTouch(1, new Vector2(v[2], v[3])); EngineLoop.Step();
+                    break;
+                }
+            case "unpinch": Input.EndTouches(); EngineLoop.Step(); break;
             case "key": Input.SetAxis(w[1], float.Parse(w[2])); EngineLoop.Step(); break;
             case "type":
                 {
@@ -71,7 +80,7 @@ static class Program
     /// <summary>An active object by path from a root ("Canvas/Login/Guest"), or by name.</summary>
     public static GameObject FindPath(string path) { return GameObject.Find(path.StartsWith("/") ? path : "/" + path) ?? GameObject.Find(path); }
 
-    /// <summary>The active tree (objects of zero scale marked, without their content), with each Text's text, Image/RawImage, Button and Animator state, where each physics body is, and the GL lines drawn.</summary>
+    /// <summary>The active tree (objects of zero scale marked, without their content), with each Text's text, Image/RawImage, Button and Animator state, where each physics body is, each active camera's position and orthographic size, each audio source's clip, play and mute state, and the GL lines drawn.</summary>
     public static string Show()
     {
         StringBuilder sb = new StringBuilder();
@@ -101,6 +110,10 @@ static class Program
         Toggle toggle = t.GetComponent<Toggle>();
         if (toggle != null) sb.Append(toggle.isOn ? " [x]" : " [ ]");
         if (t.GetComponent<Rigidbody>() != null || t.GetComponent<Rigidbody2D>() != null) sb.Append(" at ").Append(t.position).Append(" rotation ").Append(t.eulerAngles).Append(" scale ").Append(t.localScale);
+        Camera cam = t.GetComponent<Camera>();
+        if (cam != null && cam.isActiveAndEnabled) sb.Append(" (camera at ").Append(t.position.ToString("F3")).Append(" orthographic size ").Append(cam.orthographicSize).Append(')');
+        AudioSource audio = t.GetComponent<AudioSource>();
+        if (audio != null) sb.Append(" (audio ").Append(audio.clip != null ? audio.clip.name : "no clip").Append(audio.isPlaying ? " playing" : " stopped").Append(audio.mute ? " muted" : " unmuted").Append(')');
         sb.Append('\n');
         foreach (Transform c in t) if (c.gameObject.activeSelf) Dump(c, depth + 1, sb);
     }

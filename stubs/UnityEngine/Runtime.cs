@@ -125,6 +125,20 @@ namespace UnityEngine
                 s_Touches.Add(new Touch { fingerId = 0, position = s_Mouse, phase = pressed ? TouchPhase.Began : TouchPhase.Ended, tapCount = 1 });
             }
         }
+        /// <summary>Puts a finger down at p, or moves it there if it is down; the mouse stays as it is.</summary>
+        public static void SetTouch(int fingerId, Vector2 p)
+        {
+            int i = s_Touches.FindIndex(t => t.fingerId == fingerId);
+            if (i < 0) { s_Touches.Add(new Touch { fingerId = fingerId, position = p, phase = TouchPhase.Began, tapCount = 1 }); return; }
+            Touch m = s_Touches[i];
+            m.deltaPosition = p - m.position; m.position = p; m.phase = TouchPhase.Moved;
+            s_Touches[i] = m;
+        }
+        /// <summary>Lifts every finger: the touches end this frame.</summary>
+        public static void EndTouches()
+        {
+            for (int i = 0; i < s_Touches.Count; i++) { Touch t = s_Touches[i]; t.phase = TouchPhase.Ended; s_Touches[i] = t; }
+        }
         /// <summary>Sets an axis ("Horizontal" 1) or, for a key name, holds the key (v != 0) or lets it go.</summary>
         public static void SetAxis(string name, float v)
         {
