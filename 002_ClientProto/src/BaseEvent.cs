@@ -20,11 +20,6 @@ public class BaseEvent
         _eventObj = obj;
     }
 
-    public string Type
-    {
-        get { return _type; }
-    }
-
     public object EventObj
     {
         get { return _eventObj; }

@@ -35,11 +35,6 @@ public class ByteArray
     /// </summary>
     public void WriteBytes(byte[] bytes, int offset)
     {
-        if (bytes == null)
-            throw new ArgumentNullException("bytes");
-        if (offset < 0 || offset > bytes.Length)
-            throw new ArgumentOutOfRangeException("offset");
-
         Append(bytes, offset, bytes.Length - offset);
     }
 
@@ -48,9 +43,6 @@ public class ByteArray
     /// </summary>
     public void WriteBytes(ByteArray bytes)
     {
-        if (bytes == null)
-            throw new ArgumentNullException("bytes");
-
         Append(bytes._buffer, 0, bytes._length);
     }
 
@@ -118,10 +110,6 @@ public class ByteArray
     /// </summary>
     public void ReadBytes(byte[] bytes, int length)
     {
-        if (bytes == null)
-            throw new ArgumentNullException("bytes");
-        if (length < 0 || length > bytes.Length)
-            throw new ArgumentOutOfRangeException("length");
         CheckAvailable(length);
 
         Buffer.BlockCopy(_buffer, _position, bytes, 0, length);

@@ -1,6 +1,5 @@
 using Libra.Runtime.MVC;
 using Libra.Runtime.MVC.General;
-using UnityEngine;
 using UnityEngine.Events;
 
 /// <summary>
@@ -21,18 +20,16 @@ public class LogicTestHUD2 : LIBUnityUIModule<TestHUD2>
 			TestRoot.GetInstance().ActiveModule(new LogicTestPopUI());
         });
 		UIScript.onTapShowTestConfirmDialog = new UnityAction(() => {
-			// Any button closes the confirm dialog. whichButton is only reported because it has a
-			// single button.
+			// Any button closes the confirm dialog. whichButton is ignored because it has a single
+			// button.
 			TestRoot.GetInstance().PopConfirmDialog("这是确认框", (alertDialog, whichButton, dialogId) =>
             {
-                Debug.Log("确认框按钮 " + whichButton);
                 alertDialog.Cancel();
 			}, "确认");
 		});
 		UIScript.onTapShowTestQuertDialog = new UnityAction(()=> {
 			TestRoot.GetInstance().PopQueryDialog("这是询问框", (alertDialog, whichButton, dialogId) =>
 													    {
-														    Debug.Log("询问框按钮 " + whichButton);
 														    // 1 and 2 are the button codes the dialog passes in.
 														    // Both cancel the dialog. Any other value leaves it
 														    // open.

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using UnityEngine;
 using Libra.Runtime.ECS;
 
@@ -35,10 +34,9 @@ public class SystemUpdateBrush : LIBSystem
                 // 触发笔刷绘制高亮
                 if(SingletonBase<SettingModel>.Ins.HighlightIsOn)
                 {
-                    // A palette colour that no cell targets has no entry in brushIDPosDic: it
-                    // highlights nothing.
-                    var brushIDPosDic = LIBComponentSingleton<ComponentPainter>.Ins.brushIDPosDic;
-                    m_EventHighLightGrid.posList = brushIDPosDic.ContainsKey(brushID) ? brushIDPosDic[brushID] : new List<Vector2>();
+                    // With highlight on, brushIDPosDic must hold every valid brush ID as a key, or
+                    // the indexer throws.
+                    m_EventHighLightGrid.posList = LIBComponentSingleton<ComponentPainter>.Ins.brushIDPosDic[brushID];
                     BroadcastEvent(ECSGlobal.EVENT_HIGHLIGHT_GRID,m_EventHighLightGrid);
                 }
             }

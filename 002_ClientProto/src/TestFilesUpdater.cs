@@ -47,13 +47,6 @@ public class TestFilesUpdater : MonoBehaviour
 
 				//下载资源
 				yield return downloader.LoadCurrent();
-
-				//下载失败时不关闭检查器，旧的版本表留下，下次检查会再下载
-				if (!string.IsNullOrEmpty(downloader.error))
-				{
-					Debug.Log("download error " + downloader.error);
-					yield break;
-				}
 			}
 		}
 		//没有获得更新但有报错

@@ -31,7 +31,6 @@ namespace CodeStage.AdvancedFPSCounter
         public float LastRenderTime { get; private set; }
         /// <summary>How many render times were given, and their mean, in milliseconds.</summary>
         public int RenderSamples { get; private set; }
-        public float AverageRenderTime { get { return RenderSamples == 0 ? 0 : m_RenderSum / RenderSamples; } }
         float m_RenderSum;
 
         public void AddRenderTime(float time)

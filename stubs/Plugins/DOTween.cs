@@ -1,9 +1,8 @@
 // Stand-in for DOTween (DG.Tweening): tweens that really run over the engine's frames. A static runner,
 // hooked once on EngineLoop.OnBeforeUpdate and cleared on EngineLoop.OnWorldReset, advances each tween
-// by Time.deltaTime (Time.unscaledDeltaTime after SetUpdate(true)) and applies the eased value.
+// by Time.deltaTime and applies the eased value.
 // Only what the game's scripts use: Transform.DORotate, Tweener, TweenCallback, Ease, LoopType,
-// RotateMode, SetEase/SetLoops/OnComplete/Kill, and the plain settings around them (delay, update
-// mode, auto-kill, pause/play, OnUpdate).
+// RotateMode, SetEase/SetLoops/OnComplete/Kill.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -29,25 +28,20 @@ namespace DG.Tweening
     /// the end value is a rotation added to the start, about world or local axes.</summary>
     public enum RotateMode { Fast, FastBeyond360, WorldAxisAdd, LocalAxisAdd }
 
-    /// <summary>One running animation. Created playing; killed when it completes unless SetAutoKill(false).</summary>
+    /// <summary>One running animation. Created playing; killed when it completes.</summary>
     public abstract class Tween
     {
         internal float duration;
-        internal float delay;
         internal int loops = 1;                 // -1: forever
         internal LoopType loopType = LoopType.Restart;
         internal Ease ease = Ease.OutQuad;
-        internal bool autoKill = true;
-        internal bool isIndependentUpdate;
-        internal bool playing = true;
         internal bool started, complete, killed;
-        internal float delayElapsed;
         internal float position;                // time inside the current loop
         internal int completedLoops;
         internal object target;
-        internal TweenCallback onComplete, onUpdate;
+        internal TweenCallback onComplete;
 
-        /// <summary>Reads the start value from the target (when the tween starts, after its delay).</summary>
+        /// <summary>Reads the start value from the target (when the tween starts).</summary>
         internal abstract void Startup();
         /// <summary>Sets the target to the value at the eased fraction of one loop.</summary>
         internal abstract void Apply(float easedT);
@@ -63,18 +57,11 @@ namespace DG.Tweening
             }
         }
 
-        /// <summary>Advances by dt seconds: delay first, then the loops; fires OnUpdate and, at the end, OnComplete.</summary>
+        /// <summary>Advances by dt seconds through the loops; at the end, fires OnComplete.</summary>
         internal void Advance(float dt)
         {
             if (killed || complete) return;
             if (TargetGone) { TweenRunner.Remove(this); killed = true; return; }
-            if (delayElapsed < delay)
-            {
-                delayElapsed += dt;
-                if (delayElapsed < delay) return;
-                dt = delayElapsed - delay;
-                delayElapsed = delay;
-            }
             if (!started) { started = true; Startup(); }
             position += dt;
             if (duration <= 0)
@@ -102,12 +89,11 @@ namespace DG.Tweening
                 }
                 ApplyAt(Math.Min(1, position / duration), complete ? completedLoops - 1 : completedLoops);
             }
-            if (onUpdate != null) onUpdate();
             if (complete)
             {
                 // Marked complete before the callback, so a Kill(true) from inside it does not complete twice.
                 if (onComplete != null) onComplete();
-                if (autoKill) DoKill();
+                DoKill();
             }
         }
 
@@ -119,13 +105,13 @@ namespace DG.Tweening
             Apply(Easing.Evaluate(ease, Mathf.Clamp01(t)));
         }
 
-        /// <summary>Time left to the end: remaining delay plus the remaining loops. Infinite for endless tweens.</summary>
+        /// <summary>Time left to the end: the remaining loops. Infinite for endless tweens.</summary>
         internal float Remaining
         {
             get
             {
                 if (loops < 0) return float.PositiveInfinity;
-                return Math.Max(0, delay - delayElapsed) + Math.Max(0, Math.Max(loops, 1) * duration - (completedLoops * duration + position));
+                return Math.Max(0, Math.Max(loops, 1) * duration - (completedLoops * duration + position));
             }
         }
 
@@ -140,7 +126,6 @@ namespace DG.Tweening
         {
             if (killed) return;
             killed = true;
-            playing = false;
             TweenRunner.Remove(this);
         }
     }
@@ -178,14 +163,13 @@ namespace DG.Tweening
 
         internal static void Add(Tween t) { s_Tweens.Add(t); }
         internal static void Remove(Tween t) { s_Tweens.Remove(t); }
-        internal static int Count { get { return s_Tweens.Count; } }
 
         static void Update()
         {
             foreach (Tween t in s_Tweens.ToArray())
             {
-                if (t.killed || !t.playing) continue;
-                t.Advance(t.isIndependentUpdate ? Time.unscaledDeltaTime : Time.deltaTime);
+                if (t.killed) continue;
+                t.Advance(Time.deltaTime);
             }
         }
     }
@@ -217,19 +201,12 @@ namespace DG.Tweening
     public static class TweenSettingsExtensions
     {
         public static T SetEase<T>(this T t, Ease ease) where T : Tween { if (t != null) t.ease = ease; return t; }
-        /// <summary>loops -1: forever. The loop type matters only when loops is not 1.</summary>
-        public static T SetLoops<T>(this T t, int loops) where T : Tween { if (t != null) t.loops = loops < 0 ? -1 : loops; return t; }
         public static T SetLoops<T>(this T t, int loops, LoopType loopType) where T : Tween
         {
             if (t != null) { t.loops = loops < 0 ? -1 : loops; t.loopType = loopType; }
             return t;
         }
-        public static T SetDelay<T>(this T t, float delay) where T : Tween { if (t != null) t.delay = delay; return t; }
-        public static T SetAutoKill<T>(this T t, bool autoKillOnCompletion = true) where T : Tween { if (t != null) t.autoKill = autoKillOnCompletion; return t; }
-        /// <summary>true: the tween runs on unscaled time (it goes on while Time.timeScale is 0).</summary>
-        public static T SetUpdate<T>(this T t, bool isIndependentUpdate) where T : Tween { if (t != null) t.isIndependentUpdate = isIndependentUpdate; return t; }
         public static T OnComplete<T>(this T t, TweenCallback action) where T : Tween { if (t != null) t.onComplete = action; return t; }
-        public static T OnUpdate<T>(this T t, TweenCallback action) where T : Tween { if (t != null) t.onUpdate = action; return t; }
     }
 
     /// <summary>Control of a running tween.</summary>
@@ -243,13 +220,6 @@ namespace DG.Tweening
             if (complete) t.DoComplete();
             t.DoKill();
         }
-        /// <summary>Jumps to the end and fires OnComplete; an endless tween is left as it is.</summary>
-        public static void Complete(this Tween t) { if (t != null) t.DoComplete(); }
-        public static T Pause<T>(this T t) where T : Tween { if (t != null && !t.killed) t.playing = false; return t; }
-        public static T Play<T>(this T t) where T : Tween { if (t != null && !t.killed) t.playing = true; return t; }
-        public static bool IsActive(this Tween t) { return t != null && !t.killed; }
-        public static bool IsPlaying(this Tween t) { return t != null && !t.killed && t.playing && !t.complete; }
-        public static bool IsComplete(this Tween t) { return t != null && t.complete; }
     }
 
     /// <summary>Tweens made from engine objects.</summary>

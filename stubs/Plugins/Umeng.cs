@@ -23,7 +23,6 @@ namespace Umeng
         public static void onKillProcess() { Record("onKillProcess()"); }
         /// <summary>A counted event (the game's analysis events).</summary>
         public static void Event(string eventId) { Record("Event(" + eventId + ")"); }
-        public static void Event(string eventId, string label) { Record("Event(" + eventId + ", " + label + ")"); }
     }
 
     /// <summary>Game analytics: level start/finish on top of the plain analytics.</summary>

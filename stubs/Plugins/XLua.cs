@@ -19,10 +19,6 @@ namespace XLua
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Delegate | AttributeTargets.Struct | AttributeTargets.Enum | AttributeTargets.Field | AttributeTargets.Property, AllowMultiple = false)]
     public class CSharpCallLuaAttribute : Attribute { }
 
-    /// <summary>Marks a C# type that Lua calls (only a mark here: any type is reachable by reflection).</summary>
-    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Delegate | AttributeTargets.Struct | AttributeTargets.Enum | AttributeTargets.Field | AttributeTargets.Property, AllowMultiple = false)]
-    public class LuaCallCSharpAttribute : Attribute { }
-
     /// <summary>A Lua error (syntax or run time) seen from C#.</summary>
     public class LuaException : Exception
     {
@@ -79,9 +75,6 @@ namespace XLua
         public void Tick() { CheckAlive(); TickCount++; }
         public int TickCount { get; private set; }
 
-        /// <summary>A full collection (Lua's memory is .NET's here).</summary>
-        public void GC() { CheckAlive(); System.GC.Collect(); }
-
         public void Dispose() { m_Disposed = true; }
 
         void CheckAlive() { if (m_Disposed) throw new InvalidOperationException("LuaEnv is disposed"); }
@@ -137,10 +130,6 @@ namespace XLua
         /// <summary>The field's value as T: numbers, strings, bools, LuaTable, LuaFunction, or a C# interface
         /// that the table (or a table in the field) is mapped to.</summary>
         public T Get<T>(string key) { return (T)LuaConvert.FromLua(m_Env, m_Table.Get(key), typeof(T)); }
-        public TValue Get<TKey, TValue>(TKey key) { return (TValue)LuaConvert.FromLua(m_Env, m_Table.Get(LuaConvert.ToLua(m_Env, key)), typeof(TValue)); }
-        public void Set<TKey, TValue>(TKey key, TValue value) { m_Table.Set(LuaConvert.ToLua(m_Env, key), LuaConvert.ToLua(m_Env, value)); }
-        public bool ContainsKey<TKey>(TKey key) { return !m_Table.Get(LuaConvert.ToLua(m_Env, key)).IsNil(); }
-        public int Length { get { return m_Table.Length; } }
         public override string ToString() { return "table :" + m_Table.GetHashCode(); }
     }
 
@@ -148,22 +137,6 @@ namespace XLua
     {
         internal readonly DynValue m_Function;
         internal LuaFunction(LuaEnv env, DynValue function) : base(env) { m_Function = function; }
-
-        /// <summary>Calls the function; returns all it returns.</summary>
-        public object[] Call(params object[] args)
-        {
-            return LuaConvert.Results(m_Env, LuaConvert.Call(m_Env, m_Function, args ?? new object[0]));
-        }
-
-        /// <summary>Calls the function; returns its results converted to the given types.</summary>
-        public object[] Call(object[] args, Type[] returnTypes)
-        {
-            DynValue r = LuaConvert.Call(m_Env, m_Function, args ?? new object[0]);
-            if (returnTypes == null) return LuaConvert.Results(m_Env, r);
-            object[] res = new object[returnTypes.Length];
-            for (int i = 0; i < res.Length; i++) res[i] = LuaConvert.FromLua(m_Env, LuaConvert.Nth(r, i), returnTypes[i]);
-            return res;
-        }
     }
 
     /// <summary>Values between C# and MoonSharp.</summary>

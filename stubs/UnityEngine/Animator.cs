@@ -56,19 +56,11 @@ namespace UnityEngine
     {
         internal string m_Name;
         public float normalizedTime { get; internal set; }
-        public float length { get { return 1; } }
         public float speed { get; internal set; }
-        public bool loop { get { return true; } }
-        public int fullPathHash { get { return Animator.StringToHash("Base Layer." + m_Name); } }
         public int shortNameHash { get { return Animator.StringToHash(m_Name); } }
-        public int nameHash { get { return fullPathHash; } }
-        public int tagHash { get { return 0; } }
         public bool IsName(string name) { return name == m_Name || name == "Base Layer." + m_Name; }
-        public bool IsTag(string tag) { return false; }
     }
-    public struct AnimatorClipInfo { public AnimationClip clip { get; set; } public float weight { get; set; } }
     public enum AnimatorCullingMode { AlwaysAnimate, CullUpdateTransforms, CullCompletely, BasedOnRenderers = 1 }
-    public enum AnimatorUpdateMode { Normal, AnimatePhysics, UnscaledTime }
     public enum AnimatorControllerParameterType { Float = 1, Int = 3, Bool = 4, Trigger = 9 }
 
     public class Animator : Behaviour, IEngineComponent
@@ -84,13 +76,7 @@ namespace UnityEngine
         bool m_Entered;
         public float speed { get; set; } = 1;
         public AnimatorCullingMode cullingMode { get; set; }
-        public AnimatorUpdateMode updateMode { get; set; }
-        public bool applyRootMotion { get; set; }
         public bool keepAnimatorControllerStateOnDisable { get; set; }
-        public Avatar avatar { get; set; }
-        public int layerCount { get { return 1; } }
-        public bool isInitialized { get { return m_Data != null; } }
-        public bool hasBoundPlayables { get { return m_Data != null; } }
 
         static readonly List<Animator> s_All = new List<Animator>();
         static Animator()
@@ -170,11 +156,7 @@ namespace UnityEngine
             if (m_Data == null && isActiveAndEnabled) Bind();
             return new AnimatorStateInfo { m_Name = m_State ?? "", normalizedTime = m_Time, speed = speed };
         }
-        public AnimatorStateInfo GetNextAnimatorStateInfo(int layer) { return new AnimatorStateInfo { m_Name = "" }; }
-        public AnimatorClipInfo[] GetCurrentAnimatorClipInfo(int layer) { return new AnimatorClipInfo[0]; }
-        public bool IsInTransition(int layer) { return false; }
         public void Play(string state) { Play(state, -1, 0); }
-        public void Play(string state, int layer) { Play(state, layer, 0); }
         public void Play(string state, int layer, float normalizedTime)
         {
             if (m_Data == null) Bind();
@@ -182,30 +164,11 @@ namespace UnityEngine
             Enter(state);
             m_Time = float.IsNegativeInfinity(normalizedTime) ? 0 : normalizedTime;
         }
-        public void Play(int stateHash, int layer = -1, float normalizedTime = 0)
-        {
-            if (m_Data == null) Bind();
-            if (m_Data == null) return;
-            foreach (string s in m_Data.states) if (StringToHash(s) == stateHash || StringToHash("Base Layer." + s) == stateHash) { Play(s, layer, normalizedTime); return; }
-        }
-        public void CrossFade(string state, float duration) { Play(state); }
-        public void CrossFade(string state, float duration, int layer) { Play(state, layer); }
-        public void CrossFadeInFixedTime(string state, float duration) { Play(state); }
         public void SetBool(string name, bool value) { m_Bools[name] = value; }
         public void SetBool(int id, bool value) { SetBool(NameOf(id), value); }
-        public bool GetBool(string name) { bool v; return m_Bools.TryGetValue(name, out v) && v; }
-        public bool GetBool(int id) { return GetBool(NameOf(id)); }
         public void SetTrigger(string name) { m_Triggers.Add(name); }
-        public void SetTrigger(int id) { SetTrigger(NameOf(id)); }
-        public void ResetTrigger(string name) { m_Triggers.Remove(name); }
-        public void ResetTrigger(int id) { ResetTrigger(NameOf(id)); }
         public void SetFloat(string name, float v) { m_Floats[name] = v; }
-        public void SetFloat(string name, float v, float dampTime, float deltaTime) { m_Floats[name] = v; }
-        public void SetFloat(int id, float v) { SetFloat(NameOf(id), v); }
         public float GetFloat(string name) { float v; return m_Floats.TryGetValue(name, out v) ? v : 0; }
-        public void SetInteger(string name, int v) { m_Floats[name] = v; }
-        public void SetInteger(int id, int v) { SetInteger(NameOf(id), v); }
-        public int GetInteger(string name) { return (int)GetFloat(name); }
         public AnimatorControllerParameter[] parameters
         {
             get
@@ -218,21 +181,11 @@ namespace UnityEngine
                 return l.ToArray();
             }
         }
-        public bool HasState(int layer, int hash) { if (m_Data == null) return false; foreach (string s in m_Data.states) if (StringToHash(s) == hash) return true; return false; }
-        public void Rebind() { m_Data = null; m_State = null; Bind(); }
-        public void StopPlayback() { }
         public T GetBehaviour<T>() where T : StateMachineBehaviour
         {
             if (m_Data == null) Bind();
             foreach (KeyValuePair<string, StateMachineBehaviour> kv in m_Behaviours) if (kv.Value is T) return (T)kv.Value;
             return null;
-        }
-        public T[] GetBehaviours<T>() where T : StateMachineBehaviour
-        {
-            if (m_Data == null) Bind();
-            List<T> l = new List<T>();
-            foreach (KeyValuePair<string, StateMachineBehaviour> kv in m_Behaviours) if (kv.Value is T) l.Add((T)kv.Value);
-            return l.ToArray();
         }
         string NameOf(int id)
         {
@@ -242,24 +195,16 @@ namespace UnityEngine
             return id.ToString();
         }
     }
-    public class Avatar : Object { }
     public class AnimatorControllerParameter
     {
         public string name { get; set; }
         public int nameHash { get { return Animator.StringToHash(name); } }
         public AnimatorControllerParameterType type { get; set; }
     }
-
-    public enum PlayMode { StopSameLayer, StopAll = 4 }
     public sealed class AnimationState
     {
         public string name { get; internal set; }
-        public float time { get; set; }
-        public float normalizedTime { get; set; }
-        public float speed { get; set; } = 1;
-        public float length { get { return clip == null ? 0 : clip.length; } }
         public AnimationClip clip { get; internal set; }
-        public WrapMode wrapMode { get; set; }
     }
     /// <summary>Legacy Animation: keeps its clips; Play marks one as playing until its length has passed.</summary>
     public sealed class Animation : Behaviour, System.Collections.IEnumerable
@@ -267,25 +212,10 @@ namespace UnityEngine
         [SerializeField] AnimationClip m_Clip;
         [SerializeField] List<AnimationClip> m_Clips = new List<AnimationClip>();
         string m_Playing; float m_Start;
-        public AnimationClip clip { get { return m_Clip; } set { m_Clip = value; } }
-        public bool playAutomatically { get; set; } = true;
-        public WrapMode wrapMode { get; set; }
-        public bool isPlaying { get { return m_Playing != null && (m_Clip == null || Time.time - m_Start <= LengthOf(m_Playing)); } }
-        float LengthOf(string n) { AnimationClip c = Find(n); return c == null ? 0 : c.length; }
         AnimationClip Find(string n) { if (m_Clip != null && m_Clip.name == n) return m_Clip; return m_Clips.Find(c => c != null && c.name == n); }
-        public AnimationState this[string name] { get { AnimationClip c = Find(name); return c == null ? null : new AnimationState { name = name, clip = c }; } }
-        public bool Play() { return m_Clip != null && Play(m_Clip.name); }
         public bool Play(string name) { m_Playing = name; m_Start = Time.time; return Find(name) != null; }
-        public bool Play(string name, PlayMode mode) { return Play(name); }
-        public void CrossFade(string name) { Play(name); }
         public void CrossFade(string name, float t) { Play(name); }
-        public void Stop() { m_Playing = null; }
-        public void Stop(string name) { if (m_Playing == name) m_Playing = null; }
-        public bool IsPlaying(string name) { return m_Playing == name && isPlaying; }
-        public void AddClip(AnimationClip c, string name) { c.name = name; m_Clips.Add(c); }
-        public int GetClipCount() { return m_Clips.Count; }
         public AnimationClip GetClip(string name) { return Find(name); }
-        public void Sample() { }
         public System.Collections.IEnumerator GetEnumerator() { foreach (AnimationClip c in m_Clips) yield return new AnimationState { name = c.name, clip = c }; }
     }
 }

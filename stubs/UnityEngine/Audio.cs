@@ -20,16 +20,9 @@ namespace UnityEngine
         public bool playOnAwake { get { return m_PlayOnAwake; } set { m_PlayOnAwake = value; } }
         public float volume { get { return m_Volume; } set { m_Volume = Mathf.Clamp01(value); } }
         public bool mute { get { return m_Mute; } set { m_Mute = value; } }
-        public float pitch { get; set; } = 1;
         public float spatialBlend { get; set; }
-        public int priority { get; set; } = 128;
-        public float minDistance { get; set; } = 1;
         public float maxDistance { get; set; } = 500;
         public AudioRolloffMode rolloffMode { get; set; }
-        public bool ignoreListenerPause { get; set; }
-        public bool ignoreListenerVolume { get; set; }
-        public bool bypassEffects { get; set; }
-        public float time { get { return isPlaying ? Time.unscaledTime - m_StartTime : 0; } set { } }
         public bool isPlaying
         {
             get
@@ -41,19 +34,10 @@ namespace UnityEngine
         }
         bool m_Paused;
         public void Play() { if (m_Clip == null) return; m_StartTime = Time.unscaledTime; m_Paused = false; Played.Add(m_Clip.name); }
-        public void Play(ulong delay) { Play(); }
-        public void PlayDelayed(float d) { Play(); }
-        public void PlayOneShot(AudioClip c) { if (c != null) Played.Add(c.name); }
-        public void PlayOneShot(AudioClip c, float volumeScale) { PlayOneShot(c); }
         public void Stop() { m_StartTime = -1; }
-        public void Pause() { m_Paused = true; }
-        public void UnPause() { m_Paused = false; }
-        public static void PlayClipAtPoint(AudioClip c, Vector3 p) { if (c != null) Played.Add(c.name); }
         void Awake() { }
     }
     public sealed class AudioListener : Behaviour
     {
-        public static float volume { get; set; } = 1;
-        public static bool pause { get; set; }
     }
 }

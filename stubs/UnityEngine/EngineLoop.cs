@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine: the player loop. One static world; Reset() starts a fresh one.
 // Each Step() is one frame of fixed length: Start, FixedUpdate (+ physics), input events, Update,
-// coroutines, Invoke, LateUpdate, OnGUI, OnRenderObject (GL drawing), end-of-frame coroutines, then pending destroys and scene loads.
+// coroutines, LateUpdate, OnGUI, OnRenderObject (GL drawing), end-of-frame coroutines, then pending destroys and scene loads.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -18,7 +18,6 @@ namespace UnityEngine
         static readonly HashSet<Component> s_Enabled = new HashSet<Component>();
         static readonly List<Behaviour> s_Updatable = new List<Behaviour>();
         static readonly List<CoroutineState> s_Coroutines = new List<CoroutineState>();
-        static readonly List<InvokeEntry> s_Invokes = new List<InvokeEntry>();
         static readonly List<KeyValuePair<Object, float>> s_DestroyQueue = new List<KeyValuePair<Object, float>>();
         static readonly List<Action> s_EndOfFrame = new List<Action>();
         /// <summary>Hooks of other engine parts, run each frame (physics, animators, UI input).</summary>
@@ -29,7 +28,7 @@ namespace UnityEngine
         public static void Reset()
         {
             s_Objects.Clear(); s_PendingStart.Clear(); s_Awoken.Clear(); s_Started.Clear(); s_Enabled.Clear();
-            s_Updatable.Clear(); s_Coroutines.Clear(); s_Invokes.Clear(); s_DestroyQueue.Clear(); s_EndOfFrame.Clear(); s_Waiting.Clear();
+            s_Updatable.Clear(); s_Coroutines.Clear(); s_DestroyQueue.Clear(); s_EndOfFrame.Clear(); s_Waiting.Clear();
             Quitting = false;
             Time.ResetClock();
             Input.ResetAll();
@@ -136,7 +135,6 @@ namespace UnityEngine
             {
                 if (s_Awoken.Contains(c)) Invoke(c, "OnDestroy");
                 StopAllCoroutines((MonoBehaviour)c);
-                CancelInvoke((MonoBehaviour)c, null);
             }
             if (c is IEngineComponent) ((IEngineComponent)c).OnEngineDestroy();
             c.m_Destroyed = true;
@@ -162,7 +160,6 @@ namespace UnityEngine
             RunStarts();
             ForEachEnabled("Update");
             ResumeCoroutines(Wait.Frame);
-            RunInvokes();
             RunWaiting();
             ForEachEnabled("LateUpdate");
             GUI.Drawn.Clear();
@@ -188,11 +185,6 @@ namespace UnityEngine
 
         internal static void AtEndOfFrame(Action a) { s_EndOfFrame.Add(a); }
         static readonly List<KeyValuePair<AsyncOperation, Action<AsyncOperation>>> s_Waiting = new List<KeyValuePair<AsyncOperation, Action<AsyncOperation>>>();
-        internal static void WhenDone(AsyncOperation op, Action<AsyncOperation> a)
-        {
-            if (op.isDone) { a(op); return; }
-            s_Waiting.Add(new KeyValuePair<AsyncOperation, Action<AsyncOperation>>(op, a));
-        }
         static void RunWaiting()
         {
             foreach (KeyValuePair<AsyncOperation, Action<AsyncOperation>> kv in s_Waiting.ToArray())
@@ -329,24 +321,6 @@ namespace UnityEngine
             foreach (CoroutineState st in s_Coroutines.ToArray()) if (st.owner == owner) Finish(st);
         }
 
-        // ---- Invoke ----
-        class InvokeEntry { public MonoBehaviour owner; public string method; public float at, repeat; }
-        internal static void AddInvoke(MonoBehaviour mb, string method, float t, float repeat)
-        {
-            s_Invokes.Add(new InvokeEntry { owner = mb, method = method, at = Time.time + Math.Max(0, t), repeat = repeat });
-        }
-        internal static void CancelInvoke(MonoBehaviour mb, string method) { s_Invokes.RemoveAll(i => i.owner == mb && (method == null || i.method == method)); }
-        internal static bool IsInvoking(MonoBehaviour mb, string method) { return s_Invokes.Exists(i => i.owner == mb && (method == null || i.method == method)); }
-        static void RunInvokes()
-        {
-            foreach (InvokeEntry e in s_Invokes.ToArray())
-            {
-                if (e.owner.m_Destroyed) { s_Invokes.Remove(e); continue; }
-                if (Time.time < e.at - 1e-5f || !e.owner.isActiveAndEnabled) continue;
-                if (e.repeat > 0) e.at += e.repeat; else s_Invokes.Remove(e);
-                Invoke(e.owner, e.method);
-            }
-        }
     }
 
     /// <summary>Engine components (physics bodies, animators, UI graphics) that want to hear enable/disable/destroy.</summary>
@@ -383,7 +357,6 @@ namespace UnityEngine
     {
         public float waitTime { get; set; }
         float m_End = -1;
-        public WaitForSecondsRealtime(float time) { waitTime = time; }
         public override bool keepWaiting
         {
             get
@@ -395,18 +368,6 @@ namespace UnityEngine
             }
         }
     }
-    public sealed class WaitUntil : CustomYieldInstruction
-    {
-        readonly Func<bool> m_P;
-        public WaitUntil(Func<bool> predicate) { m_P = predicate; }
-        public override bool keepWaiting { get { return !m_P(); } }
-    }
-    public sealed class WaitWhile : CustomYieldInstruction
-    {
-        readonly Func<bool> m_P;
-        public WaitWhile(Func<bool> predicate) { m_P = predicate; }
-        public override bool keepWaiting { get { return m_P(); } }
-    }
 
     public class AsyncOperation : YieldInstruction
     {
@@ -415,8 +376,6 @@ namespace UnityEngine
         public bool isDone { get { return m_IsDone(); } }
         public float progress { get { return m_Progress != null ? m_Progress() : (isDone ? 1 : 0); } }
         public bool allowSceneActivation { get; set; } = true;
-        public int priority { get; set; }
-        public event Action<AsyncOperation> completed { add { EngineLoop.WhenDone(this, value); } remove { } }
     }
 
     public static class Time
@@ -426,17 +385,12 @@ namespace UnityEngine
         static float s_Delta;
         public static float unscaledTime { get; private set; }
         public static float unscaledDeltaTime { get { return s_Delta; } }
-        public static float smoothDeltaTime { get { return deltaTime; } }
         public static float fixedDeltaTime { get; set; } = 0.02f;
-        public static float fixedTime { get { return time; } }
-        public static float fixedUnscaledTime { get { return unscaledTime; } }
         public static float timeScale { get; set; } = 1;
         public static int frameCount { get; private set; }
         public static float realtimeSinceStartup { get { return unscaledTime; } }
-        public static float timeSinceLevelLoad { get { return time - s_LevelLoadTime; } }
         public static bool inFixedTimeStep { get; internal set; }
         static float s_LevelLoadTime;
-        public static int captureFramerate { get; set; }
         internal static void ResetClock() { time = 0; unscaledTime = 0; s_Delta = 0; frameCount = 0; timeScale = 1; s_LevelLoadTime = 0; fixedDeltaTime = 0.02f; }
         internal static void Advance(float dt) { s_Delta = dt; time += dt * timeScale; unscaledTime += dt; frameCount++; }
         internal static void LevelLoaded() { s_LevelLoadTime = time; }

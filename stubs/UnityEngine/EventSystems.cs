@@ -18,8 +18,6 @@ namespace UnityEngine.EventSystems
         protected virtual void OnDisable() { }
         protected virtual void OnDestroy() { }
         public virtual bool IsActive() { return isActiveAndEnabled; }
-        public bool IsDestroyed() { return this == null; }
-        protected virtual void OnRectTransformDimensionsChange() { }
     }
 
     public interface IEventSystemHandler { }
@@ -41,26 +39,17 @@ namespace UnityEngine.EventSystems
     {
         protected bool m_Used;
         public virtual void Reset() { m_Used = false; }
-        public virtual void Use() { m_Used = true; }
-        public virtual bool used { get { return m_Used; } }
     }
 
     public class BaseEventData : AbstractEventData
     {
         internal EventSystem m_EventSystem;
         public BaseEventData(EventSystem eventSystem) { m_EventSystem = eventSystem; }
-        public BaseInputModule currentInputModule { get { return m_EventSystem != null ? m_EventSystem.currentInputModule : null; } }
-        public GameObject selectedObject
-        {
-            get { return m_EventSystem != null ? m_EventSystem.currentSelectedGameObject : null; }
-            set { if (m_EventSystem != null) m_EventSystem.SetSelectedGameObject(value, this); }
-        }
     }
 
     public class PointerEventData : BaseEventData
     {
         public enum InputButton { Left = 0, Right = 1, Middle = 2 }
-        public enum FramePressState { Pressed, Released, PressedAndReleased, NotChanged }
 
         GameObject m_PointerPress;
         public PointerEventData(EventSystem eventSystem) : base(eventSystem) { }
@@ -88,10 +77,7 @@ namespace UnityEngine.EventSystems
             get { return m_PointerPress; }
             set { if (m_PointerPress == value) return; lastPress = m_PointerPress; m_PointerPress = value; }
         }
-        public Camera enterEventCamera { get { return pointerCurrentRaycast.m_Camera; } }
-        public Camera pressEventCamera { get { return pointerPressRaycast.m_Camera; } }
         public bool IsPointerMoving() { return delta.sqrMagnitude > 0; }
-        public bool IsScrolling() { return scrollDelta.sqrMagnitude > 0; }
         public override string ToString()
         {
             return "<b>Position</b>: " + position + "\n<b>delta</b>: " + delta + "\n<b>eligibleForClick</b>: " + eligibleForClick +
@@ -109,40 +95,27 @@ namespace UnityEngine.EventSystems
         public float distance;
         public float index;
         public int depth;
-        public int sortingLayer;
         public int sortingOrder;
         public Vector3 worldPosition;
         public Vector3 worldNormal;
         public Vector2 screenPosition;
         public bool isValid { get { return m_GameObject != null; } }
-        public void Clear() { this = default(RaycastResult); }
         public override string ToString() { return isValid ? "Name: " + m_GameObject.name + "\nsortingOrder: " + sortingOrder + "\ndepth: " + depth : ""; }
     }
 
     public abstract class BaseRaycaster : UIBehaviour
     {
-        public abstract Camera eventCamera { get; }
-        public abstract void Raycast(PointerEventData eventData, List<RaycastResult> resultAppendList);
     }
 
     public abstract class BaseInputModule : UIBehaviour
     {
-        protected EventSystem eventSystem { get { return GetComponent<EventSystem>(); } }
-        public virtual bool IsPointerOverGameObject(int pointerId) { return UIRaycast.All(Input.mousePosition).Count > 0; }
     }
 
     public class StandaloneInputModule : BaseInputModule
     {
         public enum InputMode { Mouse, Buttons }
-        [SerializeField] string m_HorizontalAxis = "Horizontal", m_VerticalAxis = "Vertical", m_SubmitButton = "Submit", m_CancelButton = "Cancel";
-        [SerializeField] bool m_ForceModuleActive;
         /// <summary>Always Mouse, as in Unity (the mode is obsolete there).</summary>
         public InputMode inputMode { get { return InputMode.Mouse; } }
-        public string horizontalAxis { get { return m_HorizontalAxis; } set { m_HorizontalAxis = value; } }
-        public string verticalAxis { get { return m_VerticalAxis; } set { m_VerticalAxis = value; } }
-        public string submitButton { get { return m_SubmitButton; } set { m_SubmitButton = value; } }
-        public string cancelButton { get { return m_CancelButton; } set { m_CancelButton = value; } }
-        public bool forceModuleActive { get { return m_ForceModuleActive; } set { m_ForceModuleActive = value; } }
     }
 
     public class EventSystem : UIBehaviour
@@ -157,17 +130,11 @@ namespace UnityEngine.EventSystems
         internal static void ResetAll() { s_Systems.Clear(); }
 
         [SerializeField] GameObject m_FirstSelected;
-        [SerializeField] bool m_sendNavigationEvents = true;
         [SerializeField] int m_DragThreshold = 10;
         GameObject m_CurrentSelected;
         bool m_SelectionGuard;
-
-        public GameObject firstSelectedGameObject { get { return m_FirstSelected; } set { m_FirstSelected = value; } }
         public GameObject currentSelectedGameObject { get { return m_CurrentSelected; } }
-        public bool sendNavigationEvents { get { return m_sendNavigationEvents; } set { m_sendNavigationEvents = value; } }
         public int pixelDragThreshold { get { return m_DragThreshold; } set { m_DragThreshold = value; } }
-        public bool alreadySelecting { get { return m_SelectionGuard; } }
-        public bool isFocused { get { return true; } }
         public BaseInputModule currentInputModule
         {
             get { foreach (BaseInputModule m in GetComponents<BaseInputModule>()) if (m.isActiveAndEnabled) return m; return null; }
@@ -188,16 +155,12 @@ namespace UnityEngine.EventSystems
             }
             finally { m_SelectionGuard = false; }
         }
-
-        /// <summary>Whether the pointer is over an active Graphic that takes raycasts (one pointer here: the mouse).</summary>
-        public bool IsPointerOverGameObject() { return IsPointerOverGameObject(-1); }
         public bool IsPointerOverGameObject(int pointerId) { return UIRaycast.All(Input.mousePosition).Count > 0; }
         public void RaycastAll(PointerEventData eventData, List<RaycastResult> raycastResults)
         {
             raycastResults.Clear();
             raycastResults.AddRange(UIRaycast.All(eventData.position));
         }
-        public void UpdateModules() { }
 
         protected override void OnEnable() { base.OnEnable(); if (!s_Systems.Contains(this)) s_Systems.Add(this); }
         protected override void OnDisable() { s_Systems.Remove(this); base.OnDisable(); }
@@ -337,12 +300,6 @@ namespace UnityEngine.EventSystems
                 });
             }
             return res;
-        }
-
-        internal static int DepthOf(Graphic g)
-        {
-            foreach (Entry e in Collect()) if (e.g == g) return g.isActiveAndEnabled ? e.index : -1;
-            return -1;
         }
     }
 
@@ -543,9 +500,6 @@ namespace UnityEngine.EventSystems
             InputField f = go.GetComponent<InputField>() ?? go.GetComponentInParent<InputField>();
             return f != null && f.TypeText(text ?? "");
         }
-
-        /// <summary>What the pointer would hit at this screen point, topmost first.</summary>
-        public static List<RaycastResult> RaycastAll(Vector2 screen) { return UIRaycast.All(screen); }
 
         /// <summary>The centre of go's rect in screen pixels (where a click on it would land); the mouse position for non-UI objects.</summary>
         public static Vector2 ScreenPosition(GameObject go)

@@ -7,14 +7,11 @@ namespace UnityEngine.Events
     public delegate void UnityAction();
     public delegate void UnityAction<T0>(T0 arg0);
     public delegate void UnityAction<T0, T1>(T0 arg0, T1 arg1);
-    public delegate void UnityAction<T0, T1, T2>(T0 arg0, T1 arg1, T2 arg2);
-    public delegate void UnityAction<T0, T1, T2, T3>(T0 arg0, T1 arg1, T2 arg2, T3 arg3);
 
     [Serializable]
     public abstract class UnityEventBase
     {
         internal abstract UnityEventBase CloneEvent();
-        public abstract int GetPersistentEventCount();
     }
 
     /// <summary>Listeners added in code; an instantiated copy starts without them, as Unity's runtime listeners do.</summary>
@@ -25,8 +22,6 @@ namespace UnityEngine.Events
         public void AddListener(TDelegate call) { m_Calls.Add(call); }
         public void RemoveListener(TDelegate call) { m_Calls.Remove(call); }
         public void RemoveAllListeners() { m_Calls.Clear(); }
-        public int ListenerCount { get { return m_Calls.Count; } }
-        public override int GetPersistentEventCount() { return 0; }
         internal override UnityEventBase CloneEvent() { return (UnityEventBase)Activator.CreateInstance(GetType()); }
     }
 
@@ -39,15 +34,5 @@ namespace UnityEngine.Events
     public class UnityEvent<T0> : UnityEventBase<UnityAction<T0>>
     {
         public void Invoke(T0 arg0) { foreach (UnityAction<T0> a in m_Calls.ToArray()) a(arg0); }
-    }
-    [Serializable]
-    public class UnityEvent<T0, T1> : UnityEventBase<UnityAction<T0, T1>>
-    {
-        public void Invoke(T0 arg0, T1 arg1) { foreach (UnityAction<T0, T1> a in m_Calls.ToArray()) a(arg0, arg1); }
-    }
-    [Serializable]
-    public class UnityEvent<T0, T1, T2> : UnityEventBase<UnityAction<T0, T1, T2>>
-    {
-        public void Invoke(T0 arg0, T1 arg1, T2 arg2) { foreach (UnityAction<T0, T1, T2> a in m_Calls.ToArray()) a(arg0, arg1, arg2); }
     }
 }

@@ -35,11 +35,7 @@ namespace UnityEngine.Networking
     public class UnityWebRequest : IDisposable
     {
         public const string kHttpVerbGET = "GET";
-        public const string kHttpVerbHEAD = "HEAD";
         public const string kHttpVerbPOST = "POST";
-        public const string kHttpVerbPUT = "PUT";
-        public const string kHttpVerbCREATE = "CREATE";
-        public const string kHttpVerbDELETE = "DELETE";
 
         string m_Url, m_Method = kHttpVerbGET;
         DownloadHandler m_Download;
@@ -56,9 +52,6 @@ namespace UnityEngine.Networking
         long m_UploadSize;
         UnityWebRequestAsyncOperation m_Operation;
 
-        public UnityWebRequest() { }
-        public UnityWebRequest(string url) { m_Url = url; }
-        public UnityWebRequest(string url, string method) { m_Url = url; this.method = method; }
         public UnityWebRequest(string url, string method, DownloadHandler downloadHandler, UploadHandler uploadHandler)
         {
             m_Url = url; this.method = method; m_Download = downloadHandler; m_Upload = uploadHandler;
@@ -66,24 +59,6 @@ namespace UnityEngine.Networking
 
         // ---- Factories ----
         public static UnityWebRequest Get(string uri) { return new UnityWebRequest(uri, kHttpVerbGET, new DownloadHandlerBuffer(), null); }
-        public static UnityWebRequest Head(string uri) { return new UnityWebRequest(uri, kHttpVerbHEAD); }
-        public static UnityWebRequest Delete(string uri) { return new UnityWebRequest(uri, kHttpVerbDELETE); }
-        public static UnityWebRequest Put(string uri, byte[] bodyData)
-        {
-            return new UnityWebRequest(uri, kHttpVerbPUT, new DownloadHandlerBuffer(), new UploadHandlerRaw(bodyData));
-        }
-        public static UnityWebRequest Put(string uri, string bodyData)
-        {
-            return Put(uri, Encoding.UTF8.GetBytes(bodyData));
-        }
-        /// <summary>The string is URL-encoded and sent as application/x-www-form-urlencoded, as Unity 2017-2021 do.</summary>
-        public static UnityWebRequest Post(string uri, string postData)
-        {
-            UnityWebRequest r = new UnityWebRequest(uri, kHttpVerbPOST, new DownloadHandlerBuffer(), null);
-            byte[] payload = string.IsNullOrEmpty(postData) ? null : WWWTranscoder.DataEncode(Encoding.UTF8.GetBytes(postData));
-            r.m_Upload = new UploadHandlerRaw(payload) { contentType = "application/x-www-form-urlencoded" };
-            return r;
-        }
         public static UnityWebRequest Post(string uri, WWWForm formData)
         {
             UnityWebRequest r = new UnityWebRequest(uri, kHttpVerbPOST, new DownloadHandlerBuffer(), null);
@@ -98,9 +73,6 @@ namespace UnityEngine.Networking
                 }
             return r;
         }
-
-        // ---- Settings ----
-        public string url { get { return m_Url; } set { CheckNotSent(); m_Url = value; } }
         public string method
         {
             get { return m_Method; }
@@ -112,15 +84,10 @@ namespace UnityEngine.Networking
             }
         }
         public DownloadHandler downloadHandler { get { return m_Download; } set { CheckNotSent(); m_Download = value; } }
-        public UploadHandler uploadHandler { get { return m_Upload; } set { CheckNotSent(); m_Upload = value; } }
         /// <summary>Seconds; 0 means none (the stand-in still gives up after 30 s without data).</summary>
         public int timeout { get; set; }
-        public bool chunkedTransfer { get; set; }
-        public bool useHttpContinue { get; set; } = true;
-        public int redirectLimit { get; set; } = 32;
         public bool disposeDownloadHandlerOnDispose { get; set; } = true;
         public bool disposeUploadHandlerOnDispose { get; set; } = true;
-        public bool isModifiable { get { return !m_Sent; } }
 
         void CheckNotSent()
         {
@@ -142,12 +109,6 @@ namespace UnityEngine.Networking
             if (s_ForbiddenHeaders.Contains(name)) throw new ArgumentException("Cannot override system-specified headers");
             m_RequestHeaders.RemoveAll(kv => string.Equals(kv.Key, name, StringComparison.OrdinalIgnoreCase));
             m_RequestHeaders.Add(new KeyValuePair<string, string>(name, value));
-        }
-        public string GetRequestHeader(string name)
-        {
-            foreach (KeyValuePair<string, string> kv in m_RequestHeaders)
-                if (string.Equals(kv.Key, name, StringComparison.OrdinalIgnoreCase)) return kv.Value;
-            return null;
         }
 
         // ---- Sending ----
@@ -228,21 +189,6 @@ namespace UnityEngine.Networking
                 return len > 0 ? Mathf.Clamp01((float)got / len) : 0f;
             }
         }
-        public ulong downloadedBytes { get { return (ulong)Interlocked.Read(ref m_Counter.received); } }
-        public float uploadProgress { get { return isDone ? 1f : 0f; } }
-        public ulong uploadedBytes { get { return isDone ? (ulong)m_UploadSize : 0; } }
-
-        public string GetResponseHeader(string name)
-        {
-            TryComplete();
-            string v;
-            return m_ResponseHeaders != null && name != null && m_ResponseHeaders.TryGetValue(name, out v) ? v : null;
-        }
-        public Dictionary<string, string> GetResponseHeaders()
-        {
-            TryComplete();
-            return m_ResponseHeaders == null ? null : new Dictionary<string, string>(m_ResponseHeaders, StringComparer.OrdinalIgnoreCase);
-        }
 
         /// <summary>Stops a request in flight: it is done at once, with the network error "Request aborted".</summary>
         public void Abort()
@@ -264,11 +210,6 @@ namespace UnityEngine.Networking
             if (disposeDownloadHandlerOnDispose && m_Download != null) m_Download.Dispose();
             if (disposeUploadHandlerOnDispose && m_Upload != null) m_Upload.Dispose();
         }
-
-        public static string EscapeURL(string s) { return WWW.EscapeURL(s); }
-        public static string EscapeURL(string s, Encoding e) { return WWW.EscapeURL(s, e); }
-        public static string UnEscapeURL(string s) { return WWW.UnEscapeURL(s); }
-        public static string UnEscapeURL(string s, Encoding e) { return WWW.UnEscapeURL(s, e); }
 
         internal static string StatusText(long code)
         {
@@ -545,18 +486,12 @@ namespace UnityEngine.Networking
     public sealed class DownloadHandlerBuffer : DownloadHandler
     {
         public DownloadHandlerBuffer() { }
-        public static string GetContent(UnityWebRequest www) { return CheckedHandler<DownloadHandlerBuffer>(www).text; }
     }
 
     /// <summary>Writes the body to a file as it arrives (folders made as needed).</summary>
     public sealed class DownloadHandlerFile : DownloadHandler
     {
         internal readonly string m_Path;
-        public DownloadHandlerFile(string path)
-        {
-            if (string.IsNullOrEmpty(path)) throw new ArgumentNullException("path", "Path cannot be null or empty");
-            m_Path = path;
-        }
         public bool removeFileOnAbort { get; set; }
         protected override byte[] GetData() { throw new NotSupportedException("Raw data access is not supported"); }
         protected override string GetText() { throw new NotSupportedException("String access is not supported"); }
@@ -567,7 +502,6 @@ namespace UnityEngine.Networking
     {
         readonly bool m_Readable = true;
         Texture2D m_Texture;
-        public DownloadHandlerTexture() { }
         public DownloadHandlerTexture(bool readable) { m_Readable = readable; }
         /// <summary>Made on first read, on the main thread; null if the body is not a picture.</summary>
         public Texture2D texture
@@ -585,38 +519,11 @@ namespace UnityEngine.Networking
         public static Texture2D GetContent(UnityWebRequest www) { return CheckedHandler<DownloadHandlerTexture>(www).texture; }
     }
 
-    public sealed class DownloadHandlerAssetBundle : DownloadHandler
-    {
-        readonly string m_Name;
-        AssetBundle m_Bundle;
-        bool m_Loaded;
-        public DownloadHandlerAssetBundle(string url, uint crc) { m_Name = WWW.BundleNameFromUrl(url); }
-        public DownloadHandlerAssetBundle(string url, uint version, uint crc) : this(url, crc) { }
-        public DownloadHandlerAssetBundle(string url, Hash128 hash, uint crc) : this(url, crc) { }
-        protected override byte[] GetData() { throw new NotSupportedException("Raw data access is not supported for asset bundles"); }
-        protected override string GetText() { throw new NotSupportedException("String access is not supported for asset bundles"); }
-        /// <summary>Opened on first read, on the main thread.</summary>
-        public AssetBundle assetBundle
-        {
-            get
-            {
-                if (!m_Loaded && isDone && m_Data != null && m_Data.Length > 0)
-                {
-                    m_Loaded = true;
-                    m_Bundle = AssetBundle.Open(m_Data, m_Name, m_Name);
-                }
-                return m_Bundle;
-            }
-        }
-        public static AssetBundle GetContent(UnityWebRequest www) { return CheckedHandler<DownloadHandlerAssetBundle>(www).assetBundle; }
-    }
-
     public abstract class UploadHandler : IDisposable
     {
         internal byte[] m_Data;
         public byte[] data { get { return m_Data; } }
         public string contentType { get; set; }
-        public float progress { get { return 0f; } }
         public virtual void Dispose() { }
     }
 
@@ -633,23 +540,6 @@ namespace UnityEngine.Networking
             return new UnityWebRequest(uri, UnityWebRequest.kHttpVerbGET, new DownloadHandlerTexture(!nonReadable), null);
         }
     }
-
-    public static class UnityWebRequestAssetBundle
-    {
-        public static UnityWebRequest GetAssetBundle(string uri) { return GetAssetBundle(uri, 0u); }
-        public static UnityWebRequest GetAssetBundle(string uri, uint crc)
-        {
-            return new UnityWebRequest(uri, UnityWebRequest.kHttpVerbGET, new DownloadHandlerAssetBundle(uri, crc), null);
-        }
-        public static UnityWebRequest GetAssetBundle(string uri, uint version, uint crc)
-        {
-            return new UnityWebRequest(uri, UnityWebRequest.kHttpVerbGET, new DownloadHandlerAssetBundle(uri, version, crc), null);
-        }
-        public static UnityWebRequest GetAssetBundle(string uri, Hash128 hash, uint crc)
-        {
-            return new UnityWebRequest(uri, UnityWebRequest.kHttpVerbGET, new DownloadHandlerAssetBundle(uri, hash, crc), null);
-        }
-    }
 }
 
 namespace UnityEngine
@@ -658,56 +548,8 @@ namespace UnityEngine
     public class WWW : CustomYieldInstruction, IDisposable
     {
         readonly UnityWebRequest m_Uwr;
-        AssetBundle m_Bundle;
-        bool m_BundleLoaded;
-
-        public WWW(string url)
-        {
-            m_Uwr = UnityWebRequest.Get(url);
-            m_Uwr.SendWebRequest();
-        }
-        public WWW(string url, WWWForm form)
-        {
-            m_Uwr = UnityWebRequest.Post(url, form);
-            m_Uwr.chunkedTransfer = false;
-            m_Uwr.SendWebRequest();
-        }
-        public WWW(string url, byte[] postData)
-        {
-            m_Uwr = new UnityWebRequest(url, UnityWebRequest.kHttpVerbPOST, new DownloadHandlerBuffer(), null);
-            m_Uwr.uploadHandler = new UploadHandlerRaw(postData) { contentType = "application/x-www-form-urlencoded" };
-            m_Uwr.chunkedTransfer = false;
-            m_Uwr.SendWebRequest();
-        }
-        public WWW(string url, byte[] postData, Dictionary<string, string> headers)
-        {
-            string verb = postData == null ? UnityWebRequest.kHttpVerbGET : UnityWebRequest.kHttpVerbPOST;
-            m_Uwr = new UnityWebRequest(url, verb, new DownloadHandlerBuffer(), postData == null ? null : new UploadHandlerRaw(postData));
-            m_Uwr.chunkedTransfer = false;
-            if (headers != null)
-                foreach (KeyValuePair<string, string> h in headers)
-                {
-                    if (postData != null && string.Equals(h.Key, "Content-Type", StringComparison.OrdinalIgnoreCase)) m_Uwr.uploadHandler.contentType = h.Value;
-                    else m_Uwr.SetRequestHeader(h.Key, h.Value);
-                }
-            m_Uwr.SendWebRequest();
-        }
-        WWW(UnityWebRequest uwr) { m_Uwr = uwr; m_Uwr.SendWebRequest(); }
-
-        public static WWW LoadFromCacheOrDownload(string url, int version) { return LoadFromCacheOrDownload(url, version, 0u); }
-        public static WWW LoadFromCacheOrDownload(string url, int version, uint crc)
-        {
-            return new WWW(new UnityWebRequest(url, UnityWebRequest.kHttpVerbGET, new DownloadHandlerBuffer(), null));
-        }
-        public static WWW LoadFromCacheOrDownload(string url, Hash128 hash) { return LoadFromCacheOrDownload(url, hash, 0u); }
-        public static WWW LoadFromCacheOrDownload(string url, Hash128 hash, uint crc) { return LoadFromCacheOrDownload(url, 0, crc); }
 
         public override bool keepWaiting { get { return !m_Uwr.isDone; } }
-        public bool isDone { get { return m_Uwr.isDone; } }
-        public string url { get { return m_Uwr.url; } }
-        public float progress { get { float p = m_Uwr.downloadProgress; return p < 0 ? 0 : p; } }
-        public float uploadProgress { get { return m_Uwr.uploadProgress; } }
-        public int bytesDownloaded { get { return (int)m_Uwr.downloadedBytes; } }
 
         /// <summary>Null until done and on success; "404 Not Found" for an HTTP error; the network error text otherwise.</summary>
         public string error
@@ -721,101 +563,7 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>A local file is waited for; a download that is not done yet logs an error, as Unity does.</summary>
-        bool WaitUntilDoneIfPossible()
-        {
-            if (m_Uwr.isDone) return true;
-            if (Networking.Transport.LocalPath(m_Uwr.url ?? "") != null)
-            {
-                try { m_Uwr.WaitHandle.Wait(); } catch (Exception) { }
-                return m_Uwr.isDone;
-            }
-            Debug.LogError("You are trying to load data from a www stream which has not completed the download yet.\nYou need to yield the download or wait until isDone returns true.");
-            return false;
-        }
-
-        public byte[] bytes
-        {
-            get
-            {
-                if (!WaitUntilDoneIfPossible()) return new byte[0];
-                return m_Uwr.downloadHandler.data ?? new byte[0];
-            }
-        }
-        public string text
-        {
-            get
-            {
-                if (!WaitUntilDoneIfPossible()) return "";
-                return m_Uwr.downloadHandler.text ?? "";
-            }
-        }
-        /// <summary>A new texture each time it is read; a blank 8x8 one if the data is not a picture.</summary>
-        public Texture2D texture { get { return CreateTexture(true); } }
-        public Texture2D textureNonReadable { get { return CreateTexture(false); } }
-        Texture2D CreateTexture(bool readable)
-        {
-            if (!WaitUntilDoneIfPossible()) return new Texture2D(2, 2);
-            Texture2D t = new Texture2D(2, 2);
-            if (!t.LoadImage(bytes, !readable)) t = new Texture2D(8, 8);
-            return t;
-        }
-        public void LoadImageIntoTexture(Texture2D tex)
-        {
-            if (!WaitUntilDoneIfPossible()) return;
-            if (!tex.LoadImage(bytes)) Debug.LogError("WWW.LoadImageIntoTexture: the data is not a picture");
-        }
-        public AssetBundle assetBundle
-        {
-            get
-            {
-                if (!m_BundleLoaded)
-                {
-                    if (!WaitUntilDoneIfPossible()) return null;
-                    m_BundleLoaded = true;
-                    byte[] b = bytes;
-                    if (b.Length > 0) m_Bundle = AssetBundle.Open(b, BundleNameFromUrl(url), BundleNameFromUrl(url));
-                }
-                return m_Bundle;
-            }
-        }
-        public Dictionary<string, string> responseHeaders
-        {
-            get
-            {
-                if (!isDone) return new Dictionary<string, string>();
-                Dictionary<string, string> h = m_Uwr.GetResponseHeaders() ?? new Dictionary<string, string>();
-                if (m_Uwr.m_StatusLine != null) h["STATUS"] = m_Uwr.m_StatusLine;
-                return h;
-            }
-        }
-
         public void Dispose() { m_Uwr.Dispose(); }
-
-        internal static string BundleNameFromUrl(string url)
-        {
-            if (string.IsNullOrEmpty(url)) return "";
-            string u = url;
-            int q = u.IndexOfAny(new[] { '?', '#' });
-            if (q >= 0) u = u.Substring(0, q);
-            return Uri.UnescapeDataString(u.Substring(u.LastIndexOf('/') + 1));
-        }
-
-        public static string EscapeURL(string s) { return EscapeURL(s, Encoding.UTF8); }
-        public static string EscapeURL(string s, Encoding e)
-        {
-            if (s == null) return null;
-            if (s == "") return "";
-            if (e == null) return null;
-            return Encoding.ASCII.GetString(WWWTranscoder.URLEncode(e.GetBytes(s)));
-        }
-        public static string UnEscapeURL(string s) { return UnEscapeURL(s, Encoding.UTF8); }
-        public static string UnEscapeURL(string s, Encoding e)
-        {
-            if (s == null) return null;
-            if (s.IndexOf('%') < 0 && s.IndexOf('+') < 0) return s;
-            return e.GetString(WWWTranscoder.Decode(Encoding.ASCII.GetBytes(s)));
-        }
     }
 
     /// <summary>Percent-encoding as Unity's WWWTranscoder does it.</summary>
@@ -834,29 +582,8 @@ namespace UnityEngine
             }
             return o.ToArray();
         }
-        /// <summary>For URLs: spaces become '+', hex digits lower case (WWW.EscapeURL("a b,c") is "a+b%2cc").</summary>
-        public static byte[] URLEncode(byte[] input) { return Encode(input, "+", false); }
         /// <summary>For form bodies: spaces become "%20".</summary>
         public static byte[] DataEncode(byte[] input) { return Encode(input, "%20", true); }
-        public static string DataEncode(string s, Encoding e) { return Encoding.ASCII.GetString(DataEncode(e.GetBytes(s))); }
-        public static byte[] Decode(byte[] input)
-        {
-            List<byte> o = new List<byte>(input.Length);
-            for (int i = 0; i < input.Length; i++)
-            {
-                byte b = input[i];
-                if (b == '+') o.Add((byte)' ');
-                else if (b == '%' && i + 2 < input.Length && IsHex(input[i + 1]) && IsHex(input[i + 2]))
-                {
-                    o.Add((byte)(Hex(input[i + 1]) * 16 + Hex(input[i + 2])));
-                    i += 2;
-                }
-                else o.Add(b);
-            }
-            return o.ToArray();
-        }
-        static bool IsHex(byte b) { return (b >= '0' && b <= '9') || (b >= 'a' && b <= 'f') || (b >= 'A' && b <= 'F'); }
-        static int Hex(byte b) { return b <= '9' ? b - '0' : (b | 0x20) - 'a' + 10; }
     }
 
     /// <summary>Form fields for a POST: url-encoded, or multipart once binary data is added.</summary>
@@ -887,19 +614,6 @@ namespace UnityEngine
             m_Types.Add("text/plain; charset=\"" + e.WebName + "\"");
         }
         public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
-        public void AddBinaryData(string fieldName, byte[] contents) { AddBinaryData(fieldName, contents, null, null); }
-        public void AddBinaryData(string fieldName, byte[] contents, string fileName) { AddBinaryData(fieldName, contents, fileName, null); }
-        public void AddBinaryData(string fieldName, byte[] contents, string fileName, string mimeType)
-        {
-            m_ContainsFiles = true;
-            bool isPng = contents.Length > 8 && contents[0] == 0x89 && contents[1] == 'P' && contents[2] == 'N' && contents[3] == 'G';
-            if (fileName == null) fileName = fieldName + (isPng ? ".png" : ".dat");
-            if (mimeType == null) mimeType = isPng ? "image/png" : "application/octet-stream";
-            m_Names.Add(fieldName);
-            m_FileNames.Add(fileName);
-            m_Data.Add(contents);
-            m_Types.Add(mimeType);
-        }
 
         public Dictionary<string, string> headers
         {
@@ -946,18 +660,6 @@ namespace UnityEngine
             }
         }
         static void Write(MemoryStream ms, string s) { byte[] b = Encoding.UTF8.GetBytes(s); ms.Write(b, 0, b.Length); }
-    }
-
-    // ---- Asset bundles ----
-    public class AssetBundleCreateRequest : AsyncOperation
-    {
-        public AssetBundle assetBundle { get; internal set; }
-    }
-
-    public class AssetBundleRequest : AsyncOperation
-    {
-        public Object asset { get; internal set; }
-        public Object[] allAssets { get; internal set; }
     }
 
     /// <summary>A zip of asset files (see the top of this file). As in Unity, a bundle of the same name can't be loaded
@@ -1018,7 +720,6 @@ namespace UnityEngine
         }
 
         public static AssetBundle LoadFromFile(string path) { return LoadFromFile(path, 0u, 0ul); }
-        public static AssetBundle LoadFromFile(string path, uint crc) { return LoadFromFile(path, crc, 0ul); }
         public static AssetBundle LoadFromFile(string path, uint crc, ulong offset)
         {
             if (string.IsNullOrEmpty(path) || !File.Exists(path))
@@ -1036,26 +737,6 @@ namespace UnityEngine
             }
             return Open(bytes, Path.GetFileName(path), path);
         }
-        public static AssetBundleCreateRequest LoadFromFileAsync(string path) { return new AssetBundleCreateRequest { assetBundle = LoadFromFile(path) }; }
-        public static AssetBundleCreateRequest LoadFromFileAsync(string path, uint crc) { return LoadFromFileAsync(path); }
-        public static AssetBundleCreateRequest LoadFromFileAsync(string path, uint crc, ulong offset) { return new AssetBundleCreateRequest { assetBundle = LoadFromFile(path, crc, offset) }; }
-        /// <summary>A bundle from bytes has no file name: it is named "" and is not checked for duplicates.</summary>
-        public static AssetBundle LoadFromMemory(byte[] binary) { return LoadFromMemory(binary, 0u); }
-        public static AssetBundle LoadFromMemory(byte[] binary, uint crc)
-        {
-            if (binary == null) throw new ArgumentNullException("binary");
-            return Open(binary, "", "<memory>");
-        }
-        public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary) { return new AssetBundleCreateRequest { assetBundle = LoadFromMemory(binary) }; }
-        public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary, uint crc) { return LoadFromMemoryAsync(binary); }
-
-        public static IEnumerable<AssetBundle> GetAllLoadedAssetBundles() { return s_Loaded.ToArray(); }
-        public static void UnloadAllAssetBundles(bool unloadAllObjects) { foreach (AssetBundle b in s_Loaded.ToArray()) b.Unload(unloadAllObjects); }
-
-        public bool isStreamedSceneAssetBundle { get { return false; } }
-        public string[] GetAllScenePaths() { return new string[0]; }
-        /// <summary>The entries' paths in lower case, as Unity lists them.</summary>
-        public string[] GetAllAssetNames() { return m_Entries.ConvertAll(e => e.lowerPath).ToArray(); }
         public bool Contains(string name) { return Matches(name).Count > 0; }
 
         // Case-insensitive, with or without the extension and any leading folders: "Cube", "cube.view",
@@ -1092,36 +773,6 @@ namespace UnityEngine
                 if (o != null) return o;
             }
             return null;
-        }
-
-        public AssetBundleRequest LoadAssetAsync(string name) { return LoadAssetAsync(name, typeof(Object)); }
-        public AssetBundleRequest LoadAssetAsync<T>(string name) where T : Object { return LoadAssetAsync(name, typeof(T)); }
-        public AssetBundleRequest LoadAssetAsync(string name, Type type)
-        {
-            Object o = LoadAsset(name, type);
-            return new AssetBundleRequest { asset = o, allAssets = o != null ? new[] { o } : new Object[0] };
-        }
-
-        public Object[] LoadAllAssets() { return LoadAllAssets(typeof(Object)); }
-        public T[] LoadAllAssets<T>() where T : Object { return Array.ConvertAll(LoadAllAssets(typeof(T)), o => (T)o); }
-        public Object[] LoadAllAssets(Type type)
-        {
-            if (type == null) throw new NullReferenceException("The input type cannot be null.");
-            List<Object> res = new List<Object>();
-            if (m_Destroyed) return res.ToArray();
-            foreach (Entry e in m_Entries)
-            {
-                Object o = Make(e, type);
-                if (o != null) res.Add(o);
-            }
-            return res.ToArray();
-        }
-        public AssetBundleRequest LoadAllAssetsAsync() { return LoadAllAssetsAsync(typeof(Object)); }
-        public AssetBundleRequest LoadAllAssetsAsync<T>() { return LoadAllAssetsAsync(typeof(T)); }
-        public AssetBundleRequest LoadAllAssetsAsync(Type type)
-        {
-            Object[] all = LoadAllAssets(type);
-            return new AssetBundleRequest { asset = all.Length > 0 ? all[0] : null, allAssets = all };
         }
 
         /// <summary>The asset of an entry as the asked type, or null if the entry is not of that type. Cached per entry and kind.</summary>
@@ -1203,12 +854,6 @@ namespace UnityEngine
         }
 
         public string[] GetAllAssetBundles() { return m_Names.ToArray(); }
-        public string[] GetAllAssetBundlesWithVariant() { return new string[0]; }
-        public Hash128 GetAssetBundleHash(string assetBundleName)
-        {
-            Hash128 h;
-            return assetBundleName != null && m_Hashes.TryGetValue(assetBundleName, out h) ? h : new Hash128();
-        }
         public string[] GetDirectDependencies(string assetBundleName)
         {
             string[] d;
@@ -1231,13 +876,7 @@ namespace UnityEngine
     public struct Hash128 : IComparable, IComparable<Hash128>, IEquatable<Hash128>
     {
         ulong m_u64_0, m_u64_1;
-        public Hash128(uint u32_0, uint u32_1, uint u32_2, uint u32_3)
-        {
-            m_u64_0 = ((ulong)u32_0 << 32) | u32_1;
-            m_u64_1 = ((ulong)u32_2 << 32) | u32_3;
-        }
         public Hash128(ulong u64_0, ulong u64_1) { m_u64_0 = u64_0; m_u64_1 = u64_1; }
-        public bool isValid { get { return m_u64_0 != 0 || m_u64_1 != 0; } }
 
         /// <summary>Up to 32 hex digits (shorter strings are padded with zeros; a non-hex digit counts as 0).</summary>
         public static Hash128 Parse(string hashString)
@@ -1273,9 +912,5 @@ namespace UnityEngine
             if (!(obj is Hash128)) return 1;
             return CompareTo((Hash128)obj);
         }
-        public static bool operator ==(Hash128 a, Hash128 b) { return a.Equals(b); }
-        public static bool operator !=(Hash128 a, Hash128 b) { return !a.Equals(b); }
-        public static bool operator <(Hash128 a, Hash128 b) { return a.CompareTo(b) < 0; }
-        public static bool operator >(Hash128 a, Hash128 b) { return a.CompareTo(b) > 0; }
     }
 }

@@ -6,8 +6,6 @@ using System.Reflection;
 
 namespace UnityEngine
 {
-    public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSaveInEditor = 4, NotEditable = 8, DontSaveInBuild = 16, DontUnloadUnusedAsset = 32, DontSave = 52, HideAndDontSave = 61 }
-
     public class Object
     {
         static int s_NextId = 1;
@@ -16,8 +14,6 @@ namespace UnityEngine
         string m_Name = "";
 
         public virtual string name { get { return m_Name; } set { m_Name = value ?? ""; } }
-        public HideFlags hideFlags { get; set; }
-        public int GetInstanceID() { return m_InstanceId; }
         public override int GetHashCode() { return m_InstanceId; }
         public override bool Equals(object other) { Object o = other as Object; return ReferenceEquals(o, null) ? IsNull(this) && other == null : ReferenceEquals(this, o); }
         public override string ToString() { return name + " (" + GetType().FullName + ")"; }
@@ -41,7 +37,6 @@ namespace UnityEngine
         }
         public static void DestroyImmediate(Object obj) { DestroyImmediate(obj, false); }
         public static void DestroyImmediate(Object obj, bool allowAssets) { if (!IsNull(obj)) obj.DestroyNow(); }
-        public static void DestroyObject(Object obj) { Destroy(obj); }
         internal virtual void DestroyNow() { m_Destroyed = true; }
 
         public static void DontDestroyOnLoad(Object target)
@@ -71,13 +66,8 @@ namespace UnityEngine
         public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original); }
         public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)Instantiate((Object)original, parent, false); }
         public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object { return (T)Instantiate((Object)original, parent, worldPositionStays); }
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Instantiate((Object)original, position, rotation); }
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object { return (T)Instantiate((Object)original, position, rotation, parent); }
         public static Object Instantiate(Object original) { return CloneObject(original, null, false, null, null); }
-        public static Object Instantiate(Object original, Transform parent) { return CloneObject(original, parent, false, null, null); }
         public static Object Instantiate(Object original, Transform parent, bool worldPositionStays) { return CloneObject(original, parent, worldPositionStays, null, null); }
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return CloneObject(original, null, true, position, rotation); }
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation, Transform parent) { return CloneObject(original, parent, true, position, rotation); }
 
         static Object CloneObject(Object original, Transform parent, bool worldStays, Vector3? pos, Quaternion? rot)
         {
@@ -105,7 +95,6 @@ namespace UnityEngine
             o.m_InstanceId = s_NextId++;
             return o;
         }
-        internal void NewId() { m_InstanceId = s_NextId++; }
     }
 
     /// <summary>Copies GameObject trees as Unity's serializer would: serialized fields only, references into the tree remapped.</summary>

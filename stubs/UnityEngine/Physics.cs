@@ -7,19 +7,16 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum ForceMode { Force, Acceleration = 5, Impulse = 1, VelocityChange = 2 }
     public enum ForceMode2D { Force, Impulse }
     public enum RigidbodyConstraints { None = 0, FreezePositionX = 2, FreezePositionY = 4, FreezePositionZ = 8, FreezeRotationX = 16, FreezeRotationY = 32, FreezeRotationZ = 64, FreezePosition = 14, FreezeRotation = 112, FreezeAll = 126 }
     public enum RigidbodyConstraints2D { None = 0, FreezePositionX = 1, FreezePositionY = 2, FreezeRotation = 4, FreezePosition = 3, FreezeAll = 7 }
     public enum RigidbodyType2D { Dynamic, Kinematic, Static }
     public enum CollisionFlags { None = 0, Sides = 1, Above = 2, Below = 4 }
-    public enum QueryTriggerInteraction { UseGlobal, Ignore, Collide }
 
     public static class Physics
     {
         public static Vector3 gravity { get; set; } = new Vector3(0, -9.81f, 0);
-        public const int DefaultRaycastLayers = -5, AllLayers = -1, IgnoreRaycastLayer = 4;
-        public static bool queriesHitTriggers { get; set; } = true;
+        public const int AllLayers = -1;
 
         static Physics() { EngineLoop.OnFixedStep += Step; EngineLoop.OnWorldReset += () => gravity = new Vector3(0, -9.81f, 0); }
         internal static void Ensure() { }
@@ -57,22 +54,13 @@ namespace UnityEngine
         }
 
         public static bool Raycast(Ray ray, out RaycastHit hit) { return Raycast(ray.origin, ray.direction, out hit, float.PositiveInfinity, AllLayers); }
-        public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance) { return Raycast(ray.origin, ray.direction, out hit, maxDistance, AllLayers); }
         public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance, int layerMask) { return Raycast(ray.origin, ray.direction, out hit, maxDistance, layerMask); }
-        public static bool Raycast(Ray ray, float maxDistance) { RaycastHit h; return Raycast(ray.origin, ray.direction, out h, maxDistance, AllLayers); }
-        public static bool Raycast(Vector3 origin, Vector3 direction) { RaycastHit h; return Raycast(origin, direction, out h, float.PositiveInfinity, AllLayers); }
-        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance) { RaycastHit h; return Raycast(origin, direction, out h, maxDistance, AllLayers); }
-        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance, int layerMask) { RaycastHit h; return Raycast(origin, direction, out h, maxDistance, layerMask); }
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit) { return Raycast(origin, direction, out hit, float.PositiveInfinity, AllLayers); }
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float maxDistance) { return Raycast(origin, direction, out hit, maxDistance, AllLayers); }
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float maxDistance, int layerMask)
         {
             RaycastHit[] all = RaycastAll(new Ray(origin, direction), maxDistance, layerMask);
             hit = all.Length > 0 ? all[0] : new RaycastHit();
             return all.Length > 0;
         }
-        public static RaycastHit[] RaycastAll(Ray ray) { return RaycastAll(ray, float.PositiveInfinity, AllLayers); }
-        public static RaycastHit[] RaycastAll(Ray ray, float maxDistance) { return RaycastAll(ray, maxDistance, AllLayers); }
         public static RaycastHit[] RaycastAll(Ray ray, float maxDistance, int layerMask)
         {
             List<RaycastHit> hits = new List<RaycastHit>();
@@ -108,33 +96,18 @@ namespace UnityEngine
         public Vector3 normal { get; set; }
         public float distance { get; set; }
         public Transform transform { get { return collider == null ? null : collider.transform; } }
-        public Rigidbody rigidbody { get { return collider == null ? null : collider.attachedRigidbody; } }
     }
 
     public class Collider : Component
     {
         [SerializeField] bool m_Enabled = true;
-        [SerializeField] bool m_IsTrigger;
         public bool enabled { get { return m_Enabled; } set { m_Enabled = value; } }
-        public bool isTrigger { get { return m_IsTrigger; } set { m_IsTrigger = value; } }
-        public PhysicMaterial sharedMaterial { get; set; }
-        public PhysicMaterial material { get; set; }
-        public Rigidbody attachedRigidbody { get { return GetComponentInParent<Rigidbody>(); } }
         public virtual Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
-        public Vector3 ClosestPointOnBounds(Vector3 p) { Bounds b = bounds; return Vector3.Max(b.min, Vector3.Min(b.max, p)); }
-        public bool Raycast(Ray ray, out RaycastHit hit, float maxDistance)
-        {
-            float d; hit = new RaycastHit();
-            if (!bounds.IntersectRay(ray, out d) || d > maxDistance) return false;
-            hit = new RaycastHit { collider = this, distance = d, point = ray.GetPoint(d) };
-            return true;
-        }
     }
     public class BoxCollider : Collider
     {
         [SerializeField] Vector3 m_Center;
         [SerializeField] Vector3 m_Size = Vector3.one;
-        public Vector3 center { get { return m_Center; } set { m_Center = value; } }
         public Vector3 size { get { return m_Size; } set { m_Size = value; } }
         public override Bounds bounds
         {
@@ -148,23 +121,9 @@ namespace UnityEngine
             }
         }
     }
-    public class SphereCollider : Collider
-    {
-        public Vector3 center { get; set; }
-        public float radius { get; set; } = 0.5f;
-        public override Bounds bounds { get { float r = radius * Mathf.Max(transform.lossyScale.x, transform.lossyScale.y, transform.lossyScale.z); return new Bounds(transform.TransformPoint(center), Vector3.one * r * 2); } }
-    }
-    public class MeshCollider : Collider { public Mesh sharedMesh { get; set; } public bool convex { get; set; } }
-    public class CapsuleCollider : Collider { public Vector3 center { get; set; } public float radius { get; set; } = 0.5f; public float height { get; set; } = 2; }
 
     public class CharacterController : Collider
     {
-        public float slopeLimit { get; set; } = 45;
-        public float stepOffset { get; set; } = 0.3f;
-        public float skinWidth { get; set; } = 0.08f;
-        public float radius { get; set; } = 0.5f;
-        public float height { get; set; } = 2;
-        public Vector3 center { get; set; }
         public Vector3 velocity { get; private set; }
         public bool isGrounded { get; private set; }
         public CollisionFlags collisionFlags { get; private set; }
@@ -179,7 +138,6 @@ namespace UnityEngine
             transform.position = p;
             return collisionFlags;
         }
-        public bool SimpleMove(Vector3 speed) { Move(speed * Time.deltaTime + Physics.gravity * Time.deltaTime); return isGrounded; }
     }
 
     public class Rigidbody : Component
@@ -187,40 +145,12 @@ namespace UnityEngine
         static Rigidbody() { Physics.Ensure(); }
         [SerializeField] Vector3 m_Velocity;
         public Vector3 velocity { get { return m_Velocity; } set { m_Velocity = value; } }
-        public Vector3 angularVelocity { get; set; }
-        public float mass { get; set; } = 1;
         public float drag { get; set; }
-        public float angularDrag { get; set; } = 0.05f;
         [SerializeField] bool m_UseGravity = true;
         public bool useGravity { get { return m_UseGravity; } set { m_UseGravity = value; } }
         [SerializeField] bool m_IsKinematic;
         public bool isKinematic { get { return m_IsKinematic; } set { m_IsKinematic = value; } }
-        public bool freezeRotation { get; set; }
         public RigidbodyConstraints constraints { get; set; }
-        public Vector3 centerOfMass { get; set; }
-        public Vector3 position { get { return transform.position; } set { transform.position = value; } }
-        public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
-        public float maxAngularVelocity { get; set; } = 7;
-        public void AddForce(Vector3 f) { AddForce(f, ForceMode.Force); }
-        public void AddForce(float x, float y, float z) { AddForce(new Vector3(x, y, z)); }
-        public void AddForce(Vector3 f, ForceMode mode)
-        {
-            switch (mode)
-            {
-                case ForceMode.Force: velocity += f / mass * Time.fixedDeltaTime; break;
-                case ForceMode.Acceleration: velocity += f * Time.fixedDeltaTime; break;
-                case ForceMode.Impulse: velocity += f / mass; break;
-                default: velocity += f; break;
-            }
-        }
-        public void AddRelativeForce(Vector3 f, ForceMode mode = ForceMode.Force) { AddForce(transform.TransformDirection(f), mode); }
-        public void AddTorque(Vector3 t, ForceMode mode = ForceMode.Force) { angularVelocity += t / mass * Time.fixedDeltaTime; }
-        public void AddRelativeTorque(Vector3 t, ForceMode mode = ForceMode.Force) { AddTorque(transform.TransformDirection(t), mode); }
-        public void MovePosition(Vector3 p) { transform.position = p; }
-        public void MoveRotation(Quaternion r) { transform.rotation = r; }
-        public void Sleep() { velocity = Vector3.zero; }
-        public void WakeUp() { }
-        public Vector3 GetPointVelocity(Vector3 p) { return velocity; }
     }
 
     public class Rigidbody2D : Component
@@ -228,7 +158,6 @@ namespace UnityEngine
         static Rigidbody2D() { Physics.Ensure(); }
         [SerializeField] Vector2 m_Velocity;
         public Vector2 velocity { get { return m_Velocity; } set { m_Velocity = value; } }
-        public float angularVelocity { get; set; }
         public float mass { get; set; } = 1;
         public float drag { get; set; }
         [SerializeField] float m_GravityScale = 1;
@@ -237,18 +166,9 @@ namespace UnityEngine
         public bool isKinematic { get { return m_IsKinematic || bodyType != RigidbodyType2D.Dynamic; } set { m_IsKinematic = value; } }
         public RigidbodyType2D bodyType { get; set; }
         public bool simulated { get; set; } = true;
-        public bool freezeRotation { get; set; }
-        public bool fixedAngle { get { return freezeRotation; } set { freezeRotation = value; } }
         public RigidbodyConstraints2D constraints { get; set; }
-        public Vector2 position { get { return transform.position; } set { transform.position = value; } }
-        public float rotation { get { return transform.eulerAngles.z; } set { transform.eulerAngles = new Vector3(0, 0, value); } }
         public void AddForce(Vector2 f) { AddForce(f, ForceMode2D.Force); }
         public void AddForce(Vector2 f, ForceMode2D mode) { velocity += mode == ForceMode2D.Impulse ? f / mass : f / mass * Time.fixedDeltaTime; }
-        public void AddTorque(float t) { angularVelocity += t / mass * Time.fixedDeltaTime; }
-        public void MovePosition(Vector2 p) { transform.position = new Vector3(p.x, p.y, transform.position.z); }
-        public void MoveRotation(float a) { rotation = a; }
-        public void Sleep() { velocity = Vector2.zero; }
-        public void WakeUp() { }
     }
 
     public class Collider2D : Behaviour
@@ -257,11 +177,8 @@ namespace UnityEngine
         public bool isTrigger { get { return m_IsTrigger; } set { m_IsTrigger = value; } }
         public LayerMask excludeLayers { get; set; }
         public Vector2 offset { get; set; }
-        public PhysicsMaterial2D sharedMaterial { get; set; }
         public Rigidbody2D attachedRigidbody { get { return GetComponentInParent<Rigidbody2D>(); } }
         public virtual Bounds bounds { get { return new Bounds(transform.position + (Vector3)offset, Vector3.zero); } }
-        public bool OverlapPoint(Vector2 p) { Bounds b = bounds; return p.x >= b.min.x && p.x <= b.max.x && p.y >= b.min.y && p.y <= b.max.y; }
-        public bool IsTouching(Collider2D o) { return bounds.Intersects(o.bounds); }
     }
     public class BoxCollider2D : Collider2D
     {
@@ -269,13 +186,6 @@ namespace UnityEngine
         public Vector2 size { get { return m_Size; } set { m_Size = value; } }
         public override Bounds bounds { get { Vector3 s = transform.lossyScale; return new Bounds(transform.TransformPoint(offset), new Vector3(Mathf.Abs(m_Size.x * s.x), Mathf.Abs(m_Size.y * s.y), 0)); } }
     }
-    public class CircleCollider2D : Collider2D
-    {
-        public float radius { get; set; } = 0.5f;
-        public override Bounds bounds { get { float r = radius * Mathf.Abs(transform.lossyScale.x); return new Bounds(transform.TransformPoint(offset), new Vector3(r * 2, r * 2, 0)); } }
-    }
-    public class PolygonCollider2D : Collider2D { }
-    public class EdgeCollider2D : Collider2D { }
 
     public struct RaycastHit2D
     {
@@ -285,15 +195,13 @@ namespace UnityEngine
         public float distance { get; set; }
         public float fraction { get; set; }
         public Transform transform { get { return collider == null ? null : collider.transform; } }
-        public Rigidbody2D rigidbody { get { return collider == null ? null : collider.attachedRigidbody; } }
         public static implicit operator bool(RaycastHit2D h) { return h.collider != null; }
     }
 
     public static class Physics2D
     {
         public static Vector2 gravity { get; set; } = new Vector2(0, -9.81f);
-        public const int DefaultRaycastLayers = -5, AllLayers = -1;
-        public static bool queriesStartInColliders { get; set; } = true;
+        public const int AllLayers = -1;
         static HashSet<KeyValuePair<Collider2D, Collider2D>> s_Triggers = new HashSet<KeyValuePair<Collider2D, Collider2D>>();
         static Physics2D() { EngineLoop.OnWorldReset += () => { gravity = new Vector2(0, -9.81f); s_Triggers.Clear(); }; }
 
@@ -353,7 +261,6 @@ namespace UnityEngine
         }
 
         public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction) { return Raycast(origin, direction, float.PositiveInfinity, AllLayers); }
-        public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance) { return Raycast(origin, direction, distance, AllLayers); }
         public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance, int layerMask)
         {
             RaycastHit2D[] all = RaycastAll(origin, direction, distance, layerMask);
@@ -375,11 +282,6 @@ namespace UnityEngine
             hits.Sort((a, b) => a.distance.CompareTo(b.distance));
             return hits.ToArray();
         }
-        public static Collider2D OverlapPoint(Vector2 p, int layerMask = AllLayers)
-        {
-            foreach (Collider2D c in Object.FindObjectsOfType<Collider2D>()) if ((layerMask & (1 << c.gameObject.layer)) != 0 && c.OverlapPoint(p)) return c;
-            return null;
-        }
         public static Collider2D[] OverlapBoxAll(Vector2 point, Vector2 size, float angle, int layerMask = AllLayers)
         {
             Bounds box = new Bounds(new Vector3(point.x, point.y, 0), new Vector3(size.x, size.y, 2));
@@ -392,12 +294,5 @@ namespace UnityEngine
             }
             return res.ToArray();
         }
-        public static Collider2D OverlapCircle(Vector2 p, float r, int layerMask = AllLayers) { Collider2D[] a = OverlapBoxAll(p, new Vector2(r * 2, r * 2), 0, layerMask); return a.Length > 0 ? a[0] : null; }
-        public static Collider2D[] OverlapCircleAll(Vector2 p, float r, int layerMask = AllLayers) { return OverlapBoxAll(p, new Vector2(r * 2, r * 2), 0, layerMask); }
     }
-
-    public class Collision { public Collider collider { get; set; } public GameObject gameObject { get { return collider == null ? null : collider.gameObject; } } public Transform transform { get { return collider == null ? null : collider.transform; } } public Vector3 relativeVelocity { get; set; } }
-    public class Collision2D { public Collider2D collider { get; set; } public GameObject gameObject { get { return collider == null ? null : collider.gameObject; } } public Transform transform { get { return collider == null ? null : collider.transform; } } public Vector2 relativeVelocity { get; set; } }
-    public struct ContactPoint { public Vector3 point, normal; }
-    public struct ContactPoint2D { public Vector2 point, normal; }
 }

@@ -12,8 +12,6 @@ namespace UnityEngine
         /// <summary>Every line logged, for the host and the tests to read.</summary>
         public static readonly List<string> Lines = new List<string>();
         public static event Action<string, LogType> OnLog;
-        public static bool isDebugBuild { get { return true; } }
-        public static bool developerConsoleVisible { get; set; }
         static void Write(LogType type, object message)
         {
             string s = message == null ? "Null" : message.ToString();
@@ -24,24 +22,11 @@ namespace UnityEngine
         /// <summary>Whether logged lines also go to stderr (the Player turns it on with a setting).</summary>
         public static bool Echo { get; set; }
         public static void Log(object message) { Write(LogType.Log, message); }
-        public static void Log(object message, Object context) { Write(LogType.Log, message); }
         public static void LogFormat(string format, params object[] args) { Write(LogType.Log, string.Format(format, args)); }
         public static void LogWarning(object message) { Write(LogType.Warning, message); }
-        public static void LogWarning(object message, Object context) { Write(LogType.Warning, message); }
-        public static void LogWarningFormat(string format, params object[] args) { Write(LogType.Warning, string.Format(format, args)); }
         public static void LogError(object message) { Write(LogType.Error, message); }
-        public static void LogError(object message, Object context) { Write(LogType.Error, message); }
-        public static void LogErrorFormat(string format, params object[] args) { Write(LogType.Error, string.Format(format, args)); }
         public static void LogException(Exception e) { Write(LogType.Exception, e); }
-        public static void LogException(Exception e, Object context) { Write(LogType.Exception, e); }
-        public static void LogAssertion(object message) { Write(LogType.Assert, message); }
-        public static void Assert(bool condition) { if (!condition) Write(LogType.Assert, "Assertion failed"); }
-        public static void Assert(bool condition, object message) { if (!condition) Write(LogType.Assert, message); }
-        public static void DrawLine(Vector3 a, Vector3 b) { }
         public static void DrawLine(Vector3 a, Vector3 b, Color c, float d = 0) { }
-        public static void DrawRay(Vector3 a, Vector3 dir) { }
-        public static void DrawRay(Vector3 a, Vector3 dir, Color c, float d = 0) { }
-        public static void Break() { }
     }
 
     public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
@@ -50,10 +35,8 @@ namespace UnityEngine
         public int fingerId { get; set; }
         public Vector2 position { get; set; }
         public Vector2 deltaPosition { get; set; }
-        public Vector2 rawPosition { get; set; }
         public TouchPhase phase { get; set; }
         public int tapCount { get; set; }
-        public float deltaTime { get; set; }
     }
 
     /// <summary>Input, fed by the Player's commands or by a test (Set* members), read by the scripts.</summary>
@@ -64,33 +47,14 @@ namespace UnityEngine
         static readonly Dictionary<string, float> s_Axes = new Dictionary<string, float>();
         static readonly HashSet<KeyCode> s_Keys = new HashSet<KeyCode>(), s_KeysDown = new HashSet<KeyCode>(), s_KeysUp = new HashSet<KeyCode>();
         static readonly List<Touch> s_Touches = new List<Touch>();
-        public static bool multiTouchEnabled { get; set; } = true;
-        public static bool simulateMouseWithTouches { get; set; } = true;
-        public static bool touchSupported { get { return false; } }
         public static Vector2 mouseScrollDelta { get; set; }
-        public static string inputString { get; set; } = "";
         public static Vector3 mousePosition { get { return s_Mouse; } }
-        public static Vector3 acceleration { get; set; }
         public static bool GetMouseButton(int b) { return s_Buttons[b]; }
         public static bool GetMouseButtonDown(int b) { return s_Down[b]; }
         public static bool GetMouseButtonUp(int b) { return s_Up[b]; }
         public static int touchCount { get { return s_Touches.Count; } }
-        public static Touch[] touches { get { return s_Touches.ToArray(); } }
         public static Touch GetTouch(int i) { return s_Touches[i]; }
         public static float GetAxis(string name) { float v; return s_Axes.TryGetValue(name, out v) ? v : 0; }
-        public static float GetAxisRaw(string name) { return Math.Sign(GetAxis(name)); }
-        public static bool GetButton(string name) { return GetAxis(name) != 0 || s_Keys.Contains(KeyFor(name)); }
-        public static bool GetButtonDown(string name) { return s_KeysDown.Contains(KeyFor(name)); }
-        public static bool GetButtonUp(string name) { return s_KeysUp.Contains(KeyFor(name)); }
-        public static bool GetKey(KeyCode k) { return s_Keys.Contains(k); }
-        public static bool GetKeyDown(KeyCode k) { return s_KeysDown.Contains(k); }
-        public static bool GetKeyUp(KeyCode k) { return s_KeysUp.Contains(k); }
-        public static bool GetKey(string k) { return GetKey(Parse(k)); }
-        public static bool GetKeyDown(string k) { return GetKeyDown(Parse(k)); }
-        public static bool GetKeyUp(string k) { return GetKeyUp(Parse(k)); }
-        public static bool anyKey { get { return s_Keys.Count > 0 || s_Buttons[0] || s_Buttons[1] || s_Buttons[2]; } }
-        public static bool anyKeyDown { get { return s_KeysDown.Count > 0 || s_Down[0] || s_Down[1] || s_Down[2]; } }
-        public static Vector3 LastMousePosition { get { return s_LastMouse; } }
 
         static KeyCode KeyFor(string button)
         {
@@ -168,30 +132,15 @@ namespace UnityEngine
             s_Axes.Clear(); s_Keys.Clear(); s_KeysDown.Clear(); s_KeysUp.Clear(); s_Touches.Clear();
         }
     }
-
-    public enum ScreenOrientation { Unknown, Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight, AutoRotation, Landscape = 3 }
-    public struct Resolution { public int width, height, refreshRate; }
     public static class Screen
     {
         public static int width { get; set; } = 1280;
         public static int height { get; set; } = 720;
         public static float dpi { get { return 96; } }
-        public static bool fullScreen { get; set; }
-        public static ScreenOrientation orientation { get; set; } = ScreenOrientation.LandscapeLeft;
-        public static int sleepTimeout { get; set; }
-        public static bool autorotateToPortrait { get; set; }
-        public static bool autorotateToPortraitUpsideDown { get; set; }
-        public static bool autorotateToLandscapeLeft { get; set; }
-        public static bool autorotateToLandscapeRight { get; set; }
-        public static Resolution currentResolution { get { return new Resolution { width = width, height = height, refreshRate = 60 }; } }
-        public static void SetResolution(int w, int h, bool full) { width = w; height = h; fullScreen = full; }
     }
-    public static class SleepTimeout { public const int NeverSleep = -1; public const int SystemSetting = -2; }
 
     public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13, LinuxEditor = 16, WebGLPlayer = 17 }
     public enum SystemLanguage { Afrikaans, Arabic, Basque, Belarusian, Bulgarian, Catalan, Chinese, Czech, Danish, Dutch, English, Estonian, Faroese, Finnish, French, German, Greek, Hebrew, Icelandic = 19, Indonesian, Italian, Japanese, Korean, Latvian, Lithuanian, Norwegian, Polish, Portuguese, Romanian, Russian, SerboCroatian, Slovak, Slovenian, Spanish, Swedish, Thai, Turkish, Ukrainian, Vietnamese, ChineseSimplified, ChineseTraditional, Unknown, Hungarian = 18 }
-    public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
-    public enum ThreadPriority { Low, BelowNormal, Normal, High = 4 }
 
     public static class Application
     {
@@ -210,29 +159,11 @@ namespace UnityEngine
         public static string persistentDataPath { get { return Dir("persistent"); } }
         public static string streamingAssetsPath { get { return Dir("StreamingAssets"); } }
         public static string dataPath { get { return Dir("Data"); } }
-        public static string temporaryCachePath { get { return Dir("cache"); } }
         public static RuntimePlatform platform { get; set; } = RuntimePlatform.LinuxPlayer;
-        public static bool isEditor { get { return false; } }
         public static bool isMobilePlatform { get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; } }
         public static bool isPlaying { get { return true; } }
-        public static bool isFocused { get { return true; } }
-        public static bool runInBackground { get; set; }
-        public static int targetFrameRate { get; set; } = -1;
-        public static string version { get { return "1.0.0"; } }
-        public static string productName { get { return "Game"; } }
-        public static string companyName { get { return "Libra"; } }
-        public static string identifier { get { return "com.libra.game"; } }
         public static string unityVersion { get { return "2017.4.0f1"; } }
         public static SystemLanguage systemLanguage { get; set; } = SystemLanguage.ChineseSimplified;
-        public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
-        public static ThreadPriority backgroundLoadingPriority { get; set; }
-        public static event Action<string, string, LogType> logMessageReceived { add { Debug.OnLog += (s, t) => value(s, "", t); } remove { } }
-        public delegate void LogCallback(string condition, string stackTrace, LogType type);
-        public static void RegisterLogCallback(LogCallback cb) { if (cb != null) Debug.OnLog += (s, t) => cb(s, "", t); }
-        public static readonly List<string> OpenedUrls = new List<string>();
-        public static void OpenURL(string url) { OpenedUrls.Add(url); Debug.Log("OpenURL " + url); }
-        public static void Quit() { EngineLoop.Quit(); }
-        public static bool CanStreamedLevelBeLoaded(string name) { return Resources.Exists("Scenes/" + name); }
     }
 
     public static class PlayerPrefs
@@ -265,54 +196,27 @@ namespace UnityEngine
         }
         static void Set(string k, string v) { Values[k] = v; Save(); }
         public static void SetInt(string k, int v) { Set(k, v.ToString()); }
-        public static void SetFloat(string k, float v) { Set(k, v.ToString("R", System.Globalization.CultureInfo.InvariantCulture)); }
         public static void SetString(string k, string v) { Set(k, v ?? ""); }
         public static int GetInt(string k, int d = 0) { string v; int r; return Values.TryGetValue(k, out v) && int.TryParse(v, out r) ? r : d; }
-        public static float GetFloat(string k, float d = 0) { string v; float r; return Values.TryGetValue(k, out v) && float.TryParse(v, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out r) ? r : d; }
         public static string GetString(string k, string d = "") { string v; return Values.TryGetValue(k, out v) ? v : d; }
         public static bool HasKey(string k) { return Values.ContainsKey(k); }
-        public static void DeleteKey(string k) { if (Values.Remove(k)) Save(); }
-        public static void DeleteAll() { Values.Clear(); Save(); }
     }
-
-    public enum DeviceType { Unknown, Handheld, Console, Desktop }
     public static class SystemInfo
     {
         public static string deviceUniqueIdentifier { get; set; } = "device-0001";
-        public static string deviceModel { get { return "Player"; } }
-        public static string deviceName { get { return "Player"; } }
-        public static string operatingSystem { get { return Environment.OSVersion.ToString(); } }
-        public static DeviceType deviceType { get { return DeviceType.Desktop; } }
-        public static int systemMemorySize { get { return 4096; } }
-        public static int graphicsMemorySize { get { return 1024; } }
-        public static string graphicsDeviceName { get { return "None"; } }
-        public static int processorCount { get { return Environment.ProcessorCount; } }
-        public static bool supportsVibration { get { return false; } }
     }
 
     [AttributeUsage(AttributeTargets.Field)] public sealed class SerializeField : Attribute { }
-    [AttributeUsage(AttributeTargets.Field)] public sealed class HideInInspector : Attribute { }
-    [AttributeUsage(AttributeTargets.Field, Inherited = true, AllowMultiple = false)] public abstract class PropertyAttribute : Attribute { public int order { get; set; } }
+    [AttributeUsage(AttributeTargets.Field, Inherited = true, AllowMultiple = false)] public abstract class PropertyAttribute : Attribute { }
     public sealed class RangeAttribute : PropertyAttribute { public readonly float min, max; public RangeAttribute(float min, float max) { this.min = min; this.max = max; } }
     public sealed class HeaderAttribute : PropertyAttribute { public readonly string header; public HeaderAttribute(string header) { this.header = header; } }
-    public sealed class TooltipAttribute : PropertyAttribute { public readonly string tooltip; public TooltipAttribute(string t) { tooltip = t; } }
-    public sealed class SpaceAttribute : PropertyAttribute { public SpaceAttribute() { } public SpaceAttribute(float h) { } }
-    public sealed class TextAreaAttribute : PropertyAttribute { public TextAreaAttribute() { } public TextAreaAttribute(int a, int b) { } }
-    public sealed class MultilineAttribute : PropertyAttribute { public MultilineAttribute() { } public MultilineAttribute(int l) { } }
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
     public sealed class RequireComponent : Attribute
     {
         internal Type m_Type0, m_Type1, m_Type2;
         public RequireComponent(Type t) { m_Type0 = t; }
         public RequireComponent(Type t, Type t2) { m_Type0 = t; m_Type1 = t2; }
-        public RequireComponent(Type t, Type t2, Type t3) { m_Type0 = t; m_Type1 = t2; m_Type2 = t3; }
     }
     [AttributeUsage(AttributeTargets.Class)] public sealed class DisallowMultipleComponent : Attribute { }
     [AttributeUsage(AttributeTargets.Class)] public sealed class ExecuteInEditMode : Attribute { }
-    [AttributeUsage(AttributeTargets.Class)] public sealed class ExecuteAlways : Attribute { }
-    [AttributeUsage(AttributeTargets.Class)] public sealed class AddComponentMenu : Attribute { public AddComponentMenu(string m) { } public AddComponentMenu(string m, int o) { } }
-    [AttributeUsage(AttributeTargets.Class)] public sealed class CreateAssetMenuAttribute : Attribute { public string fileName { get; set; } public string menuName { get; set; } public int order { get; set; } }
-    [AttributeUsage(AttributeTargets.Method)] public sealed class ContextMenu : Attribute { public ContextMenu(string n) { } }
-    [AttributeUsage(AttributeTargets.Method)] public sealed class RuntimeInitializeOnLoadMethodAttribute : Attribute { public RuntimeInitializeOnLoadMethodAttribute() { } }
-    [AttributeUsage(AttributeTargets.Class)] public sealed class SelectionBaseAttribute : Attribute { }
 }

@@ -9,7 +9,6 @@ namespace UnityEngine.SocialPlatforms
     public interface ILocalUser
     {
         string id { get; }
-        bool authenticated { get; }
         void Authenticate(Action<bool> callback);
     }
 }
@@ -24,7 +23,6 @@ namespace UnityEngine
         class LocalUser : ILocalUser
         {
             public string id { get { return "0"; } }
-            public bool authenticated { get { return false; } }
             public void Authenticate(Action<bool> callback) { callback(false); }
         }
     }

@@ -12,7 +12,6 @@ namespace UnityEngine
 {
     public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
     public enum HorizontalWrapMode { Wrap, Overflow }
-    public enum VerticalWrapMode { Truncate, Overflow }
 
     [Serializable]
     public class RectOffset
@@ -21,24 +20,14 @@ namespace UnityEngine
         public RectOffset() { }
         public RectOffset(int left, int right, int top, int bottom) { m_Left = left; m_Right = right; m_Top = top; m_Bottom = bottom; }
         public int left { get { return m_Left; } set { m_Left = value; } }
-        public int right { get { return m_Right; } set { m_Right = value; } }
         public int top { get { return m_Top; } set { m_Top = value; } }
-        public int bottom { get { return m_Bottom; } set { m_Bottom = value; } }
         public int horizontal { get { return m_Left + m_Right; } }
         public int vertical { get { return m_Top + m_Bottom; } }
-        public Rect Add(Rect r) { return new Rect(r.x - m_Left, r.y - m_Bottom, r.width + horizontal, r.height + vertical); }
-        public Rect Remove(Rect r) { return new Rect(r.x + m_Left, r.y + m_Bottom, r.width - horizontal, r.height - vertical); }
         public override string ToString() { return string.Format("RectOffset (l:{0} r:{1} t:{2} b:{3})", m_Left, m_Right, m_Top, m_Bottom); }
     }
 
     public struct UIVertex
     {
-        public Vector3 position;
-        public Vector3 normal;
-        public Vector4 tangent;
-        public Color32 color;
-        public Vector2 uv0, uv1, uv2, uv3;
-        public static UIVertex simpleVert = new UIVertex { position = Vector3.zero, normal = new Vector3(0, 0, -1), tangent = new Vector4(1, 0, 0, -1), color = new Color32(255, 255, 255, 255) };
     }
 }
 
@@ -122,8 +111,6 @@ namespace UnityEngine.UI
     /// <summary>Filters a raycast on the way up from a graphic (Mask, RectMask2D), as Unity's ICanvasRaycastFilter does.</summary>
     internal interface IRaycastFilter { bool IsRaycastLocationValid(Vector2 sp, Camera eventCamera); }
 
-    public enum CanvasUpdate { Prelayout = 0, Layout = 1, PostLayout = 2, PreRender = 3, LatePreRender = 4, MaxUpdateValue = 5 }
-
     // ---------------------------------------------------------------- Graphics
 
     [RequireComponent(typeof(RectTransform), typeof(CanvasRenderer))]
@@ -138,7 +125,6 @@ namespace UnityEngine.UI
         public virtual Color color { get { return m_Color; } set { if (m_Color == value) return; m_Color = value; SetVerticesDirty(); } }
         public virtual bool raycastTarget { get { return m_RaycastTarget; } set { m_RaycastTarget = value; } }
         public RectTransform rectTransform { get { return transform as RectTransform; } }
-        public Canvas canvas { get { return GetComponentInParent<Canvas>(); } }
         public CanvasRenderer canvasRenderer
         {
             get
@@ -148,43 +134,17 @@ namespace UnityEngine.UI
                 return r;
             }
         }
-        /// <summary>Draw order inside its canvas (-1 when not drawn), as the raycast sees it.</summary>
-        public int depth { get { return UIRaycast.DepthOf(this); } }
         public virtual Material defaultMaterial { get { return defaultGraphicMaterial; } }
         public virtual Material material { get { return m_Material != null ? m_Material : defaultMaterial; } set { if (m_Material == value) return; m_Material = value; SetMaterialDirty(); } }
-        public virtual Material materialForRendering { get { return material; } }
-        public virtual Texture mainTexture { get { return null; } }
 
         public virtual void SetAllDirty() { SetLayoutDirty(); SetVerticesDirty(); SetMaterialDirty(); }
         public virtual void SetLayoutDirty() { }
         public virtual void SetVerticesDirty() { }
         public virtual void SetMaterialDirty() { }
-        public virtual void Rebuild(CanvasUpdate update) { }
         public virtual void SetNativeSize() { }
-        public Rect GetPixelAdjustedRect() { return rectTransform == null ? Rect.zero : rectTransform.rect; }
 
-        /// <summary>The quad of this graphic (its rect in its colour); mesh effects on the object modify it.</summary>
-        protected virtual void OnPopulateMesh(VertexHelper vh)
-        {
-            Rect r = GetPixelAdjustedRect();
-            Color32 c = color;
-            vh.Clear();
-            vh.AddVert(new Vector3(r.xMin, r.yMin), c, new Vector2(0, 0));
-            vh.AddVert(new Vector3(r.xMin, r.yMax), c, new Vector2(0, 1));
-            vh.AddVert(new Vector3(r.xMax, r.yMax), c, new Vector2(1, 1));
-            vh.AddVert(new Vector3(r.xMax, r.yMin), c, new Vector2(1, 0));
-            vh.AddTriangle(0, 1, 2);
-            vh.AddTriangle(2, 3, 0);
-        }
-        /// <summary>Stand-in: builds the mesh this graphic would draw, after its mesh effects.</summary>
-        internal VertexHelper BuildMesh()
-        {
-            VertexHelper vh = new VertexHelper();
-            OnPopulateMesh(vh);
-            foreach (IMeshModifier m in GetComponents<IMeshModifier>())
-                if (!(m is Behaviour) || ((Behaviour)m).enabled) m.ModifyMesh(vh);
-            return vh;
-        }
+        /// <summary>The graphic's mesh: the stand-in draws nothing, so it is left empty (NoDrawingRayCast overrides it).</summary>
+        protected virtual void OnPopulateMesh(VertexHelper vh) { vh.Clear(); }
 
         /// <summary>Whether a raycast at the screen point may hit this graphic: the filters above it (CanvasGroup.blocksRaycasts, masks) agree.</summary>
         public virtual bool Raycast(Vector2 sp, Camera eventCamera)
@@ -231,44 +191,25 @@ namespace UnityEngine.UI
 
     public abstract class MaskableGraphic : Graphic
     {
-        [SerializeField] bool m_Maskable = true;
-        public bool maskable { get { return m_Maskable; } set { m_Maskable = value; } }
     }
 
     public class Image : MaskableGraphic, ILayoutElement
     {
         public enum Type { Simple, Sliced, Tiled, Filled }
         public enum FillMethod { Horizontal, Vertical, Radial90, Radial180, Radial360 }
-        public enum OriginHorizontal { Left, Right }
-        public enum OriginVertical { Bottom, Top }
-        public enum Origin90 { BottomLeft, TopLeft, TopRight, BottomRight }
-        public enum Origin180 { Bottom, Left, Top, Right }
-        public enum Origin360 { Bottom, Right, Top, Left }
 
         [SerializeField] Sprite m_Sprite;
         [SerializeField] Type m_Type = Type.Simple;
-        [SerializeField] bool m_PreserveAspect;
-        [SerializeField] bool m_FillCenter = true;
         [SerializeField] FillMethod m_FillMethod = FillMethod.Radial360;
         [SerializeField] float m_FillAmount = 1;
-        [SerializeField] bool m_FillClockwise = true;
-        [SerializeField] int m_FillOrigin;
-        [SerializeField] float m_AlphaHitTestMinimumThreshold;
         Sprite m_OverrideSprite;
 
         public Sprite sprite { get { return m_Sprite; } set { if (m_Sprite == value) return; m_Sprite = value; SetAllDirty(); } }
         public Sprite overrideSprite { get { return m_OverrideSprite != null ? m_OverrideSprite : m_Sprite; } set { m_OverrideSprite = value; SetAllDirty(); } }
         public Type type { get { return m_Type; } set { m_Type = value; SetVerticesDirty(); } }
-        public bool preserveAspect { get { return m_PreserveAspect; } set { m_PreserveAspect = value; } }
-        public bool fillCenter { get { return m_FillCenter; } set { m_FillCenter = value; } }
         public FillMethod fillMethod { get { return m_FillMethod; } set { m_FillMethod = value; } }
         public float fillAmount { get { return m_FillAmount; } set { m_FillAmount = Mathf.Clamp01(value); } }
-        public bool fillClockwise { get { return m_FillClockwise; } set { m_FillClockwise = value; } }
-        public int fillOrigin { get { return m_FillOrigin; } set { m_FillOrigin = value; } }
-        public float alphaHitTestMinimumThreshold { get { return m_AlphaHitTestMinimumThreshold; } set { m_AlphaHitTestMinimumThreshold = value; } }
-        public bool hasBorder { get { Sprite s = overrideSprite; return s != null && s.border != Vector4.zero; } }
         public float pixelsPerUnit { get { Sprite s = overrideSprite; return s == null ? 1 : s.pixelsPerUnit / 100f; } }
-        public override Texture mainTexture { get { Sprite s = overrideSprite; return s == null ? null : s.texture; } }
 
         /// <summary>Sizes the rect to the sprite's pixels (at 100 pixels per unit).</summary>
         public override void SetNativeSize()
@@ -279,9 +220,6 @@ namespace UnityEngine.UI
             rt.anchorMax = rt.anchorMin;
             rt.sizeDelta = new Vector2(s.rect.width / pixelsPerUnit, s.rect.height / pixelsPerUnit);
         }
-
-        public virtual void CalculateLayoutInputHorizontal() { }
-        public virtual void CalculateLayoutInputVertical() { }
         public virtual float minWidth { get { return 0; } }
         public virtual float minHeight { get { return 0; } }
         public virtual float preferredWidth { get { return Preferred(0); } }
@@ -304,8 +242,6 @@ namespace UnityEngine.UI
         [SerializeField] Texture m_Texture;
         [SerializeField] Rect m_UVRect = new Rect(0, 0, 1, 1);
         public Texture texture { get { return m_Texture; } set { if (m_Texture == value) return; m_Texture = value; SetAllDirty(); } }
-        public Rect uvRect { get { return m_UVRect; } set { m_UVRect = value; SetVerticesDirty(); } }
-        public override Texture mainTexture { get { return m_Texture; } }
         public override void SetNativeSize()
         {
             RectTransform rt = rectTransform;
@@ -321,41 +257,22 @@ namespace UnityEngine.UI
         [SerializeField] string m_Text = "";
         [SerializeField] Font m_Font;
         [SerializeField] int m_FontSize = 14;
-        [SerializeField] FontStyle m_FontStyle = FontStyle.Normal;
         [SerializeField] float m_LineSpacing = 1;
         [SerializeField] bool m_RichText = true;
         [SerializeField] TextAnchor m_Alignment = TextAnchor.UpperLeft;
-        [SerializeField] bool m_AlignByGeometry;
         [SerializeField] HorizontalWrapMode m_HorizontalOverflow = HorizontalWrapMode.Wrap;
-        [SerializeField] VerticalWrapMode m_VerticalOverflow = VerticalWrapMode.Truncate;
-        [SerializeField] bool m_BestFit;
-        [SerializeField] int m_MinSize = 10;
-        [SerializeField] int m_MaxSize = 40;
 
         internal const float CharWidth = 0.6f, LineHeight = 1.2f;
 
         public virtual string text { get { return m_Text; } set { value = value ?? ""; if (m_Text == value) return; m_Text = value; SetVerticesDirty(); SetLayoutDirty(); } }
         public Font font { get { return m_Font; } set { m_Font = value; SetAllDirty(); } }
         public int fontSize { get { return m_FontSize; } set { m_FontSize = value; SetVerticesDirty(); } }
-        public FontStyle fontStyle { get { return m_FontStyle; } set { m_FontStyle = value; } }
         public float lineSpacing { get { return m_LineSpacing; } set { m_LineSpacing = value; } }
-        public bool supportRichText { get { return m_RichText; } set { m_RichText = value; } }
         public TextAnchor alignment { get { return m_Alignment; } set { m_Alignment = value; } }
-        public bool alignByGeometry { get { return m_AlignByGeometry; } set { m_AlignByGeometry = value; } }
-        public HorizontalWrapMode horizontalOverflow { get { return m_HorizontalOverflow; } set { m_HorizontalOverflow = value; } }
-        public VerticalWrapMode verticalOverflow { get { return m_VerticalOverflow; } set { m_VerticalOverflow = value; } }
-        public bool resizeTextForBestFit { get { return m_BestFit; } set { m_BestFit = value; } }
-        public int resizeTextMinSize { get { return m_MinSize; } set { m_MinSize = value; } }
-        public int resizeTextMaxSize { get { return m_MaxSize; } set { m_MaxSize = value; } }
-        public float pixelsPerUnit { get { return 1; } }
-        public override Texture mainTexture { get { return m_Font != null && m_Font.material != null ? m_Font.material.mainTexture : null; } }
 
         static readonly Regex s_Tags = new Regex("</?(b|i|size|color|material|quad)(=[^>]*)?>", RegexOptions.IgnoreCase);
         /// <summary>Stand-in (not Unity API): the text as shown, rich-text tags dropped when supportRichText is on.</summary>
         public string PlainText { get { return m_RichText ? s_Tags.Replace(m_Text, "") : m_Text; } }
-
-        public virtual void CalculateLayoutInputHorizontal() { }
-        public virtual void CalculateLayoutInputVertical() { }
         public virtual float minWidth { get { return 0; } }
         public virtual float minHeight { get { return 0; } }
         public virtual float flexibleWidth { get { return -1; } }
@@ -399,7 +316,6 @@ namespace UnityEngine.UI
         public Color pressedColor { get { return m_PressedColor; } set { m_PressedColor = value; } }
         public Color disabledColor { get { return m_DisabledColor; } set { m_DisabledColor = value; } }
         public float colorMultiplier { get { return m_ColorMultiplier; } set { m_ColorMultiplier = value; } }
-        public float fadeDuration { get { return m_FadeDuration; } set { m_FadeDuration = value; } }
         public static ColorBlock defaultColorBlock
         {
             get
@@ -426,9 +342,6 @@ namespace UnityEngine.UI
         bool m_PointerInside, m_PointerDown, m_HasSelection;
 
         public Transition transition { get { return m_Transition; } set { m_Transition = value; EvaluateAndTransition(true); } }
-        public ColorBlock colors { get { return m_Colors; } set { m_Colors = value; EvaluateAndTransition(true); } }
-        public Graphic targetGraphic { get { return m_TargetGraphic; } set { m_TargetGraphic = value; EvaluateAndTransition(true); } }
-        public Image image { get { return m_TargetGraphic as Image; } set { m_TargetGraphic = value; } }
         public bool interactable
         {
             get { return m_Interactable; }
@@ -444,9 +357,6 @@ namespace UnityEngine.UI
 
         /// <summary>interactable, and no CanvasGroup above says otherwise.</summary>
         public virtual bool IsInteractable() { return m_Interactable && UIGeometry.GroupsAllowInteraction(transform); }
-
-        protected bool IsPressed() { return IsActive() && m_PointerDown; }
-        protected bool IsHighlighted() { return IsActive() && m_PointerInside && !m_PointerDown; }
         protected SelectionState currentSelectionState
         {
             get
@@ -472,12 +382,6 @@ namespace UnityEngine.UI
                 Color c = state == SelectionState.Disabled ? m_Colors.disabledColor : state == SelectionState.Pressed ? m_Colors.pressedColor : state == SelectionState.Highlighted ? m_Colors.highlightedColor : m_Colors.normalColor;
                 m_TargetGraphic.CrossFadeColor(c * m_Colors.colorMultiplier, 0, true, true);
             }
-        }
-
-        public virtual void Select()
-        {
-            if (EventSystem.current == null || EventSystem.current.alreadySelecting) return;
-            EventSystem.current.SetSelectedGameObject(gameObject);
         }
         public virtual void OnPointerDown(PointerEventData eventData)
         {
@@ -518,16 +422,11 @@ namespace UnityEngine.UI
 
     public class Toggle : Selectable, IPointerClickHandler
     {
-        public enum ToggleTransition { None, Fade }
         [Serializable] public class ToggleEvent : UnityEvent<bool> { }
-
-        public ToggleTransition toggleTransition = ToggleTransition.Fade;
         public Graphic graphic;
         public ToggleEvent onValueChanged = new ToggleEvent();
         [SerializeField] ToggleGroup m_Group;
         [SerializeField] bool m_IsOn;
-
-        public ToggleGroup group { get { return m_Group; } set { SetToggleGroup(value, true); PlayEffect(); } }
         public bool isOn { get { return m_IsOn; } set { Set(value, true); } }
 
         protected override void OnEnable() { base.OnEnable(); SetToggleGroup(m_Group, false); PlayEffect(); }
@@ -581,14 +480,6 @@ namespace UnityEngine.UI
         public void UnregisterToggle(Toggle toggle) { m_Toggles.Remove(toggle); }
         public void RegisterToggle(Toggle toggle) { if (!m_Toggles.Contains(toggle)) m_Toggles.Add(toggle); }
         public bool AnyTogglesOn() { return m_Toggles.Exists(t => t.isOn); }
-        public IEnumerable<Toggle> ActiveToggles() { return m_Toggles.FindAll(t => t.isOn); }
-        public void SetAllTogglesOff()
-        {
-            bool old = m_AllowSwitchOff;
-            m_AllowSwitchOff = true;
-            foreach (Toggle t in m_Toggles.ToArray()) t.isOn = false;
-            m_AllowSwitchOff = old;
-        }
     }
 
     /// <summary>Text is entered with UIActions.Type (or by setting text); the label and placeholder follow it.</summary>
@@ -614,20 +505,7 @@ namespace UnityEngine.UI
         [SerializeField] OnChangeEvent m_OnValueChanged = new OnChangeEvent();
         [SerializeField] string m_Text = "";
         bool m_Focused;
-
-        public Text textComponent { get { return m_TextComponent; } set { m_TextComponent = value; UpdateLabel(); } }
-        public Graphic placeholder { get { return m_Placeholder; } set { m_Placeholder = value; UpdateLabel(); } }
-        public ContentType contentType { get { return m_ContentType; } set { m_ContentType = value; if (value == ContentType.Password) m_InputType = InputType.Password; UpdateLabel(); } }
-        public InputType inputType { get { return m_InputType; } set { m_InputType = value; UpdateLabel(); } }
-        public CharacterValidation characterValidation { get { return m_CharacterValidation; } set { m_CharacterValidation = value; } }
-        public LineType lineType { get { return m_LineType; } set { m_LineType = value; } }
-        public bool multiLine { get { return m_LineType != LineType.SingleLine; } }
-        public char asteriskChar { get { return m_AsteriskChar; } set { m_AsteriskChar = value; UpdateLabel(); } }
-        public int characterLimit { get { return m_CharacterLimit; } set { m_CharacterLimit = Math.Max(0, value); } }
-        public bool readOnly { get { return m_ReadOnly; } set { m_ReadOnly = value; } }
         public SubmitEvent onEndEdit { get { return m_OnEndEdit; } set { m_OnEndEdit = value; } }
-        public OnChangeEvent onValueChanged { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
-        public bool isFocused { get { return m_Focused; } }
 
         /// <summary>Setting the text validates it, cuts it to characterLimit, updates the label and fires onValueChanged if it changed.</summary>
         public string text
@@ -687,8 +565,6 @@ namespace UnityEngine.UI
             UpdateLabel();
             m_OnEndEdit.Invoke(m_Text);
         }
-        public void MoveTextEnd(bool shift) { }
-        public void ForceLabelUpdate() { UpdateLabel(); }
         public override void OnSelect(BaseEventData eventData) { base.OnSelect(eventData); ActivateInputField(); }
         public override void OnDeselect(BaseEventData eventData) { DeactivateInputField(); base.OnDeselect(eventData); }
         public virtual void OnPointerClick(PointerEventData eventData)
@@ -710,19 +586,12 @@ namespace UnityEngine.UI
 
     public class Scrollbar : Selectable
     {
-        public enum Direction { LeftToRight, RightToLeft, BottomToTop, TopToBottom }
         [Serializable] public class ScrollEvent : UnityEvent<float> { }
-        [SerializeField] RectTransform m_HandleRect;
-        [SerializeField] Direction m_Direction = Direction.LeftToRight;
         [SerializeField] float m_Value;
         [SerializeField] float m_Size = 0.2f;
         [SerializeField] int m_NumberOfSteps;
         [SerializeField] ScrollEvent m_OnValueChanged = new ScrollEvent();
-
-        public RectTransform handleRect { get { return m_HandleRect; } set { m_HandleRect = value; } }
-        public Direction direction { get { return m_Direction; } set { m_Direction = value; } }
         public float size { get { return m_Size; } set { m_Size = Mathf.Clamp01(value); } }
-        public int numberOfSteps { get { return m_NumberOfSteps; } set { m_NumberOfSteps = value; } }
         public ScrollEvent onValueChanged { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
         public float value
         {
@@ -738,93 +607,11 @@ namespace UnityEngine.UI
         }
     }
 
-    public class Slider : Selectable, IDragHandler, IInitializePotentialDragHandler
-    {
-        public enum Direction { LeftToRight, RightToLeft, BottomToTop, TopToBottom }
-        [Serializable] public class SliderEvent : UnityEvent<float> { }
-        [SerializeField] RectTransform m_FillRect;
-        [SerializeField] RectTransform m_HandleRect;
-        [SerializeField] Direction m_Direction = Direction.LeftToRight;
-        [SerializeField] float m_MinValue;
-        [SerializeField] float m_MaxValue = 1;
-        [SerializeField] bool m_WholeNumbers;
-        [SerializeField] float m_Value;
-        [SerializeField] SliderEvent m_OnValueChanged = new SliderEvent();
-
-        public RectTransform fillRect { get { return m_FillRect; } set { m_FillRect = value; UpdateVisuals(); } }
-        public RectTransform handleRect { get { return m_HandleRect; } set { m_HandleRect = value; UpdateVisuals(); } }
-        public Direction direction { get { return m_Direction; } set { m_Direction = value; UpdateVisuals(); } }
-        public float minValue { get { return m_MinValue; } set { m_MinValue = value; Set(m_Value, true); } }
-        public float maxValue { get { return m_MaxValue; } set { m_MaxValue = value; Set(m_Value, true); } }
-        public bool wholeNumbers { get { return m_WholeNumbers; } set { m_WholeNumbers = value; Set(m_Value, true); } }
-        public SliderEvent onValueChanged { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
-        public virtual float value { get { return m_WholeNumbers ? Mathf.Round(m_Value) : m_Value; } set { Set(value, true); } }
-        public float normalizedValue
-        {
-            get { return Mathf.Approximately(m_MinValue, m_MaxValue) ? 0 : Mathf.InverseLerp(m_MinValue, m_MaxValue, value); }
-            set { this.value = Mathf.Lerp(m_MinValue, m_MaxValue, value); }
-        }
-        bool reverse { get { return m_Direction == Direction.RightToLeft || m_Direction == Direction.TopToBottom; } }
-        int axis { get { return m_Direction == Direction.LeftToRight || m_Direction == Direction.RightToLeft ? 0 : 1; } }
-
-        protected virtual void Set(float input, bool sendCallback)
-        {
-            float v = Mathf.Clamp(input, Math.Min(m_MinValue, m_MaxValue), Math.Max(m_MinValue, m_MaxValue));
-            if (m_WholeNumbers) v = Mathf.Round(v);
-            if (m_Value == v) return;
-            m_Value = v;
-            UpdateVisuals();
-            if (sendCallback) m_OnValueChanged.Invoke(v);
-        }
-
-        void UpdateVisuals()
-        {
-            float n = normalizedValue;
-            if (m_FillRect != null)
-            {
-                Vector2 mn = Vector2.zero, mx = Vector2.one;
-                if (reverse) mn[axis] = 1 - n; else mx[axis] = n;
-                m_FillRect.anchorMin = mn; m_FillRect.anchorMax = mx;
-            }
-            if (m_HandleRect != null)
-            {
-                Vector2 mn = Vector2.zero, mx = Vector2.one;
-                mn[axis] = mx[axis] = reverse ? 1 - n : n;
-                m_HandleRect.anchorMin = mn; m_HandleRect.anchorMax = mx;
-            }
-        }
-
-        void UpdateDrag(PointerEventData e)
-        {
-            RectTransform area = m_FillRect != null && m_FillRect.parent is RectTransform ? (RectTransform)m_FillRect.parent : rectTransformSelf;
-            Vector2 local;
-            if (area == null || !UIGeometry.ScreenToLocal(area, e.position, UIGeometry.EventCamera(area), out local)) return;
-            Rect r = area.rect;
-            float size = r.size[axis];
-            if (size <= 0) return;
-            float n = Mathf.Clamp01((local[axis] - r.min[axis]) / size);
-            normalizedValue = reverse ? 1 - n : n;
-        }
-        RectTransform rectTransformSelf { get { return transform as RectTransform; } }
-
-        public override void OnPointerDown(PointerEventData eventData)
-        {
-            base.OnPointerDown(eventData);
-            if (eventData.button == PointerEventData.InputButton.Left && IsActive() && IsInteractable()) UpdateDrag(eventData);
-        }
-        public virtual void OnDrag(PointerEventData eventData)
-        {
-            if (eventData.button == PointerEventData.InputButton.Left && IsActive() && IsInteractable()) UpdateDrag(eventData);
-        }
-        public virtual void OnInitializePotentialDrag(PointerEventData eventData) { eventData.useDragThreshold = false; }
-    }
-
     /// <summary>Dragging moves content.anchoredPosition (clamped or rubber-banded per movementType); inertia and the
     /// elastic spring run in LateUpdate, which also fires onValueChanged when the position changed.</summary>
     public class ScrollRect : UIBehaviour, IInitializePotentialDragHandler, IBeginDragHandler, IDragHandler, IEndDragHandler, IScrollHandler
     {
         public enum MovementType { Unrestricted, Elastic, Clamped }
-        public enum ScrollbarVisibility { Permanent, AutoHide, AutoHideAndExpandViewport }
         [Serializable] public class ScrollRectEvent : UnityEvent<Vector2> { }
 
         [SerializeField] RectTransform m_Content;
@@ -838,8 +625,6 @@ namespace UnityEngine.UI
         [SerializeField] RectTransform m_Viewport;
         [SerializeField] Scrollbar m_HorizontalScrollbar;
         [SerializeField] Scrollbar m_VerticalScrollbar;
-        [SerializeField] ScrollbarVisibility m_HorizontalScrollbarVisibility;
-        [SerializeField] ScrollbarVisibility m_VerticalScrollbarVisibility;
         [SerializeField] ScrollRectEvent m_OnValueChanged = new ScrollRectEvent();
 
         Vector2 m_PointerStartLocalCursor, m_ContentStartPosition, m_Velocity, m_PrevPosition;
@@ -849,25 +634,8 @@ namespace UnityEngine.UI
         public RectTransform content { get { return m_Content; } set { m_Content = value; } }
         public bool horizontal { get { return m_Horizontal; } set { m_Horizontal = value; } }
         public bool vertical { get { return m_Vertical; } set { m_Vertical = value; } }
-        public MovementType movementType { get { return m_MovementType; } set { m_MovementType = value; } }
-        public float elasticity { get { return m_Elasticity; } set { m_Elasticity = value; } }
-        public bool inertia { get { return m_Inertia; } set { m_Inertia = value; } }
-        public float decelerationRate { get { return m_DecelerationRate; } set { m_DecelerationRate = value; } }
-        public float scrollSensitivity { get { return m_ScrollSensitivity; } set { m_ScrollSensitivity = value; } }
         public RectTransform viewport { get { return m_Viewport; } set { m_Viewport = value; } }
-        public Scrollbar horizontalScrollbar { get { return m_HorizontalScrollbar; } set { Listen(m_HorizontalScrollbar, value, SetHorizontalFromBar); m_HorizontalScrollbar = value; } }
-        public Scrollbar verticalScrollbar { get { return m_VerticalScrollbar; } set { Listen(m_VerticalScrollbar, value, SetVerticalFromBar); m_VerticalScrollbar = value; } }
-        public ScrollbarVisibility horizontalScrollbarVisibility { get { return m_HorizontalScrollbarVisibility; } set { m_HorizontalScrollbarVisibility = value; } }
-        public ScrollbarVisibility verticalScrollbarVisibility { get { return m_VerticalScrollbarVisibility; } set { m_VerticalScrollbarVisibility = value; } }
-        public ScrollRectEvent onValueChanged { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
-        public Vector2 velocity { get { return m_Velocity; } set { m_Velocity = value; } }
         public RectTransform viewRect { get { return m_Viewport != null ? m_Viewport : transform as RectTransform; } }
-
-        void Listen(Scrollbar old, Scrollbar bar, UnityAction<float> a)
-        {
-            if (old != null) old.onValueChanged.RemoveListener(a);
-            if (bar != null && isActiveAndEnabled) bar.onValueChanged.AddListener(a);
-        }
         void SetHorizontalFromBar(float v) { SetNormalizedPosition(v, 0); }
         void SetVerticalFromBar(float v) { SetNormalizedPosition(v, 1); }
 
@@ -1135,11 +903,7 @@ namespace UnityEngine.UI
     [RequireComponent(typeof(RectTransform))]
     public class Mask : UIBehaviour, IRaycastFilter
     {
-        [SerializeField] bool m_ShowMaskGraphic = true;
-        public bool showMaskGraphic { get { return m_ShowMaskGraphic; } set { m_ShowMaskGraphic = value; } }
         public RectTransform rectTransform { get { return transform as RectTransform; } }
-        public Graphic graphic { get { return GetComponent<Graphic>(); } }
-        public virtual bool MaskEnabled() { return IsActive() && graphic != null; }
         /// <summary>Points outside the mask's rect do not reach the graphics under it.</summary>
         public virtual bool IsRaycastLocationValid(Vector2 sp, Camera eventCamera) { return !isActiveAndEnabled || UIGeometry.ContainsScreenPoint(rectTransform, sp, eventCamera); }
     }
@@ -1148,138 +912,34 @@ namespace UnityEngine.UI
     public class RectMask2D : UIBehaviour, IRaycastFilter
     {
         public RectTransform rectTransform { get { return transform as RectTransform; } }
-        public Rect canvasRect { get { return rectTransform.rect; } }
         public virtual bool IsRaycastLocationValid(Vector2 sp, Camera eventCamera) { return !isActiveAndEnabled || UIGeometry.ContainsScreenPoint(rectTransform, sp, eventCamera); }
     }
 
     public interface IMeshModifier
     {
-        void ModifyMesh(Mesh mesh);
-        void ModifyMesh(VertexHelper verts);
     }
 
     public abstract class BaseMeshEffect : UIBehaviour, IMeshModifier
     {
         public Graphic graphic { get { return GetComponent<Graphic>(); } }
-        public virtual void ModifyMesh(Mesh mesh)
-        {
-            using (VertexHelper vh = new VertexHelper(mesh)) { ModifyMesh(vh); vh.FillMesh(mesh); }
-        }
-        public abstract void ModifyMesh(VertexHelper vh);
         protected override void OnEnable() { base.OnEnable(); if (graphic != null) graphic.SetVerticesDirty(); }
         protected override void OnDisable() { if (graphic != null) graphic.SetVerticesDirty(); base.OnDisable(); }
     }
 
     public class Shadow : BaseMeshEffect
     {
-        [SerializeField] Color m_EffectColor = new Color(0f, 0f, 0f, 0.5f);
-        [SerializeField] Vector2 m_EffectDistance = new Vector2(1f, -1f);
-        [SerializeField] bool m_UseGraphicAlpha = true;
-        public Color effectColor { get { return m_EffectColor; } set { m_EffectColor = value; } }
-        public Vector2 effectDistance { get { return m_EffectDistance; } set { m_EffectDistance = value; } }
-        public bool useGraphicAlpha { get { return m_UseGraphicAlpha; } set { m_UseGraphicAlpha = value; } }
-
-        protected void ApplyShadow(List<UIVertex> verts, Color32 color, int start, int end, float x, float y)
-        {
-            for (int i = start; i < end; ++i)
-            {
-                UIVertex vt = verts[i];
-                verts.Add(vt);
-                Vector3 v = vt.position; v.x += x; v.y += y; vt.position = v;
-                Color32 c = color;
-                if (m_UseGraphicAlpha) c.a = (byte)(c.a * verts[i].color.a / 255);
-                vt.color = c;
-                verts[i] = vt;
-            }
-        }
-        public override void ModifyMesh(VertexHelper vh)
-        {
-            if (!IsActive()) return;
-            List<UIVertex> output = new List<UIVertex>();
-            vh.GetUIVertexStream(output);
-            ApplyShadow(output, m_EffectColor, 0, output.Count, m_EffectDistance.x, m_EffectDistance.y);
-            vh.Clear();
-            vh.AddUIVertexTriangleStream(output);
-        }
     }
 
     public class Outline : Shadow
     {
-        public override void ModifyMesh(VertexHelper vh)
-        {
-            if (!IsActive()) return;
-            List<UIVertex> verts = new List<UIVertex>();
-            vh.GetUIVertexStream(verts);
-            int start = 0, end = verts.Count;
-            ApplyShadow(verts, effectColor, start, verts.Count, effectDistance.x, effectDistance.y);
-            start = end; end = verts.Count;
-            ApplyShadow(verts, effectColor, start, verts.Count, effectDistance.x, -effectDistance.y);
-            start = end; end = verts.Count;
-            ApplyShadow(verts, effectColor, start, verts.Count, -effectDistance.x, effectDistance.y);
-            start = end; end = verts.Count;
-            ApplyShadow(verts, effectColor, start, verts.Count, -effectDistance.x, -effectDistance.y);
-            vh.Clear();
-            vh.AddUIVertexTriangleStream(verts);
-        }
     }
 
     public class VertexHelper : IDisposable
     {
         readonly List<UIVertex> m_Verts = new List<UIVertex>();
         readonly List<int> m_Indices = new List<int>();
-        public VertexHelper() { }
-        public VertexHelper(Mesh m)
-        {
-            Vector3[] p = m.vertices; Color[] c = m.colors; Vector2[] uv = m.uv;
-            for (int i = 0; i < p.Length; i++)
-                m_Verts.Add(new UIVertex { position = p[i], color = i < c.Length ? (Color32)c[i] : new Color32(255, 255, 255, 255), uv0 = i < uv.Length ? uv[i] : Vector2.zero, normal = new Vector3(0, 0, -1) });
-            m_Indices.AddRange(m.triangles);
-        }
-        public int currentVertCount { get { return m_Verts.Count; } }
-        public int currentIndexCount { get { return m_Indices.Count; } }
         public void Clear() { m_Verts.Clear(); m_Indices.Clear(); }
         public void Dispose() { Clear(); }
-        public void PopulateUIVertex(ref UIVertex vertex, int i) { vertex = m_Verts[i]; }
-        public void SetUIVertex(UIVertex vertex, int i) { m_Verts[i] = vertex; }
-        public void AddVert(Vector3 position, Color32 color, Vector2 uv0) { AddVert(position, color, uv0, Vector2.zero, new Vector3(0, 0, -1), new Vector4(1, 0, 0, -1)); }
-        public void AddVert(Vector3 position, Color32 color, Vector2 uv0, Vector2 uv1, Vector3 normal, Vector4 tangent)
-        {
-            m_Verts.Add(new UIVertex { position = position, color = color, uv0 = uv0, uv1 = uv1, normal = normal, tangent = tangent });
-        }
-        public void AddVert(UIVertex v) { m_Verts.Add(v); }
-        public void AddTriangle(int idx0, int idx1, int idx2) { m_Indices.Add(idx0); m_Indices.Add(idx1); m_Indices.Add(idx2); }
-        public void AddUIVertexQuad(UIVertex[] verts)
-        {
-            int start = m_Verts.Count;
-            for (int i = 0; i < 4; i++) m_Verts.Add(verts[i]);
-            AddTriangle(start, start + 1, start + 2);
-            AddTriangle(start + 2, start + 3, start);
-        }
-        public void AddUIVertexStream(List<UIVertex> verts, List<int> indices)
-        {
-            int start = m_Verts.Count;
-            m_Verts.AddRange(verts);
-            if (indices != null) foreach (int i in indices) m_Indices.Add(start + i);
-        }
-        public void AddUIVertexTriangleStream(List<UIVertex> verts)
-        {
-            int start = m_Verts.Count;
-            m_Verts.AddRange(verts);
-            for (int i = 0; i < verts.Count; i++) m_Indices.Add(start + i);
-        }
-        /// <summary>One vertex per triangle corner, as Unity's stream.</summary>
-        public void GetUIVertexStream(List<UIVertex> stream)
-        {
-            stream.Clear();
-            foreach (int i in m_Indices) stream.Add(m_Verts[i]);
-        }
-        public void FillMesh(Mesh mesh)
-        {
-            Vector3[] p = new Vector3[m_Verts.Count]; Color[] c = new Color[m_Verts.Count]; Vector2[] uv = new Vector2[m_Verts.Count];
-            for (int i = 0; i < m_Verts.Count; i++) { p[i] = m_Verts[i].position; c[i] = m_Verts[i].color; uv[i] = m_Verts[i].uv0; }
-            mesh.Clear();
-            mesh.vertices = p; mesh.colors = c; mesh.uv = uv; mesh.triangles = m_Indices.ToArray();
-        }
     }
 
     /// <summary>Scales its root canvas: the canvas is Screen/scaleFactor units wide and high (see UILayout).</summary>
@@ -1290,7 +950,6 @@ namespace UnityEngine.UI
         public enum Unit { Centimeters, Millimeters, Inches, Points, Picas }
 
         [SerializeField] ScaleMode m_UiScaleMode = ScaleMode.ConstantPixelSize;
-        [SerializeField] float m_ReferencePixelsPerUnit = 100;
         [SerializeField] float m_ScaleFactor = 1;
         [SerializeField] Vector2 m_ReferenceResolution = new Vector2(800, 600);
         [SerializeField] ScreenMatchMode m_ScreenMatchMode = ScreenMatchMode.MatchWidthOrHeight;
@@ -1298,18 +957,7 @@ namespace UnityEngine.UI
         [SerializeField] Unit m_PhysicalUnit = Unit.Points;
         [SerializeField] float m_FallbackScreenDPI = 96;
         [SerializeField] float m_DefaultSpriteDPI = 96;
-        [SerializeField] float m_DynamicPixelsPerUnit = 1;
-
-        public ScaleMode uiScaleMode { get { return m_UiScaleMode; } set { m_UiScaleMode = value; } }
-        public float referencePixelsPerUnit { get { return m_ReferencePixelsPerUnit; } set { m_ReferencePixelsPerUnit = value; } }
-        public float scaleFactor { get { return m_ScaleFactor; } set { m_ScaleFactor = Math.Max(0.01f, value); } }
         public Vector2 referenceResolution { get { return m_ReferenceResolution; } set { m_ReferenceResolution = value; } }
-        public ScreenMatchMode screenMatchMode { get { return m_ScreenMatchMode; } set { m_ScreenMatchMode = value; } }
-        public float matchWidthOrHeight { get { return m_MatchWidthOrHeight; } set { m_MatchWidthOrHeight = value; } }
-        public Unit physicalUnit { get { return m_PhysicalUnit; } set { m_PhysicalUnit = value; } }
-        public float fallbackScreenDPI { get { return m_FallbackScreenDPI; } set { m_FallbackScreenDPI = value; } }
-        public float defaultSpriteDPI { get { return m_DefaultSpriteDPI; } set { m_DefaultSpriteDPI = value; } }
-        public float dynamicPixelsPerUnit { get { return m_DynamicPixelsPerUnit; } set { m_DynamicPixelsPerUnit = value; } }
 
         /// <summary>Unity's formulas: MatchWidthOrHeight blends log2 of the width and height ratios.</summary>
         internal float ComputeScaleFactor(Vector2 screen)
@@ -1339,26 +987,12 @@ namespace UnityEngine.UI
 
     public class GraphicRaycaster : BaseRaycaster
     {
-        public enum BlockingObjects { None, TwoD, ThreeD, All }
-        [SerializeField] bool m_IgnoreReversedGraphics = true;
-        [SerializeField] BlockingObjects m_BlockingObjects = BlockingObjects.None;
-        public bool ignoreReversedGraphics { get { return m_IgnoreReversedGraphics; } set { m_IgnoreReversedGraphics = value; } }
-        public BlockingObjects blockingObjects { get { return m_BlockingObjects; } set { m_BlockingObjects = value; } }
-        public override Camera eventCamera { get { return UIGeometry.EventCamera(transform); } }
-        /// <summary>The hits of the pointer on this raycaster's canvas, topmost first.</summary>
-        public override void Raycast(PointerEventData eventData, List<RaycastResult> resultAppendList)
-        {
-            foreach (RaycastResult r in UIRaycast.All(eventData.position))
-                if (r.gameObject.transform.IsChildOf(transform)) resultAppendList.Add(r);
-        }
     }
 
     // ---------------------------------------------------------------- Layout
 
     public interface ILayoutElement
     {
-        void CalculateLayoutInputHorizontal();
-        void CalculateLayoutInputVertical();
         float minWidth { get; }
         float preferredWidth { get; }
         float flexibleWidth { get; }
@@ -1381,8 +1015,6 @@ namespace UnityEngine.UI
         public virtual float flexibleWidth { get { return m_FlexibleWidth; } set { m_FlexibleWidth = value; } }
         public virtual float flexibleHeight { get { return m_FlexibleHeight; } set { m_FlexibleHeight = value; } }
         public virtual int layoutPriority { get { return m_LayoutPriority; } set { m_LayoutPriority = value; } }
-        public virtual void CalculateLayoutInputHorizontal() { }
-        public virtual void CalculateLayoutInputVertical() { }
     }
 
     /// <summary>Lays out its active children (those without LayoutElement.ignoreLayout); run by UILayout each frame.</summary>
@@ -1391,9 +1023,6 @@ namespace UnityEngine.UI
     {
         [SerializeField] protected RectOffset m_Padding = new RectOffset();
         [SerializeField] protected TextAnchor m_ChildAlignment = TextAnchor.UpperLeft;
-
-        public RectOffset padding { get { return m_Padding; } set { m_Padding = value ?? new RectOffset(); } }
-        public TextAnchor childAlignment { get { return m_ChildAlignment; } set { m_ChildAlignment = value; } }
         protected RectTransform rectTransform { get { return transform as RectTransform; } }
         protected List<RectTransform> rectChildren
         {
@@ -1416,11 +1045,6 @@ namespace UnityEngine.UI
         internal abstract Vector2 PreferredSize();
         internal virtual Vector2 MinSize() { return PreferredSize(); }
         internal abstract void Arrange();
-
-        public virtual void CalculateLayoutInputHorizontal() { }
-        public virtual void CalculateLayoutInputVertical() { }
-        public virtual void SetLayoutHorizontal() { Arrange(); }
-        public virtual void SetLayoutVertical() { Arrange(); }
         public virtual float minWidth { get { return MinSize().x; } }
         public virtual float preferredWidth { get { return PreferredSize().x; } }
         public virtual float flexibleWidth { get { return -1; } }
@@ -1447,7 +1071,6 @@ namespace UnityEngine.UI
             rect.SetInsetAndSizeFromParentEdge(axis == 0 ? RectTransform.Edge.Left : RectTransform.Edge.Top, pos, size);
         }
         protected void SetChildAlongAxis(RectTransform rect, int axis, float pos) { if (rect != null) SetChildAlongAxis(rect, axis, pos, rect.rect.size[axis]); }
-        protected void SetDirty() { }
     }
 
     public class GridLayoutGroup : LayoutGroup
@@ -1462,9 +1085,6 @@ namespace UnityEngine.UI
         [SerializeField] protected Vector2 m_Spacing = Vector2.zero;
         [SerializeField] protected Constraint m_Constraint = Constraint.Flexible;
         [SerializeField] protected int m_ConstraintCount = 2;
-
-        public Corner startCorner { get { return m_StartCorner; } set { m_StartCorner = value; } }
-        public Axis startAxis { get { return m_StartAxis; } set { m_StartAxis = value; } }
         public Vector2 cellSize { get { return m_CellSize; } set { m_CellSize = value; } }
         public Vector2 spacing { get { return m_Spacing; } set { m_Spacing = value; } }
         public Constraint constraint { get { return m_Constraint; } set { m_Constraint = value; } }
@@ -1551,12 +1171,6 @@ namespace UnityEngine.UI
         [SerializeField] protected bool m_ChildForceExpandHeight;
         [SerializeField] protected bool m_ChildControlWidth;
         [SerializeField] protected bool m_ChildControlHeight;
-
-        public float spacing { get { return m_Spacing; } set { m_Spacing = value; } }
-        public bool childForceExpandWidth { get { return m_ChildForceExpandWidth; } set { m_ChildForceExpandWidth = value; } }
-        public bool childForceExpandHeight { get { return m_ChildForceExpandHeight; } set { m_ChildForceExpandHeight = value; } }
-        public bool childControlWidth { get { return m_ChildControlWidth; } set { m_ChildControlWidth = value; } }
-        public bool childControlHeight { get { return m_ChildControlHeight; } set { m_ChildControlHeight = value; } }
 
         internal abstract bool IsVertical { get; }
 
@@ -1661,8 +1275,6 @@ namespace UnityEngine.UI
         [SerializeField] protected FitMode m_VerticalFit = FitMode.Unconstrained;
         public FitMode horizontalFit { get { return m_HorizontalFit; } set { m_HorizontalFit = value; } }
         public FitMode verticalFit { get { return m_VerticalFit; } set { m_VerticalFit = value; } }
-        public virtual void SetLayoutHorizontal() { Fit(0); }
-        public virtual void SetLayoutVertical() { Fit(1); }
 
         internal void Fit(int axis)
         {
@@ -1673,14 +1285,6 @@ namespace UnityEngine.UI
             if (Math.Abs(rt.rect.size[axis] - size) < 1e-4f) return;
             rt.SetSizeWithCurrentAnchors((RectTransform.Axis)axis, size);
         }
-    }
-
-    public static class LayoutRebuilder
-    {
-        /// <summary>Lays out the subtree now (fitters and layout groups, children first).</summary>
-        public static void ForceRebuildLayoutImmediate(RectTransform layoutRoot) { UILayout.Rebuild(layoutRoot); }
-        /// <summary>Layout runs every frame here, so marking only asks for the next pass.</summary>
-        public static void MarkLayoutForRebuild(RectTransform rect) { }
     }
 
     /// <summary>Stand-in: the per-frame UI pass (root canvases sized to the screen, then layout) and the layout sizes.</summary>

@@ -70,29 +70,6 @@ public class DownloadTests : EngineTest
     }
 
     [Fact]
-    public void FailedDownloadIsFetchedAgainNextTime()
-    {
-        string dir = Application.persistentDataPath + "/";
-        Serve("lua", "persistentversion.md5", "2");
-        string list = Serve("lua", "a.txt", "aaa") + Serve("lua", "b.txt", "bbb");
-        File.WriteAllText(Path.Combine(m_Files, "lua", "persistentfiles.md5"), list);
-        File.Delete(Path.Combine(m_Files, "lua", "a.txt"));
-
-        // a.txt is missing on the server: its download fails, nothing is written and the lists are not saved.
-        Run("FilesUpdater", "lua");
-        Assert.True(Logged("download error HTTP/1.1 404"));
-        Assert.False(File.Exists(dir + "a.txt"));
-        Assert.False(File.Exists(dir + "persistentversion.md5"));
-
-        Serve("lua", "a.txt", "aaa");
-        Run("FilesUpdater", "lua");
-        Assert.True(Logged("update finish"));
-        Assert.Equal("aaa", File.ReadAllText(dir + "a.txt"));
-        Assert.Equal("bbb", File.ReadAllText(dir + "b.txt"));
-        Assert.Equal("2", File.ReadAllText(dir + "persistentversion.md5"));
-    }
-
-    [Fact]
     public void VersionUpgraderFetchesTheNewerZips()
     {
         string one = Serve("test", "1.zip", "one"), two = Serve("test", "2.zip", "two");

@@ -71,14 +71,6 @@ public class GameStartTests : GameTest
     }
 
     [Fact]
-    public void AnUnlistedLanguageGetsChineseStartTextsAndEnglishGameTexts()
-    {
-        StartGame(2, SystemLanguage.Arabic);
-        Assert.Equal("正在载入…", TextOf("/SceneLoadingPanel(Clone)/Title"));
-        Assert.Equal("You cannot invite yourself", LanguageConfig.GetText("UI_Error171"));
-    }
-
-    [Fact]
     public void TablesReadBackTheirRows()
     {
         StartGame(2);

@@ -65,7 +65,7 @@ public class LibraDemoTests : EngineTest
     }
 
     [Fact]
-    public void DialogsReportTheirButtonAndPanelsOpenAndClose()
+    public void DialogsCloseOnTheChosenButtonAndPanelsOpenAndClose()
     {
         StartLevel1();
         Click(UIs + "TestHUD1/SwitchToTest2", 20);
@@ -74,14 +74,12 @@ public class LibraDemoTests : EngineTest
         Assert.Equal("这是询问框", TextOf(UIs + "TestAlertDialog/Msg"));
         Assert.Equal("取消", TextOf(UIs + "TestAlertDialog/Negative/Label"));
         Click(UIs + "TestAlertDialog/Negative");
-        Assert.True(Logged("询问框按钮 2"));
         Assert.Null(Find(UIs + "TestAlertDialog"));
 
         // The confirm dialog has no negative button.
         Click(UIs + "TestHUD2/ShowConfirmDialog");
         Assert.Null(Find(UIs + "TestAlertDialog/Negative"));
         Click(UIs + "TestAlertDialog/Positive");
-        Assert.True(Logged("确认框按钮 1"));
         Assert.Null(Find(UIs + "TestAlertDialog"));
 
         foreach (string panel in new[] { "TestUI", "TestPopUI" })

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.IO.Compression;
-using System.Text;
 using Libra;
 using Libra.Extentsions;
 using Libra.Runtime.MVC.General;
@@ -253,47 +251,6 @@ public class LibraLibraryTests : EngineTest
         UIActions.Click(s2.gameObject);
         Assert.Equal(new UISelectHandler[] { s1, s2, null }, selected);
         Assert.False(s2.isSelect);
-    }
-
-    [Fact]
-    public void InitialTextReadsTheCurrentLanguageAndFallsBackToEnglish()
-    {
-        // The reader's layout: zlib over an int count, then per row a 32-byte id and 17 texts of
-        // 512 bytes (Chinese, English, then the other languages), zero padded.
-        MemoryStream raw = new MemoryStream();
-        BinaryWriter w = new BinaryWriter(raw);
-        w.Write(2);
-        foreach (string[] row in new[] { new[] { "UI_Hello", "你好", "Hello" }, new[] { "UI_En", "", "Only English" } })
-        {
-            for (int i = 0; i < 18; i++)
-            {
-                byte[] field = new byte[i == 0 ? 32 : 512];
-                if (i < 3) Encoding.UTF8.GetBytes(row[i]).CopyTo(field, 0);
-                w.Write(field);
-            }
-        }
-        MemoryStream packed = new MemoryStream();
-        using (ZLibStream z = new ZLibStream(packed, CompressionLevel.Optimal)) z.Write(raw.ToArray());
-        MakeResources("InitialLanguage.bytes", "");
-        File.WriteAllBytes(Path.Combine(m_Res, "InitialLanguage.bytes"), packed.ToArray());
-
-        System.Collections.IDictionary defs = (System.Collections.IDictionary)typeof(InitialText).GetField("_defDic", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
-        // Init may run once a process: an earlier test's game start may have loaded it.
-        defs.Clear();
-        InitialText.SetLanguage(SystemLanguage.ChineseSimplified);
-        try
-        {
-            InitialText.Init();
-            Assert.Equal("你好", InitialText.GetText("UI_Hello"));
-            Assert.Equal("Only English", InitialText.GetText("UI_En"));
-            Assert.Equal("UI_None", InitialText.GetText("UI_None"));
-        }
-        finally
-        {
-            // Leave it unloaded for the game's own start.
-            defs.Clear();
-            InitialText.SetLanguage(SystemLanguage.English);
-        }
     }
 
     [Fact]

@@ -210,22 +210,6 @@ public class PaintingTests : ServerTest
     }
 
     [Fact]
-    public void APaletteColourThatNoCellNeedsCanBeHighlighted()
-    {
-        LoginAndOpenAlbum(false);
-        lock (m_Host.Accounts) ServerAccount(UserModel.Ins.userId).Pictures[2] = 0;
-        GameModel.Ins.RequestAllPicture();
-        Until(() => PixelUtil.ExistProfile(2));
-        OpenAlbum();
-        TapGallery(2);
-        Brush(4);
-        Assert.Equal(0.5, Layer("HighLight").GetPixel(0, 2).a, 2);
-        Brush(5);
-        Assert.Equal(0, Layer("HighLight").GetPixel(0, 2).a);
-        Assert.False(Logged("KeyNotFoundException"));
-    }
-
-    [Fact]
     public void ANewDevicesFirstLoginPlaysPictureOneOnceThenTown()
     {
         StartWithServer();

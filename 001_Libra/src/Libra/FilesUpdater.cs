@@ -43,8 +43,7 @@ namespace Libra
 
         /// <summary>
         /// Runs only after both lists are fetched; deletes local files the new list drops, then
-        /// saves the new lists as the local baseline, so call it only once every download
-        /// succeeded.
+        /// saves the new lists as the local baseline.
         /// </summary>
         public void Close()
         {

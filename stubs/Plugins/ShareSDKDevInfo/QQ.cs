@@ -5,12 +5,5 @@ using System;
 namespace cn.sharesdk.unity3d
 {
     [Serializable]
-    public class QQ : DevInfo
-    {
-        public const int type = 24;
-        public string SortId = "1";
-        public string AppId = "YOUR_QQ_APP_ID";
-        public string AppKey = "YOUR_QQ_APP_KEY";
-        public bool ShareByAppClient = true;
-    }
+    public class QQ : DevInfo { }
 }

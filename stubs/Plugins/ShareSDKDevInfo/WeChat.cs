@@ -5,12 +5,5 @@ using System;
 namespace cn.sharesdk.unity3d
 {
     [Serializable]
-    public class WeChat : DevInfo
-    {
-        public const int type = 22;
-        public string SortId = "1";
-        public string AppId = "YOUR_WECHAT_APP_ID";
-        public string AppSecret = "YOUR_WECHAT_APP_SECRET";
-        public bool BypassApproval = false;
-    }
+    public class WeChat : DevInfo { }
 }

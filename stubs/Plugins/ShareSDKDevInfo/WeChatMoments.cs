@@ -5,12 +5,5 @@ using System;
 namespace cn.sharesdk.unity3d
 {
     [Serializable]
-    public class WeChatMoments : DevInfo
-    {
-        public const int type = 23;
-        public string SortId = "1";
-        public string AppId = "YOUR_WECHATMOMENTS_APP_ID";
-        public string AppSecret = "YOUR_WECHATMOMENTS_APP_SECRET";
-        public bool BypassApproval = false;
-    }
+    public class WeChatMoments : DevInfo { }
 }

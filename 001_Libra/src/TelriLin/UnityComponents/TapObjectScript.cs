@@ -18,15 +18,10 @@ namespace TelriLin.UnityComponents
 			}
 		}
 
-		public void RemoveListener(ITapObjectListener listener)
-		{
-			m_ListenerList.Remove(listener);
-		}
-
 		void Update()
 		{
 			if(Input.GetMouseButtonUp(0) && _IsTapped()) {
-				// A copy, so a listener may remove itself while being told.
+				// A copy, so a listener may add another while being told.
 				foreach(ITapObjectListener listener in new List<ITapObjectListener>(m_ListenerList)) {
 					listener.OnTapObject(this);
 				}
