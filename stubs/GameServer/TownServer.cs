@@ -74,7 +74,7 @@ namespace GameServer
                     a.CharId = a.MoleCharId = msg.charid;
                     Tell("0x3001 user " + a.UserId + ": " + a.Name + ", charid " + a.CharId);
                     c.Send(cmd, new SCRegister_0x3001());
-                    foreach (KeyValuePair<uint, uint> p in a.Pictures) SendPicture(c, p.Key, p.Value);
+                    SendPictures(c, a);
                     Login(c, a);
                     break;
                 }
@@ -98,7 +98,7 @@ namespace GameServer
                 }
                 case ProtoCMD.CLIENT_GET_ALL_PICTURE:
                     Tell("0x3135 user " + a.UserId + ": " + a.Pictures.Count + " pictures");
-                    foreach (KeyValuePair<uint, uint> p in a.Pictures) SendPicture(c, p.Key, p.Value);
+                    SendPictures(c, a);
                     break;
                 case ProtoCMD.CLIENT_FINISH_PICTURE:
                 {
@@ -171,6 +171,12 @@ namespace GameServer
         static void SendPicture(Connection c, uint picture, uint state)
         {
             c.Send(ProtoCMD.CLIENT_ADD_PICTURE, new SCAddPictuer_0x3136 { uniqueid = picture, type = picture, state = state });
+        }
+
+        /// <summary>A 0x3136 for each picture the user owns.</summary>
+        static void SendPictures(Connection c, Account a)
+        {
+            foreach (KeyValuePair<uint, uint> p in a.Pictures) SendPicture(c, p.Key, p.Value);
         }
 
         /// <summary>The user's connection, or null when offline.</summary>

@@ -29,11 +29,9 @@ public class LoginTests : ServerTest
     public void GuestLoginOfANewDeviceRegistersTheNameOfTheNameEntry()
     {
         StartWithServer();
-        ModuleManager.Show(ModuleType.LOGIN_PANEL);
-        Assert.True(UIActions.Click(GameObject.Find("/UIStage/Canvas(Clone)/LoginPanel(Clone)/LoginBtn")));
 
         // No character yet (flag 1): the name entry opens with a random name; its button draws another.
-        Until(() => GameObject.Find(Register + "YesBtn") != null);
+        OpenTheNameEntryOnTheLoginScreen();
         Assert.Equal(new uint[] { 1 }, m_Flags);
         InputField field = GameObject.Find(Register + "InputFieldName").GetComponent<InputField>();
         Assert.Contains(NameConfig.GetDef().keyArr1, key => field.text.StartsWith(LanguageConfig.GetText(key)));

@@ -52,12 +52,18 @@ public abstract class ServerTest : GameTest
         return known;
     }
 
-    /// <summary>A new device's guest login on the login screen: the name entry opens, and its random name is confirmed.</summary>
-    protected static void LoginNewDeviceOnTheLoginScreen()
+    /// <summary>A new device's guest login on the login screen, until the name entry opens.</summary>
+    protected static void OpenTheNameEntryOnTheLoginScreen()
     {
         ModuleManager.Show(ModuleType.LOGIN_PANEL);
         Assert.True(UIActions.Click(GameObject.Find("/UIStage/Canvas(Clone)/LoginPanel(Clone)/LoginBtn")));
         Until(() => GameObject.Find(Register + "YesBtn") != null);
+    }
+
+    /// <summary>A new device's guest login on the login screen: the name entry opens, and its random name is confirmed.</summary>
+    protected static void LoginNewDeviceOnTheLoginScreen()
+    {
+        OpenTheNameEntryOnTheLoginScreen();
         Assert.True(UIActions.Click(GameObject.Find(Register + "YesBtn")));
     }
 
