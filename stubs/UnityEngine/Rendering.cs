@@ -27,6 +27,7 @@ namespace UnityEngine
         public bool receiveShadows { get; set; }
     }
     public class MeshRenderer : Renderer { }
+    public class MeshFilter : Component { }
     public class SkinnedMeshRenderer : Renderer
     {
         public Mesh sharedMesh { get; set; }

@@ -163,6 +163,11 @@ public class OtherDemoTests : EngineTest
         Directory.CreateDirectory(streaming);
         Directory.CreateDirectory(persistent);
         foreach (string f in Directory.GetFiles(shipped)) File.Copy(f, streaming + Path.GetFileName(f));
+        // No update yet: the shipped cube, with each component its view names.
+        StartScene("AssetBundle", 5);
+        Assert.True(Logged("sVer 1 pVer 0"));
+        Assert.NotNull(GameObject.Find("/Cube(Clone)").GetComponent<BoxCollider>());
+
         // An update in persistent data: version 2, whose cube has a child.
         File.Copy(streaming + "AssetBundles", persistent + "AssetBundles");
         File.WriteAllText(persistent + "ABVer", "2");
