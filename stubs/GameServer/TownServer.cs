@@ -2,8 +2,9 @@
 //   0x3000 login (userID from the login server): flag 1 while the user has no character, else flag 0 with name,
 //          charid, gold, score (the beans) and the server time, followed by the learn step (0x3147) and the
 //          pet's info (CLIENT_INIT_MOLE_INFO); an unknown user id gets error PLAYER_NOT_EXIST (23);
-//   0x3001 register (name, charid): an empty 0x3001 reply, the pictures the new character owns (0x3136, picture 1;
-//          told before the login, as the name entry opens picture 1 on it), then the login reply again (flag 0);
+//   0x3001 register (name, charid): an empty 0x3001 reply, the pictures the new character owns (0x3136, picture 1)
+//          and its items (0x3132; both told before the login, as the name entry opens picture 1 on it), then the
+//          login reply again (flag 0);
 //   0x3132 all items; 0x3133 change an item count by change_cnt: the new count (0x3133), or, below 0, the
 //          unchanged count (ClientErrorProto.Error has no code for too few items, so no error is sent);
 //   0x3135 all pictures: a 0x3136 for each picture owned (unique id = picture id; state 0 owned, 1 finished);
@@ -75,18 +76,13 @@ namespace GameServer
                     Tell("0x3001 user " + a.UserId + ": " + a.Name + ", charid " + a.CharId);
                     c.Send(cmd, new SCRegister_0x3001());
                     SendPictures(c, a);
+                    SendItems(c, a);
                     Login(c, a);
                     break;
                 }
                 case ProtoCMD.CLIENT_GET_ALL_ITEMS:
-                {
-                    SCGetAllItems_0x3132 ret = new SCGetAllItems_0x3132();
-                    foreach (KeyValuePair<uint, uint> item in a.Items)
-                        if (item.Value > 0) ret.items.Add(new iteminfo { type = item.Key, count = item.Value });
-                    Tell("0x3132 user " + a.UserId + ": " + ret.items.Count + " items");
-                    c.Send(cmd, ret);
+                    Tell("0x3132 user " + a.UserId + ": " + SendItems(c, a) + " items");
                     break;
-                }
                 case ProtoCMD.CLIENT_UPDATE_ITEM:
                 {
                     CSChangeItem_0x3133 msg = Serializer.Deserialize<CSChangeItem_0x3133>(body);
@@ -177,6 +173,16 @@ namespace GameServer
         static void SendPictures(Connection c, Account a)
         {
             foreach (KeyValuePair<uint, uint> p in a.Pictures) SendPicture(c, p.Key, p.Value);
+        }
+
+        /// <summary>A 0x3132 with the items the user holds; returns how many it lists.</summary>
+        static int SendItems(Connection c, Account a)
+        {
+            SCGetAllItems_0x3132 ret = new SCGetAllItems_0x3132();
+            foreach (KeyValuePair<uint, uint> item in a.Items)
+                if (item.Value > 0) ret.items.Add(new iteminfo { type = item.Key, count = item.Value });
+            c.Send(ProtoCMD.CLIENT_GET_ALL_ITEMS, ret);
+            return ret.items.Count;
         }
 
         /// <summary>The user's connection, or null when offline.</summary>

@@ -216,6 +216,9 @@ public class PaintingTests : ServerTest
         LoginNewDeviceOnTheLoginScreen();
         Until(() => GameObject.Find("/Painter(Clone)") != null);
         EngineLoop.RunFrames(2);
+        // The new character's items came before the login reply that opened the picture.
+        Assert.Equal("3", GameObject.Find(HUD + "Img_Top/Btn_Fill/Txt_Count").GetComponent<Text>().text);
+        Assert.Equal("3", GameObject.Find(HUD + "Img_Top/Btn_Bomb/Txt_Count").GetComponent<Text>().text);
         Brush(3);
         Tap(3, 0);
         Assert.Equal(41, Remain);
