@@ -94,7 +94,7 @@ namespace Libra
         /// <summary>
         /// 当前文件加载是否成功
         /// </summary>
-        public bool isCurrentLoadOk { get { return !m_LoadYieldInstruction.keepWaiting; } }
+        public bool isCurrentLoadOk { get { return !m_LoadYieldInstruction.keepWaiting && string.IsNullOrEmpty(error); } }
 
         /// <summary>
         /// 错误信息
@@ -168,9 +168,10 @@ namespace Libra
                     () =>
                     {
                         string path = m_CurrentDownloadInfo.dir + m_CurrentDownloadInfo.fileName;
-                        if (Directory.Exists(m_CurrentDownloadInfo.dir) == false)
+                        string fileDir = Path.GetDirectoryName(path);
+                        if (Directory.Exists(fileDir) == false)
                         {
-                            Directory.CreateDirectory(m_CurrentDownloadInfo.dir);
+                            Directory.CreateDirectory(fileDir);
                         }
                         File.WriteAllBytes(path, m_UnityWebRequest.downloadHandler.data);
                         // The listed size is added, not the data length, so the totals add up to
