@@ -94,6 +94,14 @@ namespace Libra.Battle
             {
                 relationship = Relationship.HigherWait;
             }
+            if (relationship == Relationship.HighEqual)
+            {
+                relationship = Relationship.LowEqual;
+            }
+            else if (relationship == Relationship.LowEqual)
+            {
+                relationship = Relationship.HighEqual;
+            }
 
             //添加反序的互斥关系
             if (!m_RelationshipDic.ContainsKey(key2))
