@@ -85,9 +85,9 @@ namespace Libra.Battle
         /// <param name="value">属性值</param>
         public void SetValueInc(byte typeId, int value)
         {
-            // This reads the value after the offset and stores the sum as the temporary value.
+            // This reads the value before the offset and stores the sum as the temporary value.
             // With a zero offset, base 100 plus 10 stores 110.
-            SetValue(typeId, GetValue(typeId) + value);
+            SetValue(typeId, GetValue(typeId) + GetOffsetValue(typeId) + value);
         }
 
         /// <summary>
