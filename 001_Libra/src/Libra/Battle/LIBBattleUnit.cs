@@ -510,13 +510,13 @@ namespace Libra.Battle
                 {
                     tempRelationship = actionMutex.GetRelationship(actionId, runningActionId);
                     if (tempRelationship == LIBBattleActionMutex.Relationship.LowEqual ||
-                        tempRelationship == LIBBattleActionMutex.Relationship.LowerThan ||
-                        tempRelationship == LIBBattleActionMutex.Relationship.LowerWait)
+                        tempRelationship == LIBBattleActionMutex.Relationship.LowerThan)
                     {
                         return ACTIONSTATE_STOP;
                     }
                     else if (tempRelationship == LIBBattleActionMutex.Relationship.HigherWait ||
-                              tempRelationship == LIBBattleActionMutex.Relationship.EqualWait)
+                              tempRelationship == LIBBattleActionMutex.Relationship.EqualWait ||
+                              tempRelationship == LIBBattleActionMutex.Relationship.LowerWait)
                     {
                         hasWait = true;
                     }
