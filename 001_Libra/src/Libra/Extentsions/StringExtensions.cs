@@ -198,7 +198,7 @@ namespace Libra.Extentsions
             string lStrSource = targetStr;
             int delta = lStrSource.IndexOf(searchStr);
             int searchLength = searchStr.Length;
-            while (delta >= 0)
+            while (delta >= 0 && searchLength > 0)
             {
                 if (indexArray.Count > 0)
                 {
