@@ -71,8 +71,8 @@ namespace Libra
                 gridYBottomLimit != centerYGrid)
             {
                 // Angle step so each arc step covers about half a cell, e.g. cell 100 and r 200
-                // give asin(0.25), about 14.5 degrees. r below half a cell gives NaN.
-                float da = Mathf.Asin((m_GridPixelSize * 0.5f) / r);
+                // give asin(0.25), about 14.5 degrees. r below half a cell uses a quarter turn.
+                float da = Mathf.Asin(Mathf.Min((m_GridPixelSize * 0.5f) / r, 1f));
 
                 float angle = Mathf.PI * 2;
                 float kDegree = Mathf.Rad2Deg * da;
@@ -191,10 +191,18 @@ namespace Libra
                     _AddGrid(gridX, gridY);
                     while (startX < endX)
                     {
+                        int prevX = gridX, prevY = gridY;
                         // Clamping to endX makes the last step land on the true endpoint cell.
                         startX = Mathf.Min(startX + m_GridPixelSize, endX);
                         gridX = _PixelToGrid(startX);
                         gridY = _PixelToGrid(startX * k + b);
+                        if (gridX != prevX && gridY != prevY)
+                        {
+                            if (_PixelToGrid(gridX * m_GridPixelSize * k + b) == prevY)
+                                _AddGrid(gridX, prevY);
+                            else
+                                _AddGrid(prevX, gridY);
+                        }
                         _AddGrid(gridX, gridY);
                     }
                 }
@@ -222,10 +230,18 @@ namespace Libra
                     _AddGrid(gridX, gridY);
                     while (startY < endY)
                     {
+                        int prevX = gridX, prevY = gridY;
                         startY = Mathf.Min(startY + m_GridPixelSize, endY);
                         gridY = _PixelToGrid(startY);
                         // Steep lines step in y and solve x = (y - b) / k instead.
                         gridX = _PixelToGrid((startY - b) / k);
+                        if (gridX != prevX && gridY != prevY)
+                        {
+                            if (_PixelToGrid((gridY * m_GridPixelSize - b) / k) == prevX)
+                                _AddGrid(prevX, gridY);
+                            else
+                                _AddGrid(gridX, prevY);
+                        }
                         _AddGrid(gridX, gridY);
                     }
                 }
