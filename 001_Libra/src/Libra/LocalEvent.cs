@@ -44,9 +44,8 @@ namespace Libra
         {
             if (k_EventListnerDic.ContainsKey(eventID))
             {
-                var list = k_EventListnerDic[eventID];
-                // Listeners that register or cancel on this id during a broadcast change the list
-                // and throw from the enumerator.
+                var list = new List<Action<IEvent>>(k_EventListnerDic[eventID]);
+                // A copy is enumerated, so listeners may register or cancel on this id during a broadcast.
                 foreach (var callback in list)
                 {
                     callback(evt);
