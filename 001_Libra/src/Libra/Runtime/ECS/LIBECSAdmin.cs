@@ -179,11 +179,10 @@ namespace Libra.Runtime.ECS
                 var curType = curKeyValue.Key;
                 var curID = curKeyValue.Value;
                 var curAssembly = curType.Assembly;
-                var curName = curType.Name;
+                var curName = curType.FullName;
 
                 // curAssembly and curName are copied per iteration so each factory creates its own
-                // type. CreateInstance by simple name only finds types declared outside any
-                // namespace.
+                // type. CreateInstance by full name finds types declared in any namespace.
                 m_ComponentPools[curID] = new Pool<LIBComponent>(componentPoolSize, ()=> {
                     return curAssembly.CreateInstance(curName) as LIBComponent;
                 });// 创建组件的函数此处完成
@@ -260,7 +259,7 @@ namespace Libra.Runtime.ECS
         }
 
         /// <summary>
-        /// The entity's entry in m_EntityDic is not removed here, so GetEntity can still return a
+        /// The entity's entry in m_EntityDic is removed here, so GetEntity no longer returns a
         /// pooled entity by its old ID.
         /// </summary>
         public void RemoveEntity(LIBEntity entity)
@@ -279,6 +278,7 @@ namespace Libra.Runtime.ECS
             }
 
             // 回收实体
+            m_EntityDic.Remove(entity.uid);
             m_EntityPool.Collect(entity);
         }
 
