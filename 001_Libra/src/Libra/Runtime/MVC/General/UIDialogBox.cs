@@ -25,6 +25,7 @@ namespace Libra.Runtime.MVC.General
         /// </summary>
         private Stack<DialogData.SingleDialog> m_DialogStack;
         private bool m_DialogAnim = false;
+        private Coroutine m_DialogCoroutine;
 
         public UnityAction onDialogOver = delegate { };
 
@@ -55,7 +56,11 @@ namespace Libra.Runtime.MVC.General
 
                 // The typing coroutine starts before name and avatar are set, but its first text
                 // update only runs after this method returns.
-                StartCoroutine(_StartToShowDialog(singleDialog.text));
+                if (m_DialogCoroutine != null)
+                {
+                    StopCoroutine(m_DialogCoroutine);
+                }
+                m_DialogCoroutine = StartCoroutine(_StartToShowDialog(singleDialog.text));
 
                 m_TxtName.text = (singleDialog.name);
 
