@@ -97,6 +97,7 @@ namespace Libra.Runtime.MVC.General
         {
             k_CurrentFade = fade;
 
+            k_CurrentFade.GetRectTransform().SetParent(null);
             DeleteFadeEffect();
             _SetTransformChild(k_FadeParent, k_CurrentFade.GetRectTransform());
         }
