@@ -48,7 +48,7 @@ namespace Libra.Util
             {
                 // The whole file is streamed through the hash; any failure, including a missing
                 // file, is rethrown as a generic Exception carrying the original message.
-                FileStream fs = new FileStream(file, FileMode.Open);
+                FileStream fs = new FileStream(file, FileMode.Open, FileAccess.Read);
                 MD5 md5 = new MD5CryptoServiceProvider();
                 byte[] hash = md5.ComputeHash(fs);
                 fs.Close();
