@@ -270,7 +270,7 @@ namespace Libra.Util
         public static void RegisterTimeTask(int dayOfWeek, int hour, int min, Action callback)
         {
             // A DateTime built from MinValue carrying only hour and minute is the key; registering
-            // the same time twice throws in Dictionary.Add.
+            // the same time twice stores a separate task for each.
             DateTime date = new DateTime();
             date = date.AddHours(hour);
             date = date.AddMinutes(min);
@@ -305,6 +305,11 @@ namespace Libra.Util
             action.callBack = callback;
             action.lastDay = 0;
             action.dayOfWeek = dayOfWeek;
+            // Only Hour and Minute of the key are compared in Update, so a later day keeps it distinct.
+            while (k_DateTimeDic.ContainsKey(datetime))
+            {
+                datetime = datetime.AddDays(1);
+            }
             k_DateTimeDic.Add(datetime, action);
         }
         public static void ClearTimeTask()
