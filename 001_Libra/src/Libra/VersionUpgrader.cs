@@ -48,21 +48,28 @@ namespace Libra
                 // size fields in that order.
                 versionInfos = new VersionInfo[verFileContents.Length];
 
-                for (int i = 0, imax = versionInfos.Length; i < imax; i++)
+                try
                 {
-                    string[] infoStrs = Info.SplitFileContent(verFileContents[i]);
+                    for (int i = 0, imax = versionInfos.Length; i < imax; i++)
+                    {
+                        string[] infoStrs = Info.SplitFileContent(verFileContents[i]);
 
-                    // int.Parse and long.Parse throw on a malformed line, which aborts the whole
-                    // list.
-                    versionInfos[i].version = int.Parse(infoStrs[0]);
-                    // With a format of "patch_{0}.zip" and version 12, the file name is
-                    // "patch_12.zip".
-                    versionInfos[i].fileName = string.Format(m_FileNameFormat, versionInfos[i].version);
-                    versionInfos[i].fileMD5 = infoStrs[1];
-                    versionInfos[i].fileSize = long.Parse(infoStrs[2]);
+                        // int.Parse and long.Parse throw on a malformed line, which aborts the whole
+                        // list.
+                        versionInfos[i].version = int.Parse(infoStrs[0]);
+                        // With a format of "patch_{0}.zip" and version 12, the file name is
+                        // "patch_12.zip".
+                        versionInfos[i].fileName = string.Format(m_FileNameFormat, versionInfos[i].version);
+                        versionInfos[i].fileMD5 = infoStrs[1];
+                        versionInfos[i].fileSize = long.Parse(infoStrs[2]);
+                    }
+
+                    _RefreshDownloadContent();
                 }
-
-                _RefreshDownloadContent();
+                catch (System.Exception e)
+                {
+                    error = e.Message;
+                }
                 isVersionCheckOk = true;
                 request.Dispose();
             }, delegate(string errorMsg)
