@@ -37,7 +37,7 @@ namespace TelriLin.UnityComponents
             timeLeft -= Time.deltaTime;
             // Sums instantaneous frame rates scaled by timeScale, so a paused game reads 0. Thirty
             // frames of 1/60 s give 1800 / 30 = 60.
-            accum += Time.timeScale / Time.deltaTime;
+            if (Time.deltaTime > 0f) accum += Time.timeScale / Time.deltaTime;
             ++frames;
 
             // Interval ended - update GUI text and start new interval  
