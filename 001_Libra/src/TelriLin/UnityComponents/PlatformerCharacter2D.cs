@@ -97,6 +97,7 @@ namespace TelriLin.UnityComponents
             b_FootTouchPlatform = false;
             b_FootTouchStair = false;
             b_FootTouchLadder = false;
+            Vector3 footLadderPos = m_PosLadder;
 
             if (groundCheck != null)
             {
@@ -120,6 +121,7 @@ namespace TelriLin.UnityComponents
                         else if(layer == whatIsLadder.value)
                         {
                             b_FootTouchLadder = true;
+                            footLadderPos = cols[i].transform.position;
                         }
                     }
                 }
@@ -188,6 +190,7 @@ namespace TelriLin.UnityComponents
                         if (b_FootTouchLadder && movement.y < -sensitivityToLadder)
                         {
                             b_ClimbingLadder = true;
+                            m_PosLadder = footLadderPos;
                         }
                         if (!b_ClimbingLadder)
                         {
