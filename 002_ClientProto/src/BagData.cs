@@ -66,9 +66,9 @@ public class BagData
                     case ItemType.Prop: _propsDic.Remove(itemDef.ID); break;
                     case ItemType.Specialty: _specialtyDic.Remove(itemDef.ID); break;            
                     case ItemType.Rare: _rareDic.Remove(itemDef.ID); break;
-                    // When a Money item is removed, _moleDouItem still points at it, keeping its
-                    // last count.
-                    case ItemType.Money: _moleDouItem = itemData; break;
+                    // When a Money item is removed, _moleDouItem still points at it, with its
+                    // count set to zero.
+                    case ItemType.Money: _moleDouItem = itemData; itemData.SetCount(0); break;
                 }
 
                 _itemDic.Remove(itemDef.ID);
