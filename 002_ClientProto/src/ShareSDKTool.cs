@@ -42,6 +42,7 @@ public class ShareSDKTool : SingletonBase<ShareSDKTool>
     {
         Texture2D t = new Texture2D(Screen.width, Screen.height, TextureFormat.RGB24, false);
 
+        yield return new WaitForEndOfFrame();
         t.ReadPixels(new Rect(0, 0, Screen.width, Screen.height), 0, 0, true);
 
         var pngData = t.EncodeToPNG();
