@@ -19,6 +19,9 @@ public class SystemPaintGrid : LIBSystem
     /// </summary>
     private List<GridInfoPos> m_GridInfoPosList = new List<GridInfoPos>();
     private List<Color> m_BrushColorList = new List<Color>();
+    // Cell under the pointer on the previous slide frame; -1 when slide mode has just started.
+    private int m_LastSlideX = -1;
+    private int m_LastSlideY = -1;
 
     public SystemPaintGrid()
     { }
@@ -46,6 +49,8 @@ public class SystemPaintGrid : LIBSystem
                 // off, because slide painting depends on this flag and only the magnifier depends
                 // on the setting.
                 LIBComponentSingleton<ComponentConfig>.Ins.enableSlide = true;
+                m_LastSlideX = -1;
+                m_LastSlideY = -1;
                 if(SingletonBase<SettingModel>.Ins.MagnifierIsOn)
                 {
                     m_EventMagnifier.gridInfoPos = LIBComponentSingleton<ComponentInput>.Ins.mouseInfo;
@@ -87,10 +92,12 @@ public class SystemPaintGrid : LIBSystem
                 _SlideGrid();
             }
             // 处理拖拽滑动
-            else
+            else if(LIBComponentSingleton<ComponentInput>.Ins.mouseInfo.x != m_LastSlideX || LIBComponentSingleton<ComponentInput>.Ins.mouseInfo.y != m_LastSlideY)
             {
                 _PaintGrid();
             }
+            m_LastSlideX = LIBComponentSingleton<ComponentInput>.Ins.mouseInfo.x;
+            m_LastSlideY = LIBComponentSingleton<ComponentInput>.Ins.mouseInfo.y;
             _RefreshGridPos();
         }
         // 处理点击
