@@ -47,7 +47,7 @@ public class TestBattleAttribute : LIBBattleAttribute
     {
         if (GetSp() < GetMaxSp())
         {
-            SetOffsetValueInc(k_Sp, -value);
+            SetOffsetValueInc(k_Sp, -Mathf.Min(value, GetMaxSp() - GetSp()));
         }
     }
 
