@@ -110,39 +110,47 @@ namespace Libra
                         downloader = new BatchDownloader();
                         m_FilesText = wwwFiles.downloadHandler.text;
                         string[] fileList = Info.SplitFileList(m_FilesText);
-                        for (int i = 0, count = fileList.Length; i < count; i++)
+                        try
                         {
-                            if (string.IsNullOrEmpty(fileList[i]))
+                            for (int i = 0, count = fileList.Length; i < count; i++)
                             {
-                                continue;
-                            }
-                            // Each line is "relative path|md5|size"; fewer fields or a bad size
-                            // throws.
-                            string[] args = Info.SplitFileContent(fileList[i]);
-                            string relPath = args[0];
-                            string md5 = args[1];
-                            long fileSize = long.Parse(args[2]);
-
-                            string path = dir + relPath;
-                            if (!IsUnderDir(path))
-                            {
-                                continue;
-                            }
-                            // Files that already match by hash are left out of the download.
-                            if (FileUtil.IsLocalFileExit(path))
-                            {
-                                var localMD5 = MD5Util.MD5file(path);
-                                if (localMD5.Equals(md5))
+                                if (string.IsNullOrEmpty(fileList[i]))
                                 {
                                     continue;
                                 }
-                            }
+                                // Each line is "relative path|md5|size"; fewer fields or a bad size
+                                // throws, which ends the check with error set and no update.
+                                string[] args = Info.SplitFileContent(fileList[i]);
+                                string relPath = args[0];
+                                string md5 = args[1];
+                                long fileSize = long.Parse(args[2]);
 
-                            string downloadDir = Path.GetDirectoryName(path);
-                            string downloadName = Path.GetFileName(path);
-                            // The file's sub-folder joins the base URL, e.g. "docs/" for "docs/notes.txt".
-                            string downloadUrl = url + relPath.Substring(0, relPath.Length - downloadName.Length);
-                            downloader.AddFile(downloadDir, downloadUrl, downloadName, fileSize, md5);
+                                string path = dir + relPath;
+                                if (!IsUnderDir(path))
+                                {
+                                    continue;
+                                }
+                                // Files that already match by hash are left out of the download.
+                                if (FileUtil.IsLocalFileExit(path))
+                                {
+                                    var localMD5 = MD5Util.MD5file(path);
+                                    if (localMD5.Equals(md5))
+                                    {
+                                        continue;
+                                    }
+                                }
+
+                                string downloadDir = Path.GetDirectoryName(path);
+                                string downloadName = Path.GetFileName(path);
+                                // The file's sub-folder joins the base URL, e.g. "docs/" for "docs/notes.txt".
+                                string downloadUrl = url + relPath.Substring(0, relPath.Length - downloadName.Length);
+                                downloader.AddFile(downloadDir, downloadUrl, downloadName, fileSize, md5);
+                            }
+                        }
+                        catch (System.Exception e)
+                        {
+                            hasUpdate = false;
+                            error = e.Message;
                         }
                         // isVersionCheckOk is set on every path, including errors, so callers must
                         // also check error.
