@@ -85,7 +85,7 @@ namespace Libra.Util
             if (IsLocalFileExit(path))
             {
                 //文件流
-                Stream stream = File.Open(path, FileMode.Open);
+                Stream stream = File.Open(path, FileMode.Open, FileAccess.Read);
                 //文件字节
                 byte[] bytes = new byte[stream.Length];
                 //读取文件
