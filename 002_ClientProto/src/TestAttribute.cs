@@ -46,7 +46,7 @@ public class TestAttribute : LIBBattleAttribute {
     {
         if (GetSp() < GetMaxSp())
         {
-            SetOffsetValueInc(k_Sp, -value);
+            SetOffsetValueInc(k_Sp, -Mathf.Min(value, GetMaxSp() - GetSp()));
         }
     }
 
