@@ -70,6 +70,7 @@ namespace Libra.Runtime.MVC.General
             // update
             if (k_LoadingTipsParent != null)
             {
+                k_LoadingTips.GetRectTransform().SetParent(null);
                 _ClearTransformChildren(k_LoadingTipsParent);
                 // Only the current tips object stays under the parent, stretched to fill it.
                 _SetTransformChild(k_LoadingTipsParent, k_LoadingTips.GetRectTransform());
@@ -115,6 +116,7 @@ namespace Libra.Runtime.MVC.General
             // parent.
             if (k_MouseEffect != null)
             {
+                mouseEffect.GetRectTransform().SetParent(null);
                 _ClearTransformChildren(k_MouseEffectParent);
                 _SetTransformChild(k_MouseEffectParent, mouseEffect.GetRectTransform());
                 // The MouseEffect node must carry a MouseEffectPanel component.
