@@ -67,6 +67,13 @@ public class DownloadTests : EngineTest
         Assert.Equal("new b", File.ReadAllText(dir + "docs/b.txt"));
         Assert.False(File.Exists(dir + "gone.txt"));
         Assert.Equal("2", File.ReadAllText(dir + "persistentversion.md5"));
+
+        // A short line in a newer list ends the check with its error, and the scene goes on to its end.
+        Serve("lua", "persistentversion.md5", "3");
+        Serve("lua", "persistentfiles.md5", "a.txt|x\n");
+        Run("FilesUpdater", "lua");
+        Assert.True(Logged("check error"));
+        Assert.True(Logged("update finish"));
     }
 
     [Fact]
@@ -80,5 +87,11 @@ public class DownloadTests : EngineTest
         Assert.True(Logged("download 1.zip"));
         Assert.True(Logged("update finish"));
         Assert.Equal("two", File.ReadAllText(Application.persistentDataPath + "/Windows/2.zip"));
+
+        // A short line in the list ends the check with its error, and the scene goes on to its end.
+        Serve("test", "UpgradeVer", "3|x\n");
+        Run("VersionUpgrader", "test");
+        Assert.True(Logged("check error"));
+        Assert.True(Logged("update finish"));
     }
 }

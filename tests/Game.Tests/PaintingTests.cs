@@ -191,14 +191,25 @@ public class PaintingTests : ServerTest
         Assert.Equal(vibrated + 1, Handheld.VibrateCount);
         Tap(2, 6);
         Assert.Equal(vibrated + 1, Handheld.VibrateCount);
-        // Without the magnifier a long press still slides.
+        // Without the magnifier a long press still slides; held still on a cell, it vibrates once, not each frame.
         Down(0, 6);
-        EngineLoop.RunFrames(25);
+        EngineLoop.RunFrames(30);
+        vibrated = Handheld.VibrateCount;
+        EngineLoop.RunFrames(10);
+        Assert.Equal(vibrated, Handheld.VibrateCount);
         Input.SetMousePosition(Cell(0, 5));
         EngineLoop.Step();
         Up();
         Assert.Null(GameObject.Find("/Painter(Clone)/Magnifier"));
         Assert.Equal(39, Remain);
+        // A slide that crosses a row and a column in one move paints the cell between them, (1,3), too.
+        EngineLoop.RunFrames(60);
+        Down(0, 4);
+        EngineLoop.RunFrames(30);
+        Input.SetMousePosition(Cell(2, 3));
+        EngineLoop.Step();
+        Up();
+        Assert.Equal(37, Remain);
 
         // The switches come back as they were left.
         EngineLoop.Reset();
