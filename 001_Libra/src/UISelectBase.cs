@@ -77,7 +77,7 @@ public class UISelectBase: MonoBehaviour, UISelectHandler, IPointerClickHandler
         // Clears only when this item is the current one, so it never deselects another item.
         if (this._dispatcher.curSelect == this._handler)
         {
-            this._dispatcher.OnSelect((UISelectBase)null);
+            this._dispatcher.OnSelect(null);
         }
     }
 
@@ -89,7 +89,7 @@ public class UISelectBase: MonoBehaviour, UISelectHandler, IPointerClickHandler
         }
         else
         {
-            this._dispatcher.OnSelect((UISelectBase)null);
+            this._dispatcher.OnSelect(null);
         }
     }
 }

@@ -70,7 +70,7 @@ public static class ByteUtil
     {
         byte temp = bytes[startIndex];
         startIndex = startIndex + BYTE_LEN;
-        return Convert.ToByte(temp);
+        return temp;
     }
     
     public static bool ReadBoolean(byte[] bytes, ref int startIndex)

@@ -28,7 +28,7 @@ public static class GameObjectUtil
     // 添加子物体
     public static GameObject AddChild(this GameObject parent, GameObject prefab)
     {
-        var go = GameObject.Instantiate(prefab) as GameObject;
+        var go = GameObject.Instantiate(prefab);
         // With a null parent the clone is still created and returned, left unparented at the
         // prefab's transform.
         if (go != null && parent != null)
@@ -45,7 +45,7 @@ public static class GameObjectUtil
     // 克隆物体
     public static GameObject CloneGameObject(GameObject model, Transform parent)
     {
-        GameObject go = GameObject.Instantiate(model) as GameObject;
+        GameObject go = GameObject.Instantiate(model);
         // Forces the clone active even when the model is inactive. Local position keeps the
         // model's value, while rotation and scale are reset.
         go.SetActive(true);

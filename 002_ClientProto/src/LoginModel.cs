@@ -84,9 +84,9 @@ public class LoginModel : SingletonBase<LoginModel>
 
         WWWForm form = new WWWForm();
         form.AddField("account", account);
-        form.AddField("rememberAcc", (int)0);
+        form.AddField("rememberAcc", 0);
         form.AddField("passwd", MD5Util.MD5(password)); //login服务器用到
-        form.AddField("rememberPwd", (int)0);
+        form.AddField("rememberPwd", 0);
         form.AddField("vericode", vericode);
         form.AddField("game", 669);
         form.AddField("tad", string.Empty);

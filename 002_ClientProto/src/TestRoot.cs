@@ -90,9 +90,9 @@ public class TestRoot : LIBRoot
 		
 		// The prefab names passed here must match resources loadable by
 		// ResourcesLoad.ConstructObj, or the casts get nothing usable.
-		UIRootScript.SetFadeEffect((IFade)ResourcesLoad.ConstructObj<FadePanel>("FadeEffect"));
-		UIRootScript.SetupLoadingTips((ILoadingTips)ResourcesLoad.ConstructObj<TestLoadingTips>("LoadingTips"));
-		UIRootScript.SetupMouseEffect((IMouseEffect)ResourcesLoad.ConstructObj<TestMouseEffect>("MouseEffect"));
+		UIRootScript.SetFadeEffect(ResourcesLoad.ConstructObj<FadePanel>("FadeEffect"));
+		UIRootScript.SetupLoadingTips(ResourcesLoad.ConstructObj<TestLoadingTips>("LoadingTips"));
+		UIRootScript.SetupMouseEffect(ResourcesLoad.ConstructObj<TestMouseEffect>("MouseEffect"));
 
 		// The rolling box and its view are created once here and shared by every level.
 		m_RollingMsg = BuildMsgBox();

@@ -38,7 +38,7 @@ public class UIScrollViewControl<I, D> where I: UIScrollItem<D>, new()
 
     private GameObject CloneObject(GameObject obj)
     {
-        GameObject instance = GameObject.Instantiate(obj) as GameObject;
+        GameObject instance = GameObject.Instantiate(obj);
         instance.transform.SetParent(_contentTrans);
         // Copies world position and rotation but local scale, after parenting under the content.
         instance.transform.position = obj.transform.position;

@@ -334,7 +334,7 @@ namespace Libra.Runtime.ECS
 
         public LIBComponent GetComponent(LIBEntity entity, int componentID)
         {
-            return entity[componentID] as LIBComponent;
+            return entity[componentID];
         }
 
         /// <summary>
