@@ -62,8 +62,7 @@ public static class ByteUtil
 
         startIndex += UINT_LEN;
         // BitConverter uses the machine byte order, given by BitConverter.IsLittleEndian.
-        int reValue = BitConverter.ToInt32(newBytes, 0);
-        return reValue;
+        return BitConverter.ToInt32(newBytes, 0);
     }
 
     public static byte ReadUnsignedByte(byte[] bytes, ref int startIndex)
@@ -91,8 +90,7 @@ public static class ByteUtil
 
         startIndex += USHORT_LEN;
         // The 16-bit value is widened to uint, so the result is 0 to 65535.
-        uint reValue = BitConverter.ToUInt16(newBytes, 0);
-        return reValue;
+        return BitConverter.ToUInt16(newBytes, 0);
     }
 
     public static uint ReadUnsignedInt(byte[] bytes, ref int startIndex)
@@ -104,8 +102,7 @@ public static class ByteUtil
         }
 
         startIndex += UINT_LEN;
-        uint reValue = BitConverter.ToUInt32(newBytes, 0);
-        return reValue;
+        return BitConverter.ToUInt32(newBytes, 0);
     }
 
     public static int ReadSignedShort(byte[] bytes, ref int startIndex)
@@ -117,8 +114,7 @@ public static class ByteUtil
         }
 
         startIndex += SHORT_LEN;
-        int reValue = BitConverter.ToInt16(newBytes, 0);
-        return reValue;
+        return BitConverter.ToInt16(newBytes, 0);
     }
 
     public static float ReadFloat(byte[] bytes, ref int startIndex)
@@ -130,8 +126,7 @@ public static class ByteUtil
         }
 
         startIndex += FLOAT_LEN;
-        float reValue = BitConverter.ToSingle(newBytes, 0);
-        return reValue;
+        return BitConverter.ToSingle(newBytes, 0);
     }
 
     /// <summary>
@@ -156,7 +151,6 @@ public static class ByteUtil
         }
 
         startIndex += length;
-        string value = Encoding.UTF8.GetString(valueBytes, 0, valueBytes.Length - endIndex);
-        return value;
+        return Encoding.UTF8.GetString(valueBytes, 0, valueBytes.Length - endIndex);
     }
 }

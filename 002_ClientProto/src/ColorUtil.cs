@@ -20,7 +20,6 @@ public class ColorUtil
         byte g = byte.Parse(hex.Substring(2, 2), NumberStyles.HexNumber);
         byte b = byte.Parse(hex.Substring(4, 2), NumberStyles.HexNumber);
 
-        var c1 = new Color32(r, g, b, 0xff);
-        return c1;
+        return new Color32(r, g, b, 0xff);
     }
 }

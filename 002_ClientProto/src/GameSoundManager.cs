@@ -246,8 +246,7 @@ public class GameSoundManager : SingletonBase<GameSoundManager>
     {
         for (int i = 0; i < StartSourceAmount; i++)
         {
-            GameAudioSource clone = CreateSource();
-            _poolAudioSourceList.Add(clone);
+            _poolAudioSourceList.Add(CreateSource());
         }
     }
 

@@ -165,12 +165,11 @@ public class PixelUtil
         {
             int count = k_CurrPicProfileDic.Count;
             bw.Write(count);
-            var pidList = k_CurrPicProfileDic.Values;
-            foreach (var pid in pidList)
+            foreach (var profile in k_CurrPicProfileDic.Values)
             {
-                bw.Write(pid.id);
-                bw.Write(pid.typeID);
-                bw.Write((byte)pid.state);
+                bw.Write(profile.id);
+                bw.Write(profile.typeID);
+                bw.Write((byte)profile.state);
             }
         });
     }

@@ -50,8 +50,7 @@ namespace Libra.Collections
 
         public static WeightRandom Random(params int[] weights)
         {
-            WeightRandom mWeightUtility = new WeightRandom(weights);
-            return mWeightUtility;
+            return new WeightRandom(weights);
         }
     }
 }

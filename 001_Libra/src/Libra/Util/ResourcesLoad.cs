@@ -272,8 +272,7 @@ namespace Libra.Util
             {
                 // Default loader completes synchronously, calling callback before LoadResAsync
                 // returns.
-                var req = Resources.Load(path);
-                callback(req);
+                callback(Resources.Load(path));
             }
 
             public void UnloadRes(GameObject obj)

@@ -52,10 +52,9 @@ namespace Libra.Runtime.MVC.General
         /// </summary>
         public static Vector2 GetGameScreenPosFromDevicePos(Vector3 deviceScreenPos)
         {
-            Vector2 ret = new Vector3(
+            return new Vector2(
                 deviceScreenPos.x * k_RootRectTrans.sizeDelta.x / Screen.width
                 , deviceScreenPos.y * k_RootRectTrans.sizeDelta.y / Screen.height);
-            return ret;
         }
 
         public static ILoadingTips GetCurrentLoadingTips()
