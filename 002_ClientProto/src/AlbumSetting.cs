@@ -48,7 +48,7 @@ public class AlbumSetting : MonoBehaviour
     {
         // Shows each toggle's button from the stored setting, so the display matches saved state
         // when opened.
-        for (int i = 0; i < 5; i++)
+        for (int i = 0; i < settingCount; i++)
         {
             TransUtils.SetActiveByScale(settingOffBtn[i].transform, !SingletonBase<SettingModel>.Ins.SettingIsOn[i], 1f);
             TransUtils.SetActiveByScale(settingOnBtn[i].transform, SingletonBase<SettingModel>.Ins.SettingIsOn[i], 1f);

@@ -66,7 +66,7 @@ public static class CmdUtil
     {
         ByteArray ba = new ByteArray();
 
-        ba.WriteUnsignedShort((uint)(data.Length + 4));
+        ba.WriteUnsignedShort((uint)(data.Length + LOGIN_PACKAGE_SIZE_MIN));
         ba.WriteUnsignedShort((uint)type);
         ba.WriteUnsignedShort(0);
 
