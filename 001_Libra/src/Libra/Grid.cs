@@ -81,34 +81,34 @@ namespace Libra
                 while (curAngle < angle)
                 {
                     kDegree = Mathf.Rad2Deg * curAngle;
-                    int cos = _PixelToGrid(centerX + r * Mathf.Cos(curAngle));
-                    int sin = _PixelToGrid(centerY + r * Mathf.Sin(curAngle));
+                    int rimX = _PixelToGrid(centerX + r * Mathf.Cos(curAngle));
+                    int rimY = _PixelToGrid(centerY + r * Mathf.Sin(curAngle));
                     // Fills the row from the centre outward to the edge cell, so the result is
                     // spokes to each rim point, not only the rim.
-                    if (cos > centerXGrid)
+                    if (rimX > centerXGrid)
                     {
-                        for (int j = centerXGrid + 1; j <= cos; ++j)
+                        for (int j = centerXGrid + 1; j <= rimX; ++j)
                         {
-                            _AddGrid(j, sin);
+                            _AddGrid(j, rimY);
                         }
                     }
-                    else if (cos < centerXGrid)
+                    else if (rimX < centerXGrid)
                     {
-                        for (int j = centerXGrid - 1; j >= cos; --j)
+                        for (int j = centerXGrid - 1; j >= rimX; --j)
                         {
-                            _AddGrid(j, sin);
+                            _AddGrid(j, rimY);
                         }
                     }
-                    else if (sin > centerYGrid)
+                    else if (rimY > centerYGrid)
                     {
-                        for (int j = centerYGrid + 1; j <= sin; ++j)
+                        for (int j = centerYGrid + 1; j <= rimY; ++j)
                         {
                             _AddGrid(centerXGrid, j);
                         }
                     }
-                    else if (sin < centerYGrid)
+                    else if (rimY < centerYGrid)
                     {
-                        for (int j = centerYGrid - 1; j >= sin; --j)
+                        for (int j = centerYGrid - 1; j >= rimY; --j)
                         {
                             _AddGrid(centerXGrid, j);
                         }

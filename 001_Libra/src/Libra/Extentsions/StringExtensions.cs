@@ -70,7 +70,7 @@ namespace Libra.Extentsions
                 int n2 = (int)bT[1];
                 // Combines the first two bytes into one number, high byte first, to compare
                 // against the range table.
-                int i3 = (n1 * 256) + n2;
+                int charCode = (n1 * 256) + n2;
 
                 int[] pcode = { 45217, 45253, 45761, 46318, 46826, 47010, 47297, 47614, 48119, 48119, 49062,
                                 49324, 49896, 50371, 50614, 50622, 50906, 51387, 51446, 52218, 52698, 52698,
@@ -87,7 +87,7 @@ namespace Libra.Extentsions
                         max = pcode[i + 1];
                     }
 
-                    if (pcode[i] <= i3 && i3 < max)
+                    if (pcode[i] <= charCode && charCode < max)
                     {
                         return i + 97;
                     }

@@ -251,10 +251,10 @@ namespace TelriLin.UnityComponents
 				return;
 			}
 
-			var localScale = m_Viewport.transform.lossyScale;
+			var lossyScale = m_Viewport.transform.lossyScale;
 			// A zero scale on any axis stops all movement, since bounds measured through that
 			// transform would be degenerate.
-			if(localScale.x == 0 || localScale.y == 0 || localScale.z == 0) return;
+			if(lossyScale.x == 0 || lossyScale.y == 0 || lossyScale.z == 0) return;
 			if(!m_Draging) {
 				if(m_Velocity != Vector2.zero) {
 					for(int axis = 0; axis < 2; axis++) {

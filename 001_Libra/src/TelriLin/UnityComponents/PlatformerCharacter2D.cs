@@ -107,18 +107,18 @@ namespace TelriLin.UnityComponents
                     // Skips the character's own colliders.
                     if (cols[i].gameObject != gameObject)
                     {
-                        int layer = GetLayer(cols[i]);
+                        int layerMask = GetLayerMask(cols[i]);
                         // The mask is compared with ==, so each of these masks must hold exactly
                         // one layer.
-                        if (layer == whatIsPlatform.value)
+                        if (layerMask == whatIsPlatform.value)
                         {
                             b_FootTouchPlatform = true;
                         }
-                        else if (layer == whatIsStair.value)
+                        else if (layerMask == whatIsStair.value)
                         {
                             b_FootTouchStair = true;
                         }
-                        else if(layer == whatIsLadder.value)
+                        else if(layerMask == whatIsLadder.value)
                         {
                             b_FootTouchLadder = true;
                             footLadderPos = cols[i].transform.position;
@@ -254,17 +254,17 @@ namespace TelriLin.UnityComponents
 
         void OnTriggerEnter2D(Collider2D other)
         {
-            int layer = GetLayer(other);
+            int layerMask = GetLayerMask(other);
             // Uses the same single-layer rule as the foot check.
-            if (layer == whatIsStairUpEnterance)
+            if (layerMask == whatIsStairUpEnterance)
             {
                 b_EnableUpStair = true;
             }
-            else if(layer == whatIsStairDownEnterance)
+            else if(layerMask == whatIsStairDownEnterance)
             {
                 b_EnableDownStair = true;
             }
-            else if(layer == whatIsLadder)
+            else if(layerMask == whatIsLadder)
             {
                 b_EnableLadder = true;
                 // Its x position is used to centre the character while climbing.
@@ -274,22 +274,22 @@ namespace TelriLin.UnityComponents
 
         void OnTriggerExit2D(Collider2D other)
         {
-            int layer = GetLayer(other);
-            if (layer == whatIsStairUpEnterance)
+            int layerMask = GetLayerMask(other);
+            if (layerMask == whatIsStairUpEnterance)
             {
                 b_EnableUpStair = false;
             }
-            else if (layer == whatIsStairDownEnterance)
+            else if (layerMask == whatIsStairDownEnterance)
             {
                 b_EnableDownStair = false;
             }
-            else if(layer == whatIsLadder)
+            else if(layerMask == whatIsLadder)
             {
                 b_EnableLadder = false;
             }
         }
 
-        private int GetLayer(Collider2D collider)
+        private int GetLayerMask(Collider2D collider)
         {
             // Converts the layer index to a one-bit mask, e.g. layer 8 gives 256.
             return 1 << collider.gameObject.layer;

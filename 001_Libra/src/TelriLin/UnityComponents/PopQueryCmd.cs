@@ -22,12 +22,12 @@ namespace TelriLin.UnityComponents
 
 		protected override void OnStartCmd()
 		{
-			List<string> temp = new List<string>();
+			List<string> answerTexts = new List<string>();
 			foreach (QueryAnswer answer in answerList) {
-				temp.Add(answer.answerTxt);
+				answerTexts.Add(answer.answerTxt);
 			}
 
-			dialogController.PopQuery(queryType, text, temp, (int answerIndex) => {
+			dialogController.PopQuery(queryType, text, answerTexts, (int answerIndex) => {
 				// The answer index must be within answerList; a null cmd just continues with the
 				// next command.
 				gotoCmd = answerList[answerIndex].cmd;

@@ -140,9 +140,9 @@ namespace TelriLin.UnityComponents
 			Animator animator = gameObject.GetComponentInParent<Animator>();
 			if (animator != null) {
 				// Switching the culling mode away and back, keeping the original value.
-				AnimatorCullingMode m_NowMode = animator.cullingMode;
+				AnimatorCullingMode originalMode = animator.cullingMode;
 				animator.cullingMode = AnimatorCullingMode.AlwaysAnimate;
-				animator.cullingMode = m_NowMode;
+				animator.cullingMode = originalMode;
 			}
 			onCombineMeshFinish.Invoke();
 		}

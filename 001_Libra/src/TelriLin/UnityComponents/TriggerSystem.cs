@@ -189,9 +189,9 @@ namespace TelriLin.UnityComponents
 				// A 2D point test where the click lands; both the 3D and 2D tests can start the
 				// run.
 				Vector3 pos = Camera.main.ScreenToWorldPoint(Input.mousePosition + new Vector3(0, 0, Camera.main.farClipPlane));
-				RaycastHit2D ray2d = Physics2D.Raycast(pos, Vector2.zero, 100.0f, 1 << gameObject.layer);
-				if (ray2d != null && ray2d.transform != null) {
-					if (ReferenceEquals(ray2d.transform.gameObject, gameObject)) {
+				RaycastHit2D hit2D = Physics2D.Raycast(pos, Vector2.zero, 100.0f, 1 << gameObject.layer);
+				if (hit2D != null && hit2D.transform != null) {
+					if (ReferenceEquals(hit2D.transform.gameObject, gameObject)) {
 						TryToRunCmd();
 					}
 				}
