@@ -61,8 +61,8 @@ public class GameOverPanel : AppModule
     protected override void OnShow()
     {
         if (data == null) return;
-        string ss = (string)data;
-        if (ss.Equals(ModuleType.GAMEPLAY_PANEL))
+        string fromPanel = (string)data;
+        if (fromPanel.Equals(ModuleType.GAMEPLAY_PANEL))
         {
             PlayEffect(m_Effect);
         }

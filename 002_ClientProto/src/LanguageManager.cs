@@ -6,7 +6,7 @@ public class LanguageManager
     //------------------------------文本相关------------------------------
     public static string ProgressNewLine(string text)
     {
-        StringBuilder n_sbLog = new StringBuilder();
+        StringBuilder sb = new StringBuilder();
         for (int i = 0, imax = text.Length; i < imax; ++i)
         {
             char result = text[i];
@@ -20,8 +20,8 @@ public class LanguageManager
                     i++;
                 }
             }
-            n_sbLog.Append(result);
+            sb.Append(result);
         }
-        return n_sbLog.ToString();
+        return sb.ToString();
     }
 }

@@ -10,7 +10,7 @@ public class PixelTutorialShopping : PixelTutorialBase
     /// Path prefix into the shop panel; the item, confirm and prompt lookups below are built from
     /// it.
     /// </summary>
-    public static string SuitcasePanelPath = "UIStage/Canvas(Clone)/ShopPanel(Clone)/ShopBg/";
+    public static string ShopPanelPath = "UIStage/Canvas(Clone)/ShopPanel(Clone)/ShopBg/";
     /// <summary>
     /// Tutorial that has the player buy one item in the shop at home.
     /// </summary>
@@ -33,15 +33,15 @@ public class PixelTutorialShopping : PixelTutorialBase
         // The same item is clicked twice: the first tap opens the confirm box and only the second
         // leads to purchase, so neither step can be removed.
         commandList.Add(new PixelTutorialCommand(PixelTutorialCommand.CommmandType.Click, false, true,//等待出现--串烤海琴花
-        new PixelTutorialCommand.GetWidgetObject(() => { return GameObject.Find(SuitcasePanelPath + "Scroll View/Viewport/Content/Item_0/Item_1"); })));
+        new PixelTutorialCommand.GetWidgetObject(() => { return GameObject.Find(ShopPanelPath + "Scroll View/Viewport/Content/Item_0/Item_1"); })));
         commandList.Add(new PixelTutorialCommand(PixelTutorialCommand.CommmandType.Click, false, true,//等待出现--串烤海琴花
-        new PixelTutorialCommand.GetWidgetObject(() => { return GameObject.Find(SuitcasePanelPath + "Scroll View/Viewport/Content/Item_0/Item_1"); })));//第一次点击确认框弹出 第二次点击才能购买
+        new PixelTutorialCommand.GetWidgetObject(() => { return GameObject.Find(ShopPanelPath + "Scroll View/Viewport/Content/Item_0/Item_1"); })));//第一次点击确认框弹出 第二次点击才能购买
         commandList.Add(new PixelTutorialCommand(PixelTutorialCommand.CommmandType.Click, false, true,//确认购买
-        new PixelTutorialCommand.GetWidgetObject(() => { return GameObject.Find(SuitcasePanelPath + "Confirm/ConfirmBg/Agree"); })));
+        new PixelTutorialCommand.GetWidgetObject(() => { return GameObject.Find(ShopPanelPath + "Confirm/ConfirmBg/Agree"); })));
         // The prompt that appears after buying must be tapped to dismiss it before sliding is
         // enabled again.
         commandList.Add(new PixelTutorialCommand(PixelTutorialCommand.CommmandType.Click, false, true,//等待提示框
-        new PixelTutorialCommand.GetWidgetObject(() => { return GameObject.Find(SuitcasePanelPath + "Prompt"); })));//点击出现的文字框
+        new PixelTutorialCommand.GetWidgetObject(() => { return GameObject.Find(ShopPanelPath + "Prompt"); })));//点击出现的文字框
         commandList.Add(new PixelTutorialCommand(PixelTutorialCommand.CommmandType.SetScreenSlide, true, true));//打开屏幕滑动
     }
 

@@ -22,10 +22,10 @@ public class SystemDragPainter : LIBSystem {
                 Mathf.Min(mouseY / Screen.height, (Screen.height - mouseY) / Screen.height) < 0.35f)
             {
                 // sliding
-                Vector2 uv = new Vector2(Screen.width * 0.5f - mouseX, Screen.height * 0.5f - mouseY).normalized * 0.002f;
+                Vector2 scrollDelta = new Vector2(Screen.width * 0.5f - mouseX, Screen.height * 0.5f - mouseY).normalized * 0.002f;
 
-                this.m_EventPainterDraged.dragedX = uv.x;
-                this.m_EventPainterDraged.dragedY = uv.y;
+                this.m_EventPainterDraged.dragedX = scrollDelta.x;
+                this.m_EventPainterDraged.dragedY = scrollDelta.y;
                 this.BroadcastEvent(ECSGlobal.EVENT_PAINTER_DRAGED, this.m_EventPainterDraged);
             }
         }
