@@ -71,8 +71,8 @@ namespace Libra
                 gridYBottomLimit != centerYGrid)
             {
                 // Angle step so each arc step covers about half a cell, e.g. cell 100 and r 200
-                // give asin(0.25), about 14.5 degrees. r below half a cell gives NaN.
-                float da = Mathf.Asin((m_GridPixelSize * 0.5f) / r);
+                // give asin(0.25), about 14.5 degrees. r below half a cell uses a quarter turn.
+                float da = Mathf.Asin(Mathf.Min((m_GridPixelSize * 0.5f) / r, 1f));
 
                 float angle = Mathf.PI * 2;
                 float kDegree = Mathf.Rad2Deg * da;
@@ -81,34 +81,34 @@ namespace Libra
                 while (curAngle < angle)
                 {
                     kDegree = Mathf.Rad2Deg * curAngle;
-                    int cos = _PixelToGrid(centerX + r * Mathf.Cos(curAngle));
-                    int sin = _PixelToGrid(centerY + r * Mathf.Sin(curAngle));
+                    int rimX = _PixelToGrid(centerX + r * Mathf.Cos(curAngle));
+                    int rimY = _PixelToGrid(centerY + r * Mathf.Sin(curAngle));
                     // Fills the row from the centre outward to the edge cell, so the result is
                     // spokes to each rim point, not only the rim.
-                    if (cos > centerXGrid)
+                    if (rimX > centerXGrid)
                     {
-                        for (int j = centerXGrid + 1; j <= cos; ++j)
+                        for (int j = centerXGrid + 1; j <= rimX; ++j)
                         {
-                            _AddGrid(j, sin);
+                            _AddGrid(j, rimY);
                         }
                     }
-                    else if (cos < centerXGrid)
+                    else if (rimX < centerXGrid)
                     {
-                        for (int j = centerXGrid - 1; j >= cos; --j)
+                        for (int j = centerXGrid - 1; j >= rimX; --j)
                         {
-                            _AddGrid(j, sin);
+                            _AddGrid(j, rimY);
                         }
                     }
-                    else if (sin > centerYGrid)
+                    else if (rimY > centerYGrid)
                     {
-                        for (int j = centerYGrid + 1; j <= sin; ++j)
+                        for (int j = centerYGrid + 1; j <= rimY; ++j)
                         {
                             _AddGrid(centerXGrid, j);
                         }
                     }
-                    else if (sin < centerYGrid)
+                    else if (rimY < centerYGrid)
                     {
-                        for (int j = centerYGrid - 1; j >= sin; --j)
+                        for (int j = centerYGrid - 1; j >= rimY; --j)
                         {
                             _AddGrid(centerXGrid, j);
                         }
@@ -191,10 +191,18 @@ namespace Libra
                     _AddGrid(gridX, gridY);
                     while (startX < endX)
                     {
+                        int prevX = gridX, prevY = gridY;
                         // Clamping to endX makes the last step land on the true endpoint cell.
                         startX = Mathf.Min(startX + m_GridPixelSize, endX);
                         gridX = _PixelToGrid(startX);
                         gridY = _PixelToGrid(startX * k + b);
+                        if (gridX != prevX && gridY != prevY)
+                        {
+                            if (_PixelToGrid(gridX * m_GridPixelSize * k + b) == prevY)
+                                _AddGrid(gridX, prevY);
+                            else
+                                _AddGrid(prevX, gridY);
+                        }
                         _AddGrid(gridX, gridY);
                     }
                 }
@@ -222,10 +230,18 @@ namespace Libra
                     _AddGrid(gridX, gridY);
                     while (startY < endY)
                     {
+                        int prevX = gridX, prevY = gridY;
                         startY = Mathf.Min(startY + m_GridPixelSize, endY);
                         gridY = _PixelToGrid(startY);
                         // Steep lines step in y and solve x = (y - b) / k instead.
                         gridX = _PixelToGrid((startY - b) / k);
+                        if (gridX != prevX && gridY != prevY)
+                        {
+                            if (_PixelToGrid((gridY * m_GridPixelSize - b) / k) == prevX)
+                                _AddGrid(prevX, gridY);
+                            else
+                                _AddGrid(gridX, prevY);
+                        }
                         _AddGrid(gridX, gridY);
                     }
                 }

@@ -52,10 +52,9 @@ namespace Libra.Runtime.MVC.General
         /// </summary>
         public static Vector2 GetGameScreenPosFromDevicePos(Vector3 deviceScreenPos)
         {
-            Vector2 ret = new Vector3(
+            return new Vector2(
                 deviceScreenPos.x * k_RootRectTrans.sizeDelta.x / Screen.width
                 , deviceScreenPos.y * k_RootRectTrans.sizeDelta.y / Screen.height);
-            return ret;
         }
 
         public static ILoadingTips GetCurrentLoadingTips()
@@ -70,6 +69,7 @@ namespace Libra.Runtime.MVC.General
             // update
             if (k_LoadingTipsParent != null)
             {
+                k_LoadingTips.GetRectTransform().SetParent(null);
                 _ClearTransformChildren(k_LoadingTipsParent);
                 // Only the current tips object stays under the parent, stretched to fill it.
                 _SetTransformChild(k_LoadingTipsParent, k_LoadingTips.GetRectTransform());
@@ -97,6 +97,7 @@ namespace Libra.Runtime.MVC.General
         {
             k_CurrentFade = fade;
 
+            k_CurrentFade.GetRectTransform().SetParent(null);
             DeleteFadeEffect();
             _SetTransformChild(k_FadeParent, k_CurrentFade.GetRectTransform());
         }
@@ -114,6 +115,7 @@ namespace Libra.Runtime.MVC.General
             // parent.
             if (k_MouseEffect != null)
             {
+                mouseEffect.GetRectTransform().SetParent(null);
                 _ClearTransformChildren(k_MouseEffectParent);
                 _SetTransformChild(k_MouseEffectParent, mouseEffect.GetRectTransform());
                 // The MouseEffect node must carry a MouseEffectPanel component.
