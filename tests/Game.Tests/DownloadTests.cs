@@ -68,12 +68,15 @@ public class DownloadTests : EngineTest
         Assert.False(File.Exists(dir + "gone.txt"));
         Assert.Equal("2", File.ReadAllText(dir + "persistentversion.md5"));
 
-        // A short line in a newer list ends the check with its error, and the scene goes on to its end.
+        // A short line in a newer list ends the check with its error, and the scene goes on to its end,
+        // leaving the local files and version as they were.
         Serve("lua", "persistentversion.md5", "3");
         Serve("lua", "persistentfiles.md5", "a.txt|x\n");
         Run("FilesUpdater", "lua");
         Assert.True(Logged("check error"));
         Assert.True(Logged("update finish"));
+        Assert.Equal("new b", File.ReadAllText(dir + "docs/b.txt"));
+        Assert.Equal("2", File.ReadAllText(dir + "persistentversion.md5"));
     }
 
     [Fact]

@@ -149,6 +149,8 @@ namespace Libra
                         }
                         catch (System.Exception e)
                         {
+                            // As when the list cannot be fetched, Close then keeps the local files and lists.
+                            m_FilesText = null;
                             hasUpdate = false;
                             error = e.Message;
                         }
