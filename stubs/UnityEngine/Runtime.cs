@@ -1,4 +1,5 @@
-// Stand-in for the Unity engine: Debug, Input, Screen, Application, PlayerPrefs, SystemInfo and the script attributes.
+// Stand-in for the Unity engine: Debug, Input, Screen, Application, PlayerPrefs, SystemInfo, the script attributes and the
+// runtime's code pages.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -219,4 +220,14 @@ namespace UnityEngine
     }
     [AttributeUsage(AttributeTargets.Class)] public sealed class DisallowMultipleComponent : Attribute { }
     [AttributeUsage(AttributeTargets.Class)] public sealed class ExecuteInEditMode : Attribute { }
+
+    /// <summary>Stand-in: the engine's runtime carries the legacy code pages (GB2312 and others), which .NET serves
+    /// through its code pages provider, registered once when the engine assembly loads.</summary>
+    internal static class CodePages
+    {
+#pragma warning disable CA2255
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void Init() { System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance); }
+#pragma warning restore CA2255
+    }
 }

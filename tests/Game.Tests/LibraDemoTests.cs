@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using Libra.Runtime.MVC;
 using Libra.Runtime.MVC.General;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -12,6 +14,9 @@ public class LibraDemoTests : EngineTest
 
     static GameObject Find(string path) { return GameObject.Find(path); }
     static string TextOf(string path) { return Find(path).GetComponent<Text>().text; }
+
+    /// <summary>A module with no behaviour of its own, to follow the admin's callbacks.</summary>
+    class PlainModule : LIBModule { }
 
     static void Click(string path, int frames = 4)
     {
@@ -57,6 +62,11 @@ public class LibraDemoTests : EngineTest
         EngineLoop.RunFrames(10);
         Assert.Equal("LevelTest2", SceneManager.GetActiveScene().name);
         Assert.True(UIRootPlayerScript.IsUIOpen(Find(UIs + "TestHUD2")));
+        // Launched and closed in the same frame, the rolling message is closed once created.
+        TestRoot.GetInstance().rollingMsg.Launch();
+        TestRoot.GetInstance().rollingMsg.Close();
+        EngineLoop.RunFrames(3);
+        Assert.Null(Find(UIs + "RollingMsg"));
 
         Click(UIs + "TestHUD2/SwitchToTest1", 90);
         Assert.Equal("LevelTest1", SceneManager.GetActiveScene().name);
@@ -91,5 +101,17 @@ public class LibraDemoTests : EngineTest
             Assert.Null(Find(UIs + panel));
             Assert.True(UIRootPlayerScript.IsUIOpen(Find(UIs + "TestHUD2")));
         }
+
+        var module = new PlainModule();
+        var calls = new List<string>();
+        TestRoot.GetInstance().ActiveModule(module, () => calls.Add("create 1"), () => calls.Add("destroy 1"));
+        EngineLoop.Step();
+        // Cancelled and activated again in one frame: the old destroy callback runs, then the new create one.
+        TestRoot.GetInstance().CancelModule(module);
+        TestRoot.GetInstance().ActiveModule(module, () => calls.Add("create 2"), () => calls.Add("destroy 2"));
+        EngineLoop.Step();
+        TestRoot.GetInstance().CancelModule(module);
+        EngineLoop.Step();
+        Assert.Equal(new[] { "create 1", "destroy 1", "create 2", "destroy 2" }, calls);
     }
 }

@@ -208,6 +208,10 @@ public class LibraLibraryTests : EngineTest
         Assert.False(TimeUtil.CheckRefreshTime(lastRefresh, 5, 1));
         TimeUtil.Update(TimeUtil.DateTimeToStamp(new DateTime(2024, 5, 13, 5, 0, 0)), 0);
         Assert.True(TimeUtil.CheckRefreshTime(lastRefresh, 5, 1));
+        // With no weekday given the refresh comes two days later, from a Sunday as from any day.
+        Assert.False(TimeUtil.CheckRefreshTime(new DateTime(2024, 5, 12, 10, 0, 0), 5));
+        TimeUtil.Update(TimeUtil.DateTimeToStamp(new DateTime(2024, 5, 14, 5, 0, 0)), 0);
+        Assert.True(TimeUtil.CheckRefreshTime(new DateTime(2024, 5, 12, 10, 0, 0), 5));
 
         BusinessHours hours = new BusinessHours("10:00-22:30");
         Assert.Equal(BusinessHours.HourType.Ahead, hours.GetHourType(9, 59));
@@ -267,6 +271,7 @@ public class LibraLibraryTests : EngineTest
 
         Assert.Equal(new Vector3(1, 1, 0), Bezier.BezierCurve(Vector3.zero, new Vector3(1, 2, 0), new Vector3(2, 0, 0), 0.5f));
         Assert.Equal(new[] { 1, 3, 4 }, new[] { 1, 2, 3 }.RemoveAt(1).Extend(4));
+        Assert.Equal('z', "中".Get1stCharCode());
         Transform tr = new GameObject("t").transform;
         tr.SetActiveByScale(true, 0.5f);
         Assert.Equal(Vector3.one * 0.5f, tr.localScale);

@@ -45,6 +45,12 @@ Canvas/Grid  ComIconLayoutGroup templeteItem=@Canvas/Cell itemParent=@Canvas/Gri
 Canvas/Grid/View  Image  RectTransform anchorMin=0,0 anchorMax=1,1 sizeDelta=0,0
 Canvas/Grid/View/Content  GridLayoutGroup constraint=FixedColumnCount constraintCount=3
 Canvas/Grid/View/Content  RectTransform anchorMin=0.5,1 anchorMax=0.5,1 pivot=0.5,1 sizeDelta=300,400
+Canvas/Row  IconScrollRect m_LayoutType=Horizontal m_ContentLayout=@Canvas/Row/View/Content m_Viewport=@Canvas/Row/View
+Canvas/Row  RectTransform anchoredPosition=0,-250 sizeDelta=300,100
+Canvas/Row  ComIconLayoutGroup templeteItem=@Canvas/Cell itemParent=@Canvas/Row/View/Content m_IconScrollRect=@Canvas/Row
+Canvas/Row/View  Image  RectTransform anchorMin=0,0 anchorMax=1,1 sizeDelta=0,0
+Canvas/Row/View/Content  GridLayoutGroup constraint=FixedRowCount constraintCount=1
+Canvas/Row/View/Content  RectTransform anchorMin=0,0.5 anchorMax=0,0.5 pivot=0,0.5 sizeDelta=400,100
 Canvas/Cell  GameObject active=false  ComIcon");
         EngineLoop.Step();
         List<IconView> views = new List<IconView>();
@@ -67,6 +73,15 @@ Canvas/Cell  GameObject active=false  ComIcon");
         Assert.Same(fourth, views[3].comIcon.gameObject);
         Assert.Same(first, views[12].comIcon.gameObject);
         Assert.Equal(9, first.transform.GetSiblingIndex());
+
+        // In a row, dragging left a column's width shows the next column.
+        Input.SetMouseButton(0, false);
+        EngineLoop.Step();
+        ComIconLayoutGroup row = Find("Canvas/Row").GetComponent<ComIconLayoutGroup>();
+        row.SetIconData(views);
+        row.Build();
+        Drag(new Vector2(640, 110), new Vector2(-20, 0), 6);
+        Assert.Equal(1, row.iconScrollRect.startIconIndex);
     }
 
     [Fact]

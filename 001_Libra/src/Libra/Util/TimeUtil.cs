@@ -214,9 +214,9 @@ namespace Libra.Util
             // Monday is 1 and Sunday is 7; week uses the same 1..7 scale, and 0 selects the
             // computed default day.
             float time = (float)lastRefreshTime.TimeOfDay.TotalHours;
-            // With no week given the target is (day+1)%8+1, e.g. Wednesday 3 gives 5, Sunday 7
-            // gives 1.
-            int targetDay = week > 0 ? week : (day + 1) % 8 + 1;
+            // With no week given the target is two days later, (day+1)%7+1, e.g. Wednesday 3 gives
+            // 5, Sunday 7 gives 2.
+            int targetDay = week > 0 ? week : (day + 1) % 7 + 1;
             float targetTime = hour;
             // 小时 
             DateTime refreshTime;

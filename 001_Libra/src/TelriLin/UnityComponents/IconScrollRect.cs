@@ -367,18 +367,18 @@ namespace TelriLin.UnityComponents
 				UpdateBounds();
 				//向左移
 				if(this.m_ContentRight < this.m_ViewportRight) {
-					//如果当前没有显示，就显示上一个
-					if(startIconIndex > 0) {
-						_GotoPreviousIconIndex();
+					//如果当前有没有显示到最后一条
+					if((startIconIndex + this.GetMaxIconInScreen()) < m_IconTotal) {
+						_GotoNextIconIndex();
 						m_Content.anchoredPosition += new Vector2(m_IconWidth, 0);
 						if(m_Lisener != null)
 							m_Lisener.OnStartIconIndexChange();
 					}
 				}//向右移
 				else if(this.m_ContentLeft > this.m_ViewportLeft) {
-					//如果当前有没有显示到最后一条
-					if((startIconIndex + this.GetMaxIconInScreen()) < m_IconTotal) {
-						_GotoNextIconIndex();
+					//如果当前没有显示，就显示上一个
+					if(startIconIndex > 0) {
+						_GotoPreviousIconIndex();
 						m_Content.anchoredPosition -= new Vector2(m_IconWidth, 0);
 						if(m_Lisener != null)
 							m_Lisener.OnStartIconIndexChange();

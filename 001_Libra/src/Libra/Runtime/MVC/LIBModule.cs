@@ -14,6 +14,9 @@ namespace Libra.Runtime.MVC
 
         public Action   onModuleCreate = delegate { };
         public Action   onModuleDestroy = delegate { };
+        // Installs the callbacks of the latest activation; the admin runs it when it applies that
+        // activation, after the cancels of the same frame have run the old ones.
+        internal Action onActivate = delegate { };
 
         /// <summary>
         /// 是否调用过了 onCreate 方法
@@ -38,8 +41,6 @@ namespace Libra.Runtime.MVC
 
         internal void NotifyToCreate(object[] args)
         {
-            // A pending destroy request is cleared when the module is created again.
-            m_NeedToDestroy = false;
             OnCreate(args);
             onModuleCreate();
             // Set only after OnCreate and the callback succeed; if either throws, the module stays
@@ -75,6 +76,8 @@ namespace Libra.Runtime.MVC
             onModuleDestroy();
 
             m_IsCreate = false;
+            // A finish deferred before creation has been carried out; a reused module starts clean.
+            m_NeedToDestroy = false;
 
             // Callbacks are reset so a reused module does not keep the previous owner's handlers.
             onModuleDestroy = delegate { };

@@ -92,6 +92,8 @@ namespace Libra.Runtime.MVC
             {
                 var module = m_ActivedModuleStack.Pop();
                 var args = m_ActivedModuleArgsStack.Pop();
+                module.onActivate();
+                module.onActivate = delegate { };
 
                 if (!m_ModuleList.Contains(module))
                 {

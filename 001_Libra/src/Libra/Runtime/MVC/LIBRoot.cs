@@ -49,9 +49,9 @@ namespace Libra.Runtime.MVC
                 destroyCallback = () => { };
             }
 
-            // Overwrites callbacks set before, including those of a module already active.
-            module.onModuleCreate = createCallback;
-            module.onModuleDestroy = destroyCallback;
+            // Overwrites callbacks set before, including those of a module already active, when the
+            // admin applies this activation.
+            module.onActivate = () => { module.onModuleCreate = createCallback; module.onModuleDestroy = destroyCallback; };
             m_ModuleAdmin.ActiveModule(module, args);
         }
 
